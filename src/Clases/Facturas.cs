@@ -1,0 +1,9 @@
+namespace SelbeFen.Clases
+{
+    /// <summary>
+    /// Declares no members, so instances carry no state.
+    /// </summary>
+    public class Facturas
+    {
+    }
+}
