@@ -565,5 +565,13 @@ namespace SelbeFen.Clases
         /// lstConceptos is not passed to the procedure by any method here.
         /// </summary>
         public List<Conceptos> lstConceptos = new List<Conceptos>();
+
+        public enum TipoEmision
+        {
+            PEDIDO = 1,
+            CREDITO = 2,
+            MAYOREO = 3,
+            NOTASIN = 4
+        }
     }
 }

@@ -1131,6 +1131,19 @@ namespace SelbeFen.Modulos
         public static List<Notificaciones> listaNotificaciones = new List<Notificaciones>();
 
 
+        public enum TipoOrdenTraspaso
+        {
+            PENDIENTES = 1
+        }
+
+        /// <summary>
+        /// Posición de cada elemento en la barra de estado de la ventana principal.
+        /// </summary>
+        public enum EstatusBarraEstado
+        {
+            NOTIFICACIONES = 7
+        }
+
         public enum TransformarProductosTicket
         {
             NINGUNA,

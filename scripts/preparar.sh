@@ -1,0 +1,18 @@
+# Se incluye desde test.sh y start.sh: instala lo que falte, arranca MariaDB y CUPS, y compila.
+set -e
+cd "$(dirname "${BASH_SOURCE[0]}")/.."
+PAQUETES="mono-devel libgdiplus xvfb xauth mariadb-server cups-daemon cups-client"
+FALTAN=$(for p in $PAQUETES; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
+if [ -n "$FALTAN" ]; then
+  apt-get update -q >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -q --no-install-recommends $FALTAN >/dev/null
+fi
+bash db/start.sh
+# Las impresoras de esta máquina: carpetas de impresoras/ junto al programa (stubs/Printing.cs) y una cola de CUPS
+# con el mismo nombre, para que PrinterSettings las acepte.
+IMPRESORAS="TICKET REMISION PRESUPUESTO"
+pgrep -x cupsd >/dev/null || cupsd
+for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+for p in $IMPRESORAS; do lpstat -p "$p" >/dev/null 2>&1 || lpadmin -p "$p" -E -v file:///dev/null 2>/dev/null; done
+crear_impresoras() { for p in $IMPRESORAS; do mkdir -p "$1/impresoras/$p"; done; }
+export MONO_IOMAP=all

@@ -1,0 +1,11 @@
+namespace SelbeFen.Modulos
+{
+    /// <summary>
+    /// Ventanas que reciben el código o el teléfono que se eligió en los catálogos de productos y clientes.
+    /// </summary>
+    public interface interfaces
+    {
+        void establecerCodigoBuscado(string codigoBarra);
+        void establecerNumeroBuscado(string numeroTelefonico);
+    }
+}
