@@ -59,11 +59,11 @@ namespace SelbeFen.Clases
         }
 
         /// <summary>
-        /// Mirrors a new expense into the remote catalogogastos table, but only for option 1. It
-        /// writes the idSucursal parameter, not Parametros[3], the configured branch. estatus and
+        /// Mirrors a new expense into the remote catalogogastos table, but only for option 1, with the
+        /// id the local save returned and Parametros[3], the configured branch. estatus and
         /// estatusgasto are always written as 1.
         /// </summary>
-        public void GuardarGastosInternet(string[] Parametros, string idSucursal)
+        public void GuardarGastosInternet(string[] Parametros, string idGasto)
         {
             string insert = "";
             if (Parametros[0] == "1")
