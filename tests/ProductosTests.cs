@@ -35,6 +35,11 @@ namespace SelbeFen.Tests
             Ayuda.Esperar(100);
         }
 
+        static void Invocar(Form f, string manejador, EventArgs e)
+        {
+            f.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, e });
+        }
+
         static void Elegir(Form f, string combo, string texto)
         {
             var c = Ayuda.Control<ComboBox>(f, combo);
@@ -87,9 +92,9 @@ namespace SelbeFen.Tests
 
                 // Elegirlo de la lista filtrada y verlo completo.
                 var fila = Buscar(f, descripcion);
-                Assert.Equal(Color(2), fila.ForeColor);
+                Assert.Equal(System.Drawing.Color.DarkOrange, fila.ForeColor);
                 fila.Selected = true;
-                f.GetType().GetMethod("productosList_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Invocar(f, "productosList_DoubleClick", EventArgs.Empty);
                 Assert.Equal(codigo, Ayuda.Control<TextBox>(f, "txtCodigo").Text);
                 Assert.Equal(barra, Ayuda.Control<TextBox>(f, "txtBarra").Text);
                 Assert.Equal("14.00", Ayuda.Control<TextBox>(f, "txtCantidad").Text);
@@ -103,7 +108,7 @@ namespace SelbeFen.Tests
                 Assert.Equal(30.0, Venta(codigo).precioVenta);
 
                 Buscar(f, descripcion).Selected = true;
-                f.GetType().GetMethod("productosList_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Invocar(f, "productosList_DoubleClick", EventArgs.Empty);
                 Buscar(f, descripcion).Selected = true;
                 Boton(f, "toolStripButton4");
                 Ayuda.Control<TextBox>(f, "txtBuscar").Text = "";
@@ -115,12 +120,7 @@ namespace SelbeFen.Tests
             Assert.Equal(0, Convert.ToInt32(Ayuda.Valor("select estatus from productos where codigoInterno=@p0", codigo + "-EL")));
         }
 
-        static System.Drawing.Color Color(int flujo)
-        {
-            return new[] { System.Drawing.Color.Black, System.Drawing.Color.Blue, System.Drawing.Color.DarkOrange }[flujo];
-        }
-
-        [Fact]
+[Fact]
         public void BuscarProductoVentaEncuentraPorCualquierCodigoYLaExistenciaDeSuReferencia()
         {
             Catalogos();
@@ -147,7 +147,7 @@ namespace SelbeFen.Tests
                 Func<string, string[]> consultar = c =>
                 {
                     txt.Text = c;
-                    f.GetType().GetMethod("txtCodigo_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { txt, new KeyEventArgs(Keys.Enter) });
+                    Invocar(f, "txtCodigo_KeyDown", new KeyEventArgs(Keys.Enter));
                     return new[] { "lblDescripcion", "lblPrecio", "lblExistencia" }.Select(n => Ayuda.Control<Label>(f, n).Text).ToArray();
                 };
                 textos = consultar(barra);
@@ -157,6 +157,36 @@ namespace SelbeFen.Tests
             Assert.Contains("3.50", textos[1]);
             Assert.Equal("Existencia: 40.00", textos[2]);
             Assert.Equal("Producto no encontrado", aviso[0]);
+        }
+
+        class Receptor : interfaces
+        {
+            public string codigo;
+            public void establecerCodigoBuscado(string codigoBarra) { codigo = codigoBarra; }
+            public void establecerNumeroBuscado(string numeroTelefonico) { }
+        }
+
+        [Fact]
+        public void EnterEnLaListaRegresaElCodigoAQuienAbrioElCatalogo()
+        {
+            Catalogos();
+            Globales.Accion = 2;
+            var p = new Productos { codigoInterno = Ayuda.Unico("E"), codigoBarra = Ayuda.Unico("E"), descripcion = Ayuda.Unico("BROCA ") };
+            Assert.Equal(0, p.GuardarProducto());
+            Globales.Accion = -1;
+            var receptor = new Receptor();
+            bool abierta = true;
+            Ayuda.EnSta(() =>
+            {
+                var f = new frmProductos { Opener = receptor };
+                f.Show();
+                Ayuda.Esperar();
+                Buscar(f, p.descripcion).Selected = true;
+                Invocar(f, "productosList_KeyDown", new KeyEventArgs(Keys.Return));
+                abierta = f.Visible;
+            });
+            Assert.Equal(p.codigoInterno, receptor.codigo);
+            Assert.False(abierta);
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace SelbeFen.Formularios
             if (oProductos.BuscarProductoVenta() == 0)
             {
                 lblDescripcion.Text = oProductos.descripcion;
-                lblPrecio.Text = oProductos.precioVenta.ToString("C");
+                lblPrecio.Text = "$ " + oProductos.precioVenta.ToString("N");
                 lblExistencia.Text = "Existencia: " + oProductos.existencia.ToString("N");
             }
             else
