@@ -210,6 +210,44 @@ namespace SelbeFen.Tests
             });
         }
 
+        /// <summary>Nota de tipo 1 pedido (GuardarPedido), 2 crédito o 4 nota sin envío (GuardarCredito).</summary>
+        static int Nota(int tipoNota, int idCliente, double monto)
+        {
+            var pedido = new Pedido { idCliente = idCliente, telefono = "81" + idCliente, monto = monto, idUsuario = Globales.Usuario,
+                nombreUsuario = "Caja", cadenaInsert = "" };
+            Assert.True(pedido.ObtenerFolio() > 1);
+            Globales.TipoNota = tipoNota;
+            Assert.Equal(0, tipoNota == 1 ? pedido.GuardarPedido() : pedido.GuardarCredito());
+            return pedido.idPedido;
+        }
+
+        [Fact]
+        public void PedidosDelClienteConElFolioMuestranTodasSusNotas()
+        {
+            Ayuda.Sesion();
+            int cliente = int.Parse(Ayuda.Unico("").Substring(2, 8));
+            int pedido = Nota(1, cliente, 100), credito = Nota(2, cliente, 250), nota = Nota(4, cliente, 40);
+            int cancelado = Nota(1, cliente, 70);
+            Assert.Equal(0, new Pedido { idPedido = cancelado }.CancelarPedido());
+            Nota(1, cliente + 1, 999);
+            int sinCliente = Nota(4, 0, 15);
+            Ayuda.EnSta(() =>
+            {
+                var ventana = Abrir<frmPedidoCliente>();
+                var folio = Ayuda.Control<TextBox>(ventana, "txtFolio");
+                folio.Text = credito.ToString();
+                var filas = Buscar(ventana).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { pedido, credito, nota, cancelado }, filas.Select(r => Convert.ToInt32(r["Folio"])));
+                Assert.Equal(new[] { "Pedido", "Crédito", "Nota sin envío", "Pedido" }, filas.Select(r => r["Tipo"].ToString()));
+                Assert.Equal("Cancelado", filas[3]["Estatus"]);
+                Assert.Contains(390m.ToString("C2"), Total(ventana));
+                folio.Text = sinCliente.ToString();
+                Assert.Equal(sinCliente, Convert.ToInt32(Buscar(ventana).Rows.Cast<DataRow>().Single()["Folio"]));
+                folio.Text = "";
+                Assert.Contains(Buscar(ventana).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["Folio"]) == sinCliente);
+            });
+        }
+
         [Fact]
         public void SinInformacionLaVentanaLoAvisaYNoExporta()
         {

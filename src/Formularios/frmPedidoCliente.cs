@@ -13,6 +13,7 @@ namespace SelbeFen.Formularios
         {
             InitializeComponent();
             operacion = 3;
+            filtroTotal = "Estatus <> 'Cancelado'";
         }
 
         protected override void asignarFiltros()

@@ -20,6 +20,8 @@ namespace SelbeFen.Formularios
         protected int operacion;
         /// <summary>Columna que se suma en el total; null si el reporte no maneja importes.</summary>
         protected string columnaTotal = "Importe";
+        /// <summary>Filas que entran en el total (expresión de DataTable.Compute; "" = todas).</summary>
+        protected string filtroTotal = "";
         private DataTable tabla;
         private List<int> idLineas = new List<int>();
 
@@ -62,8 +64,9 @@ namespace SelbeFen.Formularios
                 if (c.ValueType == typeof(decimal) || c.ValueType == typeof(double))
                     c.DefaultCellStyle.Format = "N2";
             lblTotal.Text = "Registros: " + tabla.Rows.Count;
-            if (columnaTotal != null)
-                lblTotal.Text += "     Total: " + Convert.ToDecimal(tabla.Compute("SUM([" + columnaTotal + "])", "")).ToString("C2");
+            if (columnaTotal == null) return;
+            object suma = tabla.Compute("SUM([" + columnaTotal + "])", filtroTotal);
+            lblTotal.Text += "     Total: " + (suma == DBNull.Value ? 0m : Convert.ToDecimal(suma)).ToString("C2");
         }
 
         private void btnExportar_Click(object sender, EventArgs e)
