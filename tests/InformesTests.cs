@@ -89,7 +89,7 @@ namespace SelbeFen.Tests
                 Assert.Equal(new[] { pagado, impreso }, tabla.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Ticket"])));
                 Assert.Equal(new[] { "Pagado", "Impreso" }, tabla.Rows.Cast<DataRow>().Select(r => r["Estatus"].ToString()));
                 Assert.Contains("Registros: 2", Total(ventana));
-                Assert.Contains(50m.ToString("C2"), Total(ventana));
+                Assert.Contains(50m.ToString("N2"), Total(ventana));
             });
         }
 
@@ -240,7 +240,7 @@ namespace SelbeFen.Tests
                 Assert.Equal(new[] { pedido, credito, nota, cancelado }, filas.Select(r => Convert.ToInt32(r["Folio"])));
                 Assert.Equal(new[] { "Pedido", "Crédito", "Nota sin envío", "Pedido" }, filas.Select(r => r["Tipo"].ToString()));
                 Assert.Equal("Cancelado", filas[3]["Estatus"]);
-                Assert.Contains(390m.ToString("C2"), Total(ventana));
+                Assert.Contains(390m.ToString("N2"), Total(ventana));
                 folio.Text = sinCliente.ToString();
                 Assert.Equal(sinCliente, Convert.ToInt32(Buscar(ventana).Rows.Cast<DataRow>().Single()["Folio"]));
                 folio.Text = "";

@@ -71,7 +71,7 @@ BEGIN
   SELECT DATE_FORMAT(v.fecha, '%Y-%m-%d') AS Fecha,
          CASE v.idTipoPago WHEN 1 THEN 'Efectivo' WHEN 2 THEN 'Tarjeta' WHEN 3 THEN 'Transferencia'
               WHEN 4 THEN 'Cheque' ELSE CONCAT('Tipo ', v.idTipoPago) END AS `Forma de pago`,
-         COUNT(*) AS Tickets, SUM(v.estatus = 3) AS Pagados, SUM(v.monto) AS Importe
+         COUNT(*) AS Tickets, COUNT(IF(v.estatus = 3, 1, NULL)) AS Pagados, SUM(v.monto) AS Importe
     FROM ventas v
    WHERE v.idSucursal = p_idSucursal AND v.tipoVenta = 1 AND v.estatus <> 2
      AND DATE(v.fecha) BETWEEN p_fechaInicio AND p_fechaFin

@@ -82,6 +82,7 @@ namespace SelbeFen.Formularios
             // 
             this.lblTotal.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Padding = new System.Windows.Forms.Padding(0, 0, 20, 0);
             this.lblTotal.Size = new System.Drawing.Size(800, 25);
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 

@@ -63,10 +63,11 @@ namespace SelbeFen.Formularios
             foreach (DataGridViewColumn c in dgvReporte.Columns)
                 if (c.ValueType == typeof(decimal) || c.ValueType == typeof(double))
                     c.DefaultCellStyle.Format = "N2";
+            dgvReporte.AutoResizeColumns();
             lblTotal.Text = "Registros: " + tabla.Rows.Count;
             if (columnaTotal == null) return;
             object suma = tabla.Compute("SUM([" + columnaTotal + "])", filtroTotal);
-            lblTotal.Text += "     Total: " + (suma == DBNull.Value ? 0m : Convert.ToDecimal(suma)).ToString("C2");
+            lblTotal.Text += "     Total: " + (suma == DBNull.Value ? 0m : Convert.ToDecimal(suma)).ToString("N2");
         }
 
         private void btnExportar_Click(object sender, EventArgs e)
