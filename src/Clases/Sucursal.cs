@@ -1,6 +1,8 @@
 using SelbeFen.Modulos;
 using MySql.Data.MySqlClient;
 using System;
+using System.Configuration;
+using System.Data;
 
 namespace SelbeFen.Clases
 {
@@ -163,6 +165,48 @@ namespace SelbeFen.Clases
                 return 1; //No se pudo Eliminar el Registro
             }
         }
+        /// <summary>
+        /// Datos de la empresa de la sucursal configurada (los que lee
+        /// Globales.cargarMensajesConfiguracion): "0" los consulta, "1" los guarda.
+        /// </summary>
+        private int DatosEmpresa(string operacion)
+        {
+            string[] Parametros = { operacion, ConfigurationManager.AppSettings["sucursal"].ToString(), tituloEmpresa, subTituloEmpresa,
+                direccionEmpresa, municipioEmpresa, rfcEmpresa, propietario, telefono };
+            Globales.oQuery.Limpiar();
+            try
+            {
+                if (Globales.oQuery.EjecutarAccion("accionesDatosEmpresa", Parametros) == 0 && Globales.oQuery.Registros > 0)
+                    return 0;
+            }
+            catch (Exception) { }
+            return 1;
+        }
+
+        public int ObtenerDatosEmpresa()
+        {
+            if (DatosEmpresa("0") != 0) return 1;
+            DataRow fila = Globales.oQuery.Resultado.Rows[0];
+            tituloEmpresa = fila["tituloEmpresa"].ToString();
+            subTituloEmpresa = fila["subTituloEmpresa"].ToString();
+            direccionEmpresa = fila["direccionEmpresa"].ToString();
+            municipioEmpresa = fila["municipioEmpresa"].ToString();
+            rfcEmpresa = fila["rfcEmpresa"].ToString();
+            propietario = fila["propietario"].ToString();
+            telefono = fila["telefono"].ToString();
+            return 0;
+        }
+
+        /// <summary>
+        /// 0 cuando se guardaron; 1 si falló o se rechazaron (título vacío).
+        /// </summary>
+        public int GuardarDatosEmpresa()
+        {
+            if (DatosEmpresa("1") == 0 && Globales.oQuery.Resultado.Rows[0][0].ToString() == "0")
+                return 0;
+            return 1;
+        }
+
         public int CargarSucursalesInternet()
         {
             string[] Parametros = new string[8];
