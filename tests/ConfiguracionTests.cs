@@ -140,9 +140,10 @@ namespace SelbeFen.Tests
             Ayuda.Sesion();
             string municipio = Ayuda.Unico("MUN ");
             string colonia = Ayuda.Unico("COL ");
-            int idMunicipio = NuevoMunicipio(municipio);
+            int idMunicipio = 0;
             Ayuda.EnSta(() =>
             {
+                idMunicipio = NuevoMunicipio(municipio);
                 var v = Abrir<frmColonias>();
                 Elegir(v, "cboEstado", "Nuevo León");
                 Elegir(v, "cboMunicipio", municipio);
@@ -173,34 +174,38 @@ namespace SelbeFen.Tests
         public void ConElParametro4LaColoniaSeCopiaAlCentralYEncolaLosRenglones5y6()
         {
             Ayuda.Sesion();
-            int idMunicipio = NuevoMunicipio(Ayuda.Unico("MUN "));
-            var colonia = new Colonia { idMunicipio = idMunicipio, descripcion = Ayuda.Unico("COL O'"), cp = "67100", flete = 35.5, parametro = 500, fleteDomingo = 50 };
-            Parametro4(1);
-            try
+            var colonia = new Colonia { descripcion = Ayuda.Unico("COL O'"), cp = "67100", flete = 35.5, parametro = 500, fleteDomingo = 50 };
+            int idMunicipio = 0;
+            Ayuda.EnSta(() =>
             {
-                Globales.Accion = 2;
-                Assert.Equal(0, colonia.GuardarColonia());
-                Globales.Accion = 3;
-                colonia.descripcion += " 2";
-                colonia.flete = 40;
-                Assert.Equal(0, colonia.GuardarColonia());
-            }
-            finally { Parametro4(0); }
+                colonia.idMunicipio = idMunicipio = NuevoMunicipio(Ayuda.Unico("MUN "));
+                Parametro4(1);
+                try
+                {
+                    Globales.Accion = 2;
+                    Assert.Equal(0, colonia.GuardarColonia());
+                    Globales.Accion = 3;
+                    colonia.descripcion += " 2";
+                    colonia.flete = 40;
+                    Assert.Equal(0, colonia.GuardarColonia());
+                }
+                finally { Parametro4(0); }
+            });
             Assert.Equal(40m, Central("select flete from colonias where nemonico=@p0", colonia.nemonico));
             string alta = (string)Central("select accion from accionesejecutar where tipoAccion=5 and accion like @p0", "%´" + colonia.nemonico + "´%");
             string cambio = (string)Central("select accion from accionesejecutar where tipoAccion=6 and accion like @p0", "%´" + colonia.nemonico + "´%");
             Assert.DoesNotContain("'", alta + cambio);
 
-            // Los textos como los aplica frmCambiosSucursales en otra sucursal (en una transacción que se deshace).
+            // Los textos como los aplica frmCambiosSucursales para la sucursal 2, aquí en el central (en una transacción que se deshace).
             string insercion = "insert into colonias(idColonia,descripcion,idMunicipio,estatus,flete,parametro,cp,fleteDomingo,idSucursal,estatusColonia,nemonico)values"
                 + alta.Replace("´", "'").Replace("sucursalColoniaNueva", "2").Replace("idColoniaNueva", "987654") + ";";
-            using (var conexion = Configuracion.conexion)
+            using (var conexion = Configuracion.conexionInternet)
             {
                 conexion.Open();
                 using (var transaccion = conexion.BeginTransaction())
                 {
                     new MySqlCommand(insercion + cambio.Replace("´", "'"), conexion, transaccion).ExecuteNonQuery();
-                    var comando = new MySqlCommand("select concat(descripcion,'|',idMunicipio,'|',flete,'|',parametro,'|',cp,'|',fleteDomingo,'|',idSucursal) from colonias where idColonia=987654", conexion, transaccion);
+                    var comando = new MySqlCommand("select concat(descripcion,'|',idMunicipio,'|',flete,'|',parametro,'|',cp,'|',fleteDomingo,'|',idSucursal) from colonias where idColonia=987654 and idSucursal=2", conexion, transaccion);
                     Assert.Equal(colonia.descripcion + "|" + idMunicipio + "|40.00|500.00|67100|50.00|2", comando.ExecuteScalar());
                     transaccion.Rollback();
                 }
@@ -211,12 +216,12 @@ namespace SelbeFen.Tests
         public void ElEgresoSeRegistraConSuTipoDeGastoYSeLista()
         {
             Ayuda.Sesion();
-            Globales.Accion = 2;
             var gasto = new Gastos { descripcion = Ayuda.Unico("GASTO ") };
-            Assert.Equal(0, gasto.GuardarGastos());
             string referencia = Ayuda.Unico("REF");
             Ayuda.EnSta(() =>
             {
+                Globales.Accion = 2;
+                Assert.Equal(0, gasto.GuardarGastos());
                 var v = Abrir<frmEgresos>();
                 Elegir(v, "cboGasto", gasto.descripcion);
                 Texto(v, "txtMonto", "0");

@@ -89,6 +89,9 @@ namespace SelbeFen.Formularios
             btnGrabar.Enabled = btnCancelar.Enabled = edicion;
             panelFiltro.Enabled = lstRegistros.Enabled = !edicion;
             panelDetalle.Enabled = edicion;
+            // El foco no se queda en un control deshabilitado (el teclado, Escape incluido, dejaría de responder).
+            if (edicion) panelDetalle.SelectNextControl(null, true, true, true, false);
+            else lstRegistros.Focus();
         }
 
         private void frmCatalogoLugares_Load(object sender, EventArgs e)
