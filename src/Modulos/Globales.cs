@@ -283,7 +283,7 @@ namespace SelbeFen.Modulos
             }
             // One blank row separates the data from the total. With 10 rows, the text written is
             // SUM(C4:C13) into C15.
-            worksheet.Cells["C" + (rows + 5).ToString()].FormulaR1C1 = "SUM(C4:C" + (rows + 3).ToString() + ")";
+            worksheet.Cells["C" + (rows + 5).ToString()].Formula = "SUM(C4:C" + (rows + 3).ToString() + ")";
             worksheet.Cells["C" + (rows + 5).ToString()].Style.Numberformat.Format="$#,##0.00";
             worksheet.Cells["C" + (rows + 5).ToString()].Style.Font.Bold = true;
             //Ajusta las columnas
