@@ -197,7 +197,7 @@ namespace SelbeFen.Tests
             Cancelar(cancelado);
             tickets.Add(cancelado);
             // Los tickets pasan a un día sin otras ventas para que sólo cuenten los de la prueba.
-            var dia = new DateTime(1995, 1, 1).AddDays(new Random().Next(0, 3000));
+            var dia = new DateTime(1995, 1, 1).AddDays(new Random().Next(0, 1800));
             foreach (int t in tickets)
                 Ayuda.Valor("UPDATE ventas SET fecha = @p0 WHERE idTicket = @p1 AND tipoVenta = 1 AND idSucursal = 1", dia, t);
             string archivo = Archivo("clasificacion");
