@@ -237,7 +237,6 @@ namespace SelbeFen.Tests
             Ayuda.EnSta(() =>
             {
                 var ventana = Abrir<frmOrdenCompra>();
-                Invocar(ventana, "frmOrdenCompra_Activated", ventana, EventArgs.Empty);
                 Assert.Equal("Orden de Traspaso", ventana.Text);
                 Ayuda.Control<Button>(ventana, "btnGuardar").PerformClick();
                 string folio = Ayuda.Control<TextBox>(ventana, "txtFolio").Text;
@@ -269,7 +268,6 @@ namespace SelbeFen.Tests
             Ayuda.EnSta(() =>
             {
                 var ventana = Abrir<frmOrdenCompra>();
-                Invocar(ventana, "frmOrdenCompra_Activated", ventana, EventArgs.Empty);
                 var combo = Ayuda.Control<ComboBox>(ventana, "cboProveedor");
                 combo.SelectedIndex = combo.Items.IndexOf(proveedor);
                 var fila = Ayuda.Control<DataGridView>(ventana, "dgvProductos").Rows.Cast<DataGridViewRow>().Single();

@@ -13,23 +13,16 @@ namespace SelbeFen.Formularios
             this.colCada = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvProgramados)).BeginInit();
             this.SuspendLayout();
-            // 
-            // mcFecha
-            // 
             this.mcFecha.MaxSelectionCount = 1;
             this.mcFecha.DateChanged += new System.Windows.Forms.DateRangeEventHandler(this.mcFecha_DateChanged);
             this.mcFecha.Location = new System.Drawing.Point(12, 12);
             this.mcFecha.Name = "mcFecha";
             this.mcFecha.TabIndex = 0;
-            // 
-            // lblDia
-            // 
+
             this.lblDia.Location = new System.Drawing.Point(250, 16);
             this.lblDia.Name = "lblDia";
             this.lblDia.Size = new System.Drawing.Size(450, 16);
-            // 
-            // dgvProgramados
-            // 
+
             this.dgvProgramados.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colClave, this.colDescripcion, this.colFecha, this.colCada });
             this.dgvProgramados.AllowUserToAddRows = false;
             this.dgvProgramados.AllowUserToDeleteRows = false;
@@ -38,40 +31,32 @@ namespace SelbeFen.Formularios
             this.dgvProgramados.Name = "dgvProgramados";
             this.dgvProgramados.Size = new System.Drawing.Size(450, 300);
             this.dgvProgramados.TabIndex = 1;
-            // 
-            // colClave
-            // 
+
             this.colClave.HeaderText = "Clave";
             this.colClave.Name = "clave";
-            // 
-            // colDescripcion
-            // 
+
             this.colDescripcion.HeaderText = "Descripción";
             this.colDescripcion.Name = "descripcion";
             this.colDescripcion.Width = 200;
-            // 
-            // colFecha
-            // 
+
             this.colFecha.HeaderText = "Desde";
             this.colFecha.Name = "fecha";
-            // 
-            // colCada
-            // 
+
             this.colCada.HeaderText = "Cada (días)";
             this.colCada.Name = "parametro";
             this.colCada.Width = 60;
-            // 
-            // frmCalendario
-            // 
+
             this.ClientSize = new System.Drawing.Size(712, 352);
             this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Calendario de Compras";
             this.Load += new System.EventHandler(this.frmCalendario_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCalendario_KeyDown);
+
             this.Controls.Add(this.mcFecha);
             this.Controls.Add(this.lblDia);
             this.Controls.Add(this.dgvProgramados);
+
             this.Name = "frmCalendario";
             ((System.ComponentModel.ISupportInitialize)(this.dgvProgramados)).EndInit();
             this.ResumeLayout(false);

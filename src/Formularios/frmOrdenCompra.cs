@@ -29,10 +29,12 @@ namespace SelbeFen.Formularios
         {
             idProveedores = Inventario.cargarProveedores(cboProveedor);
             new Seguridad().ActivarControles(this);
+            frmOrdenCompra_Activated(sender, e);
         }
 
         /// <summary>
-        /// La ventana abierta solo se vuelve a mostrar desde el menú, así que el modo se lee cada vez que se activa.
+        /// La ventana abierta solo se vuelve a mostrar desde el menú, así que el modo se lee al cargarla y cada vez
+        /// que se activa.
         /// </summary>
         private void frmOrdenCompra_Activated(object sender, EventArgs e)
         {

@@ -32,9 +32,6 @@ namespace SelbeFen.Formularios
             ((System.ComponentModel.ISupportInitialize)(this.dgvFacturas)).BeginInit();
             this.grpFactura.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // dgvFacturas
-            // 
             this.dgvFacturas.AllowUserToAddRows = false;
             this.dgvFacturas.AllowUserToDeleteRows = false;
             this.dgvFacturas.MultiSelect = false;
@@ -45,9 +42,7 @@ namespace SelbeFen.Formularios
             this.dgvFacturas.Name = "dgvFacturas";
             this.dgvFacturas.Size = new System.Drawing.Size(796, 250);
             this.dgvFacturas.TabIndex = 0;
-            // 
-            // grpFactura
-            // 
+
             this.grpFactura.Controls.Add(this.lblProveedor);
             this.grpFactura.Controls.Add(this.cboProveedor);
             this.grpFactura.Controls.Add(this.lblFactura);
@@ -72,202 +67,157 @@ namespace SelbeFen.Formularios
             this.grpFactura.Size = new System.Drawing.Size(796, 160);
             this.grpFactura.TabIndex = 1;
             this.grpFactura.Text = "Factura";
-            // 
-            // lblProveedor
-            // 
+
             this.lblProveedor.AutoSize = true;
             this.lblProveedor.Location = new System.Drawing.Point(10, 28);
             this.lblProveedor.Name = "lblProveedor";
             this.lblProveedor.Text = "Proveedor:";
-            // 
-            // cboProveedor
-            // 
+
             this.cboProveedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboProveedor.Location = new System.Drawing.Point(100, 24);
             this.cboProveedor.Name = "cboProveedor";
             this.cboProveedor.Size = new System.Drawing.Size(250, 21);
             this.cboProveedor.TabIndex = 2;
-            // 
-            // lblFactura
-            // 
+
             this.lblFactura.AutoSize = true;
             this.lblFactura.Location = new System.Drawing.Point(370, 28);
             this.lblFactura.Name = "lblFactura";
             this.lblFactura.Text = "Factura:";
-            // 
-            // txtFactura
-            // 
+
             this.txtFactura.MaxLength = 50;
             this.txtFactura.Location = new System.Drawing.Point(430, 24);
             this.txtFactura.Name = "txtFactura";
             this.txtFactura.Size = new System.Drawing.Size(120, 20);
             this.txtFactura.TabIndex = 3;
-            // 
-            // lblImporte
-            // 
+
             this.lblImporte.AutoSize = true;
             this.lblImporte.Location = new System.Drawing.Point(570, 28);
             this.lblImporte.Name = "lblImporte";
             this.lblImporte.Text = "Importe:";
-            // 
-            // txtImporte
-            // 
+
             this.txtImporte.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtImporte_KeyPress);
             this.txtImporte.Location = new System.Drawing.Point(630, 24);
             this.txtImporte.Name = "txtImporte";
             this.txtImporte.Size = new System.Drawing.Size(100, 20);
             this.txtImporte.TabIndex = 4;
-            // 
-            // lblFechaFactura
-            // 
+
             this.lblFechaFactura.AutoSize = true;
             this.lblFechaFactura.Location = new System.Drawing.Point(10, 60);
             this.lblFechaFactura.Name = "lblFechaFactura";
             this.lblFechaFactura.Text = "Fecha:";
-            // 
-            // dtpFactura
-            // 
+
             this.dtpFactura.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpFactura.Location = new System.Drawing.Point(100, 56);
             this.dtpFactura.Name = "dtpFactura";
             this.dtpFactura.Size = new System.Drawing.Size(110, 20);
             this.dtpFactura.TabIndex = 5;
-            // 
-            // lblRevision
-            // 
+
             this.lblRevision.AutoSize = true;
             this.lblRevision.Location = new System.Drawing.Point(230, 60);
             this.lblRevision.Name = "lblRevision";
             this.lblRevision.Text = "Revisión:";
-            // 
-            // dtpRevision
-            // 
+
             this.dtpRevision.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpRevision.Location = new System.Drawing.Point(290, 56);
             this.dtpRevision.Name = "dtpRevision";
             this.dtpRevision.Size = new System.Drawing.Size(110, 20);
             this.dtpRevision.TabIndex = 6;
-            // 
-            // lblVencimiento
-            // 
+
             this.lblVencimiento.AutoSize = true;
             this.lblVencimiento.Location = new System.Drawing.Point(420, 60);
             this.lblVencimiento.Name = "lblVencimiento";
             this.lblVencimiento.Text = "Vencimiento:";
-            // 
-            // dtpVencimiento
-            // 
+
             this.dtpVencimiento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpVencimiento.Location = new System.Drawing.Point(500, 56);
             this.dtpVencimiento.Name = "dtpVencimiento";
             this.dtpVencimiento.Size = new System.Drawing.Size(110, 20);
             this.dtpVencimiento.TabIndex = 7;
-            // 
-            // lblCondiciones
-            // 
+
             this.lblCondiciones.AutoSize = true;
             this.lblCondiciones.Location = new System.Drawing.Point(10, 92);
             this.lblCondiciones.Name = "lblCondiciones";
             this.lblCondiciones.Text = "Condiciones:";
-            // 
-            // txtCondiciones
-            // 
+
             this.txtCondiciones.MaxLength = 100;
             this.txtCondiciones.Location = new System.Drawing.Point(100, 88);
             this.txtCondiciones.Name = "txtCondiciones";
             this.txtCondiciones.Size = new System.Drawing.Size(250, 20);
             this.txtCondiciones.TabIndex = 8;
-            // 
-            // chkPagada
-            // 
+
             this.chkPagada.Location = new System.Drawing.Point(370, 88);
             this.chkPagada.Name = "chkPagada";
             this.chkPagada.Size = new System.Drawing.Size(70, 20);
             this.chkPagada.TabIndex = 9;
             this.chkPagada.Text = "Pagada";
-            // 
-            // lblPago
-            // 
+
             this.lblPago.AutoSize = true;
             this.lblPago.Location = new System.Drawing.Point(450, 92);
             this.lblPago.Name = "lblPago";
             this.lblPago.Text = "Fecha de pago:";
-            // 
-            // dtpPago
-            // 
+
             this.dtpPago.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpPago.Location = new System.Drawing.Point(540, 88);
             this.dtpPago.Name = "dtpPago";
             this.dtpPago.Size = new System.Drawing.Size(110, 20);
             this.dtpPago.TabIndex = 10;
-            // 
-            // lblObservaciones
-            // 
+
             this.lblObservaciones.AutoSize = true;
             this.lblObservaciones.Location = new System.Drawing.Point(10, 124);
             this.lblObservaciones.Name = "lblObservaciones";
             this.lblObservaciones.Text = "Observaciones:";
-            // 
-            // txtObservaciones
-            // 
+
             this.txtObservaciones.MaxLength = 255;
             this.txtObservaciones.Location = new System.Drawing.Point(100, 120);
             this.txtObservaciones.Name = "txtObservaciones";
             this.txtObservaciones.Size = new System.Drawing.Size(680, 20);
             this.txtObservaciones.TabIndex = 11;
-            // 
-            // btnNuevo
-            // 
+
             this.btnNuevo.Location = new System.Drawing.Point(456, 440);
             this.btnNuevo.Name = "btnNuevo";
             this.btnNuevo.Size = new System.Drawing.Size(80, 26);
             this.btnNuevo.TabIndex = 12;
             this.btnNuevo.Text = "Nuevo";
             this.btnNuevo.Click += new System.EventHandler(this.btnNuevo_Click);
-            // 
-            // btnEditar
-            // 
+
             this.btnEditar.Location = new System.Drawing.Point(542, 440);
             this.btnEditar.Name = "btnEditar";
             this.btnEditar.Size = new System.Drawing.Size(80, 26);
             this.btnEditar.TabIndex = 13;
             this.btnEditar.Text = "Editar";
             this.btnEditar.Click += new System.EventHandler(this.btnEditar_Click);
-            // 
-            // btnGrabar
-            // 
+
             this.btnGrabar.Location = new System.Drawing.Point(628, 440);
             this.btnGrabar.Name = "btnGrabar";
             this.btnGrabar.Size = new System.Drawing.Size(80, 26);
             this.btnGrabar.TabIndex = 14;
             this.btnGrabar.Text = "Grabar";
             this.btnGrabar.Click += new System.EventHandler(this.btnGrabar_Click);
-            // 
-            // btnCancelar
-            // 
+
             this.btnCancelar.Location = new System.Drawing.Point(714, 440);
             this.btnCancelar.Name = "btnCancelar";
             this.btnCancelar.Size = new System.Drawing.Size(80, 26);
             this.btnCancelar.TabIndex = 15;
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
-            // 
-            // frmPagos
-            // 
+
             this.ClientSize = new System.Drawing.Size(820, 476);
             this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pagos y liquidaciones";
             this.Load += new System.EventHandler(this.frmPagos_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPagos_KeyDown);
+
             this.Controls.Add(this.dgvFacturas);
             this.Controls.Add(this.grpFactura);
             this.Controls.Add(this.btnNuevo);
             this.Controls.Add(this.btnEditar);
             this.Controls.Add(this.btnGrabar);
             this.Controls.Add(this.btnCancelar);
+
             this.Name = "frmPagos";
             ((System.ComponentModel.ISupportInitialize)(this.dgvFacturas)).EndInit();
+
             this.grpFactura.ResumeLayout(false);
             this.grpFactura.PerformLayout();
             this.ResumeLayout(false);

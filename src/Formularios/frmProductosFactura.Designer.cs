@@ -28,39 +28,28 @@ namespace SelbeFen.Formularios
             this.grpProductos.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvProductos)).BeginInit();
             this.SuspendLayout();
-            // 
-            // lblFactura
-            // 
             this.lblFactura.AutoSize = true;
             this.lblFactura.Location = new System.Drawing.Point(12, 16);
             this.lblFactura.Name = "lblFactura";
             this.lblFactura.Text = "Factura:";
-            // 
-            // txtFactura
-            // 
+
             this.txtFactura.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFactura_KeyDown);
             this.txtFactura.Location = new System.Drawing.Point(70, 12);
             this.txtFactura.Name = "txtFactura";
             this.txtFactura.Size = new System.Drawing.Size(120, 20);
             this.txtFactura.TabIndex = 0;
-            // 
-            // btnBuscar
-            // 
+
             this.btnBuscar.Location = new System.Drawing.Point(200, 10);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Size = new System.Drawing.Size(80, 24);
             this.btnBuscar.TabIndex = 1;
             this.btnBuscar.Text = "Buscar";
             this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
-            // 
-            // lblDatos
-            // 
+
             this.lblDatos.Location = new System.Drawing.Point(290, 16);
             this.lblDatos.Name = "lblDatos";
             this.lblDatos.Size = new System.Drawing.Size(400, 16);
-            // 
-            // grpProductos
-            // 
+
             this.grpProductos.Controls.Add(this.lblCodigo);
             this.grpProductos.Controls.Add(this.txtCodigo);
             this.grpProductos.Controls.Add(this.lblCantidad);
@@ -73,62 +62,46 @@ namespace SelbeFen.Formularios
             this.grpProductos.Size = new System.Drawing.Size(676, 62);
             this.grpProductos.TabIndex = 2;
             this.grpProductos.Text = "Agregar producto";
-            // 
-            // lblCodigo
-            // 
+
             this.lblCodigo.AutoSize = true;
             this.lblCodigo.Location = new System.Drawing.Point(10, 28);
             this.lblCodigo.Name = "lblCodigo";
             this.lblCodigo.Text = "Código:";
-            // 
-            // txtCodigo
-            // 
+
             this.txtCodigo.Location = new System.Drawing.Point(65, 24);
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.Size = new System.Drawing.Size(120, 20);
             this.txtCodigo.TabIndex = 3;
-            // 
-            // lblCantidad
-            // 
+
             this.lblCantidad.AutoSize = true;
             this.lblCantidad.Location = new System.Drawing.Point(200, 28);
             this.lblCantidad.Name = "lblCantidad";
             this.lblCantidad.Text = "Cantidad:";
-            // 
-            // txtCantidad
-            // 
+
             this.txtCantidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumero_KeyPress);
             this.txtCantidad.Location = new System.Drawing.Point(260, 24);
             this.txtCantidad.Name = "txtCantidad";
             this.txtCantidad.Size = new System.Drawing.Size(70, 20);
             this.txtCantidad.TabIndex = 4;
-            // 
-            // lblCosto
-            // 
+
             this.lblCosto.AutoSize = true;
             this.lblCosto.Location = new System.Drawing.Point(345, 28);
             this.lblCosto.Name = "lblCosto";
             this.lblCosto.Text = "Costo:";
-            // 
-            // txtCosto
-            // 
+
             this.txtCosto.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumero_KeyPress);
             this.txtCosto.Location = new System.Drawing.Point(390, 24);
             this.txtCosto.Name = "txtCosto";
             this.txtCosto.Size = new System.Drawing.Size(80, 20);
             this.txtCosto.TabIndex = 5;
-            // 
-            // btnAgregar
-            // 
+
             this.btnAgregar.Location = new System.Drawing.Point(490, 22);
             this.btnAgregar.Name = "btnAgregar";
             this.btnAgregar.Size = new System.Drawing.Size(80, 24);
             this.btnAgregar.TabIndex = 6;
             this.btnAgregar.Text = "Agregar";
             this.btnAgregar.Click += new System.EventHandler(this.btnAgregar_Click);
-            // 
-            // dgvProductos
-            // 
+
             this.dgvProductos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colIdProducto, this.colCodigo, this.colDescripcion, this.colCantidad, this.colCosto, this.colImporte });
             this.dgvProductos.AllowUserToAddRows = false;
             this.dgvProductos.ReadOnly = true;
@@ -137,65 +110,48 @@ namespace SelbeFen.Formularios
             this.dgvProductos.Name = "dgvProductos";
             this.dgvProductos.Size = new System.Drawing.Size(676, 300);
             this.dgvProductos.TabIndex = 7;
-            // 
-            // btnEliminarTodos
-            // 
+
             this.btnEliminarTodos.Location = new System.Drawing.Point(474, 422);
             this.btnEliminarTodos.Name = "btnEliminarTodos";
             this.btnEliminarTodos.Size = new System.Drawing.Size(110, 26);
             this.btnEliminarTodos.TabIndex = 8;
             this.btnEliminarTodos.Text = "Eliminar todos";
             this.btnEliminarTodos.Click += new System.EventHandler(this.btnEliminarTodos_Click);
-            // 
-            // btnGuardar
-            // 
+
             this.btnGuardar.Location = new System.Drawing.Point(590, 422);
             this.btnGuardar.Name = "btnGuardar";
             this.btnGuardar.Size = new System.Drawing.Size(98, 26);
             this.btnGuardar.TabIndex = 9;
             this.btnGuardar.Text = "Guardar";
             this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
-            // 
-            // colIdProducto
-            // 
+
             this.colIdProducto.HeaderText = "idProducto";
             this.colIdProducto.Name = "idProducto";
             this.colIdProducto.Visible = false;
-            // 
-            // colCodigo
-            // 
+
             this.colCodigo.HeaderText = "Código";
             this.colCodigo.Name = "codigo";
-            // 
-            // colDescripcion
-            // 
+
             this.colDescripcion.HeaderText = "Descripción";
             this.colDescripcion.Name = "descripcion";
             this.colDescripcion.Width = 250;
-            // 
-            // colCantidad
-            // 
+
             this.colCantidad.HeaderText = "Cantidad";
             this.colCantidad.Name = "cantidad";
-            // 
-            // colCosto
-            // 
+
             this.colCosto.HeaderText = "Costo";
             this.colCosto.Name = "costo";
-            // 
-            // colImporte
-            // 
+
             this.colImporte.HeaderText = "Importe";
             this.colImporte.Name = "importe";
-            // 
-            // frmProductosFactura
-            // 
+
             this.ClientSize = new System.Drawing.Size(700, 460);
             this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Facturas y Productos";
             this.Load += new System.EventHandler(this.frmProductosFactura_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmProductosFactura_KeyDown);
+
             this.Controls.Add(this.lblFactura);
             this.Controls.Add(this.txtFactura);
             this.Controls.Add(this.btnBuscar);
@@ -204,7 +160,9 @@ namespace SelbeFen.Formularios
             this.Controls.Add(this.dgvProductos);
             this.Controls.Add(this.btnEliminarTodos);
             this.Controls.Add(this.btnGuardar);
+
             this.Name = "frmProductosFactura";
+
             this.grpProductos.ResumeLayout(false);
             this.grpProductos.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvProductos)).EndInit();

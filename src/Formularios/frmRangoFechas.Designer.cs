@@ -13,48 +13,35 @@ namespace SelbeFen.Formularios
             this.dgvDatos = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).BeginInit();
             this.SuspendLayout();
-            // 
-            // lblInicio
-            // 
             this.lblInicio.AutoSize = true;
             this.lblInicio.Location = new System.Drawing.Point(12, 16);
             this.lblInicio.Name = "lblInicio";
             this.lblInicio.Text = "Desde:";
-            // 
-            // dtpInicio
-            // 
+
             this.dtpInicio.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpInicio.Location = new System.Drawing.Point(60, 12);
             this.dtpInicio.Name = "dtpInicio";
             this.dtpInicio.Size = new System.Drawing.Size(110, 20);
             this.dtpInicio.TabIndex = 0;
-            // 
-            // lblFin
-            // 
+
             this.lblFin.AutoSize = true;
             this.lblFin.Location = new System.Drawing.Point(180, 16);
             this.lblFin.Name = "lblFin";
             this.lblFin.Text = "Hasta:";
-            // 
-            // dtpFin
-            // 
+
             this.dtpFin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpFin.Location = new System.Drawing.Point(225, 12);
             this.dtpFin.Name = "dtpFin";
             this.dtpFin.Size = new System.Drawing.Size(110, 20);
             this.dtpFin.TabIndex = 1;
-            // 
-            // btnBuscar
-            // 
+
             this.btnBuscar.Location = new System.Drawing.Point(620, 10);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Size = new System.Drawing.Size(80, 24);
             this.btnBuscar.TabIndex = 5;
             this.btnBuscar.Text = "Buscar";
             this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
-            // 
-            // btnExportar
-            // 
+
             this.btnExportar.Enabled = false;
             this.btnExportar.Location = new System.Drawing.Point(706, 10);
             this.btnExportar.Name = "btnExportar";
@@ -62,9 +49,7 @@ namespace SelbeFen.Formularios
             this.btnExportar.TabIndex = 6;
             this.btnExportar.Text = "Exportar";
             this.btnExportar.Click += new System.EventHandler(this.btnExportar_Click);
-            // 
-            // dgvDatos
-            // 
+
             this.dgvDatos.AllowUserToAddRows = false;
             this.dgvDatos.AllowUserToDeleteRows = false;
             this.dgvDatos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
@@ -76,10 +61,9 @@ namespace SelbeFen.Formularios
             this.dgvDatos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvDatos.Size = new System.Drawing.Size(776, 394);
             this.dgvDatos.TabIndex = 7;
-            // 
-            // frmRangoFechas
-            // 
+
             this.ClientSize = new System.Drawing.Size(800, 450);
+
             this.Controls.Add(this.lblInicio);
             this.Controls.Add(this.dtpInicio);
             this.Controls.Add(this.lblFin);
@@ -87,6 +71,7 @@ namespace SelbeFen.Formularios
             this.Controls.Add(this.btnBuscar);
             this.Controls.Add(this.btnExportar);
             this.Controls.Add(this.dgvDatos);
+
             this.KeyPreview = true;
             this.Name = "frmRangoFechas";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
