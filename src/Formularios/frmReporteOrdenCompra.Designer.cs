@@ -4,10 +4,8 @@ namespace SelbeFen.Formularios
     {
         private void InitializeComponent()
         {
-            this.SuspendLayout();
             this.Name = "frmReporteOrdenCompra";
-            this.Text = "Reporte de Órdenes de Traspaso";
-            this.ResumeLayout(false);
+            this.Text = "Órdenes de Traspaso";
         }
     }
 }
