@@ -62,7 +62,7 @@ namespace SelbeFen.Tests
         static DataTable Buscar(Form ventana)
         {
             Ayuda.Control<Button>(ventana, "btnBuscar").PerformClick();
-            return (DataTable)Ayuda.Control<DataGridView>(ventana, "dgvReporte").DataSource;
+            return (DataTable)Ayuda.Control<DataGridView>(ventana, "dgvDatos").DataSource;
         }
 
         static string Total(Form ventana)

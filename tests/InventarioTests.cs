@@ -246,7 +246,7 @@ namespace SelbeFen.Tests
 
                 var reporte = Abrir<frmReporteOrdenCompra>();
                 Ayuda.Control<Button>(reporte, "btnBuscar").PerformClick();
-                Assert.Contains(Ayuda.Control<DataGridView>(reporte, "dgvReporte").Rows.Cast<DataGridViewRow>(), r => r.Cells["Folio"].Value.ToString() == folio);
+                Assert.Contains(Ayuda.Control<DataGridView>(reporte, "dgvDatos").Rows.Cast<DataGridViewRow>(), r => r.Cells["Folio"].Value.ToString() == folio);
 
                 Ayuda.Control<Button>(ventana, "btnCancelarTraspaso").PerformClick();
                 Assert.StartsWith("CANCELADO", Ayuda.Control<Label>(ventana, "lblEstatus").Text);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -15,34 +14,25 @@ namespace SelbeFen.Formularios
     /// de cambio (K compra, L venta) valen 1. Cada producto se carga antes con BuscarProducto para que no cambie
     /// nada más.
     /// </summary>
-    public partial class frmActualizarPrecios : frmBaseExistencias
+    public partial class frmActualizarPrecios : frmReporteBase
     {
-        /// <summary>idLinea de cada elemento de cboLinea (0 = todas).</summary>
-        private List<int> idLineas = new List<int>() { 0 };
-
         public frmActualizarPrecios()
         {
             InitializeComponent();
             usaFechas = false;
+            columnaTotal = null;
             mensajeVacio = "No hay productos en la línea indicada.";
         }
 
         private void frmActualizarPrecios_Load(object sender, EventArgs e)
         {
-            cboLinea.Items.Add("Todas");
-            if (new Lineas().buscarLineas() == 0)
-                foreach (DataRow dr in Globales.oQuery.Resultado.Rows)
-                {
-                    idLineas.Add(int.Parse(dr[0].ToString()));
-                    cboLinea.Items.Add(dr[1].ToString());
-                }
-            cboLinea.SelectedIndex = 0;
+            cargarLineas(cboLinea);
         }
 
-        protected override DataTable consultar(string inicio, string fin)
+        protected override DataTable consultar()
         {
             Globales.oQuery.Limpiar();
-            string[] parametros = { idLineas[Math.Max(cboLinea.SelectedIndex, 0)].ToString(), sucursal };
+            string[] parametros = { lineaElegida(cboLinea).ToString(), sucursal };
             return copia(Globales.oQuery, Globales.oQuery.EjecutarAccion("preciosProductos", parametros) == 0);
         }
 
@@ -84,7 +74,7 @@ namespace SelbeFen.Formularios
                 return;
             }
             MessageBox.Show("Productos actualizados: " + cambiados + (fallidos > 0 ? "\nNo se pudieron actualizar: " + fallidos : ""), Text);
-            btnBuscar_Click(sender, e);
+            buscar();
         }
     }
 }

@@ -1,5 +1,3 @@
-using System.Data;
-using SelbeFen.Clases;
 using SelbeFen.Modulos;
 
 namespace SelbeFen.Formularios
@@ -8,18 +6,15 @@ namespace SelbeFen.Formularios
     /// Clasificación ABC: ventas por producto del rango con su participación, la acumulada y la clase
     /// (Reporte.ReporteTickets, operación 8), exportada con Globales.exportarExcelClasificacion.
     /// </summary>
-    public partial class frmClasificarProductos : frmBaseExistencias
+    public partial class frmClasificarProductos : frmReporteBase
     {
         public frmClasificarProductos()
         {
             InitializeComponent();
+            operacion = 8;
+            columnaTotal = null;
+            revisaRango = true;
             mensajeVacio = "No hay ventas en el rango indicado.";
-        }
-
-        protected override DataTable consultar(string inicio, string fin)
-        {
-            var reporte = new Reporte { Operacion = 8, FechaInicio = inicio, FechaFin = fin, idSucursal = int.Parse(sucursal) };
-            return copia(Globales.oQueryReportes, reporte.ReporteTickets() == 0);
         }
 
         protected override void exportar()

@@ -4,6 +4,7 @@ namespace SelbeFen.Formularios
     {
         private void InitializeComponent()
         {
+            this.pnlMovimiento = new System.Windows.Forms.Panel();
             this.grpMovimiento = new System.Windows.Forms.GroupBox();
             this.lblCodigo = new System.Windows.Forms.Label();
             this.txtCodigo = new System.Windows.Forms.TextBox();
@@ -19,14 +20,21 @@ namespace SelbeFen.Formularios
             this.btnNuevo = new System.Windows.Forms.Button();
             this.btnGrabar = new System.Windows.Forms.Button();
             this.btnCancelar = new System.Windows.Forms.Button();
+            this.pnlMovimiento.SuspendLayout();
             this.grpMovimiento.SuspendLayout();
             this.SuspendLayout();
-            this.dgvDatos.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvDatos.Size = new System.Drawing.Size(776, 380);
             this.dgvDatos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDatos_CellDoubleClick);
 
             this.btnExportar.Visible = false;
+
+            // pnlMovimiento: el movimiento y sus botones, abajo de la lista
+            this.pnlMovimiento.Controls.Add(this.grpMovimiento);
+            this.pnlMovimiento.Controls.Add(this.btnNuevo);
+            this.pnlMovimiento.Controls.Add(this.btnGrabar);
+            this.pnlMovimiento.Controls.Add(this.btnCancelar);
+            this.pnlMovimiento.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlMovimiento.Name = "pnlMovimiento";
+            this.pnlMovimiento.Size = new System.Drawing.Size(800, 162);
 
             this.grpMovimiento.Controls.Add(this.lblCodigo);
             this.grpMovimiento.Controls.Add(this.txtCodigo);
@@ -39,7 +47,7 @@ namespace SelbeFen.Formularios
             this.grpMovimiento.Controls.Add(this.dtpFecha);
             this.grpMovimiento.Controls.Add(this.lblDescripcion);
             this.grpMovimiento.Controls.Add(this.txtDescripcion);
-            this.grpMovimiento.Location = new System.Drawing.Point(12, 430);
+            this.grpMovimiento.Location = new System.Drawing.Point(12, 6);
             this.grpMovimiento.Name = "grpMovimiento";
             this.grpMovimiento.Size = new System.Drawing.Size(776, 116);
             this.grpMovimiento.TabIndex = 8;
@@ -105,21 +113,21 @@ namespace SelbeFen.Formularios
             this.txtDescripcion.Size = new System.Drawing.Size(670, 20);
             this.txtDescripcion.TabIndex = 4;
 
-            this.btnNuevo.Location = new System.Drawing.Point(536, 556);
+            this.btnNuevo.Location = new System.Drawing.Point(536, 130);
             this.btnNuevo.Name = "btnNuevo";
             this.btnNuevo.Size = new System.Drawing.Size(80, 26);
             this.btnNuevo.TabIndex = 9;
             this.btnNuevo.Text = "Nuevo";
             this.btnNuevo.Click += new System.EventHandler(this.btnNuevo_Click);
 
-            this.btnGrabar.Location = new System.Drawing.Point(622, 556);
+            this.btnGrabar.Location = new System.Drawing.Point(622, 130);
             this.btnGrabar.Name = "btnGrabar";
             this.btnGrabar.Size = new System.Drawing.Size(80, 26);
             this.btnGrabar.TabIndex = 10;
             this.btnGrabar.Text = "Grabar";
             this.btnGrabar.Click += new System.EventHandler(this.btnGrabar_Click);
 
-            this.btnCancelar.Location = new System.Drawing.Point(708, 556);
+            this.btnCancelar.Location = new System.Drawing.Point(708, 130);
             this.btnCancelar.Name = "btnCancelar";
             this.btnCancelar.Size = new System.Drawing.Size(80, 26);
             this.btnCancelar.TabIndex = 11;
@@ -128,20 +136,19 @@ namespace SelbeFen.Formularios
 
             this.ClientSize = new System.Drawing.Size(800, 592);
 
-            this.Controls.Add(this.grpMovimiento);
-            this.Controls.Add(this.btnNuevo);
-            this.Controls.Add(this.btnGrabar);
-            this.Controls.Add(this.btnCancelar);
+            this.Controls.Add(this.pnlMovimiento);
 
             this.Name = "frmListaMovimientos";
             this.Text = "Movimientos de Almacén";
 
             this.grpMovimiento.ResumeLayout(false);
             this.grpMovimiento.PerformLayout();
+            this.pnlMovimiento.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
+        private System.Windows.Forms.Panel pnlMovimiento;
         private System.Windows.Forms.GroupBox grpMovimiento;
         private System.Windows.Forms.Label lblCodigo;
         private System.Windows.Forms.TextBox txtCodigo;

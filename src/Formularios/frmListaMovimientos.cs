@@ -11,7 +11,7 @@ namespace SelbeFen.Formularios
     /// Movimientos de almacén: lista los de un periodo, muestra uno (doble clic) y registra una ENTRADA o SALIDA
     /// que cambia la existencia del producto.
     /// </summary>
-    public partial class frmListaMovimientos : frmRangoFechas
+    public partial class frmListaMovimientos : frmReporteBase
     {
         private Movimientos oMovimiento = new Movimientos { descripcion = "" };
         private Productos oProducto = new Productos();
@@ -19,6 +19,9 @@ namespace SelbeFen.Formularios
         public frmListaMovimientos()
         {
             InitializeComponent();
+            columnaTotal = null;
+            exportaConDatos = true;
+            mensajeVacio = "No se encontró información en el periodo seleccionado.";
             cboTipo.SelectedIndex = 0;
             modo(false);
         }

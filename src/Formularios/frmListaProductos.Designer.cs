@@ -8,11 +8,6 @@ namespace SelbeFen.Formularios
             this.cboLinea = new System.Windows.Forms.ComboBox();
             this.lblOrden = new System.Windows.Forms.Label();
             this.cboOrden = new System.Windows.Forms.ComboBox();
-            // El listado no depende de fechas.
-            this.lblDel.Visible = false;
-            this.dtpInicio.Visible = false;
-            this.lblAl.Visible = false;
-            this.dtpFin.Visible = false;
             this.lblLinea.AutoSize = true;
             this.lblLinea.Location = new System.Drawing.Point(12, 14);
             this.lblLinea.Name = "lblLinea";

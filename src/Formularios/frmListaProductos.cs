@@ -10,6 +10,8 @@ namespace SelbeFen.Formularios
             InitializeComponent();
             operacion = 5;
             columnaTotal = null;
+            // El listado no depende de fechas.
+            usaFechas = false;
         }
 
         private void frmListaProductos_Load(object sender, EventArgs e)

@@ -20,13 +20,14 @@ namespace SelbeFen.Formularios
             this.dtpFin = new System.Windows.Forms.DateTimePicker();
             this.btnBuscar = new System.Windows.Forms.Button();
             this.btnExportar = new System.Windows.Forms.Button();
-            this.dgvReporte = new System.Windows.Forms.DataGridView();
+            this.dgvDatos = new System.Windows.Forms.DataGridView();
             this.lblTotal = new System.Windows.Forms.Label();
             this.pnlFiltros.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvReporte)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).BeginInit();
             this.SuspendLayout();
             // 
-            // pnlFiltros: fechas y botones en la primera fila; cada reporte pone sus filtros en la segunda
+            // pnlFiltros: fechas y botones en la primera fila; cada ventana pone sus filtros en ésta o en una
+            // segunda fila (el panel crece con lo que lleva)
             // 
             this.pnlFiltros.Controls.Add(this.lblDel);
             this.pnlFiltros.Controls.Add(this.dtpInicio);
@@ -36,7 +37,9 @@ namespace SelbeFen.Formularios
             this.pnlFiltros.Controls.Add(this.btnExportar);
             this.pnlFiltros.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlFiltros.Name = "pnlFiltros";
-            this.pnlFiltros.Size = new System.Drawing.Size(800, 75);
+            this.pnlFiltros.AutoSize = true;
+            this.pnlFiltros.Padding = new System.Windows.Forms.Padding(0, 0, 0, 6);
+            this.pnlFiltros.Size = new System.Drawing.Size(800, 42);
             this.lblDel.AutoSize = true;
             this.lblDel.Location = new System.Drawing.Point(12, 14);
             this.lblDel.Name = "lblDel";
@@ -68,15 +71,15 @@ namespace SelbeFen.Formularios
             this.btnExportar.Text = "Exportar";
             this.btnExportar.Click += new System.EventHandler(this.btnExportar_Click);
             // 
-            // dgvReporte
+            // dgvDatos
             // 
-            this.dgvReporte.AllowUserToAddRows = false;
-            this.dgvReporte.AllowUserToDeleteRows = false;
-            this.dgvReporte.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dgvReporte.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvReporte.Name = "dgvReporte";
-            this.dgvReporte.ReadOnly = true;
-            this.dgvReporte.TabIndex = 12;
+            this.dgvDatos.AllowUserToAddRows = false;
+            this.dgvDatos.AllowUserToDeleteRows = false;
+            this.dgvDatos.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvDatos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvDatos.Name = "dgvDatos";
+            this.dgvDatos.ReadOnly = true;
+            this.dgvDatos.TabIndex = 12;
             // 
             // lblTotal
             // 
@@ -89,7 +92,7 @@ namespace SelbeFen.Formularios
             // frmReporteBase
             // 
             this.ClientSize = new System.Drawing.Size(800, 500);
-            this.Controls.Add(this.dgvReporte);
+            this.Controls.Add(this.dgvDatos);
             this.Controls.Add(this.lblTotal);
             this.Controls.Add(this.pnlFiltros);
             this.KeyPreview = true;
@@ -99,18 +102,18 @@ namespace SelbeFen.Formularios
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmReporteBase_KeyDown);
             this.pnlFiltros.ResumeLayout(false);
             this.pnlFiltros.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvReporte)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).EndInit();
             this.ResumeLayout(false);
         }
 
         protected System.Windows.Forms.Panel pnlFiltros;
-        protected System.Windows.Forms.Label lblDel;
+        private System.Windows.Forms.Label lblDel;
         protected System.Windows.Forms.DateTimePicker dtpInicio;
-        protected System.Windows.Forms.Label lblAl;
+        private System.Windows.Forms.Label lblAl;
         protected System.Windows.Forms.DateTimePicker dtpFin;
-        private System.Windows.Forms.Button btnBuscar;
-        private System.Windows.Forms.Button btnExportar;
-        private System.Windows.Forms.DataGridView dgvReporte;
+        protected System.Windows.Forms.Button btnBuscar;
+        protected System.Windows.Forms.Button btnExportar;
+        protected System.Windows.Forms.DataGridView dgvDatos;
         private System.Windows.Forms.Label lblTotal;
     }
 }

@@ -8,17 +8,17 @@ namespace SelbeFen.Formularios
             this.txtCodigo = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             this.lblCodigo.AutoSize = true;
-            this.lblCodigo.Location = new System.Drawing.Point(350, 16);
+            this.lblCodigo.Location = new System.Drawing.Point(340, 14);
             this.lblCodigo.Name = "lblCodigo";
             this.lblCodigo.Text = "Producto:";
 
-            this.txtCodigo.Location = new System.Drawing.Point(410, 12);
+            this.txtCodigo.Location = new System.Drawing.Point(400, 10);
             this.txtCodigo.Name = "txtCodigo";
-            this.txtCodigo.Size = new System.Drawing.Size(190, 20);
+            this.txtCodigo.Size = new System.Drawing.Size(170, 20);
             this.txtCodigo.TabIndex = 2;
 
-            this.Controls.Add(this.lblCodigo);
-            this.Controls.Add(this.txtCodigo);
+            this.pnlFiltros.Controls.Add(this.lblCodigo);
+            this.pnlFiltros.Controls.Add(this.txtCodigo);
 
             this.Name = "frmReporteDeMovimientos";
             this.Text = "Reporte de Movimientos (Kardex)";

@@ -1,4 +1,3 @@
-using System.Data;
 using SelbeFen.Modulos;
 
 namespace SelbeFen.Formularios
@@ -6,29 +5,28 @@ namespace SelbeFen.Formularios
     /// <summary>
     /// Kardex: los movimientos de un periodo, de un producto (código) o de todos los que tuvieron alguno.
     /// </summary>
-    public partial class frmReporteDeMovimientos : frmRangoFechas
+    public partial class frmReporteDeMovimientos : frmReporteBase
     {
-        private Clases.Reporte oReporte = new Clases.Reporte();
         private string codigoConsultado = "";
 
         public frmReporteDeMovimientos()
         {
             InitializeComponent();
+            operacion = 7;
+            columnaTotal = null;
+            exportaConDatos = true;
+            mensajeVacio = "No se encontró información en el periodo seleccionado.";
         }
 
-        protected override DataTable consultar()
+        protected override void asignarFiltros()
         {
             codigoConsultado = txtCodigo.Text.Trim();
-            oReporte.Operacion = 7;
-            oReporte.FechaInicio = fechaInicio;
-            oReporte.FechaFin = fechaFin;
             oReporte.codigoBarra = codigoConsultado;
-            return Inventario.reporte(oReporte);
         }
 
-        protected override void exportar(DataTable tabla)
+        protected override void exportar()
         {
-            Globales.exportarExcelKardex(tabla, "Kardex", periodo, codigoConsultado);
+            Globales.exportarExcelKardex(tabla, "Kardex", "Del " + dtpInicio.Value.ToString("dd/MM/yyyy") + " al " + dtpFin.Value.ToString("dd/MM/yyyy"), codigoConsultado);
         }
     }
 }
