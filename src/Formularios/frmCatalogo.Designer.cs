@@ -18,14 +18,18 @@ namespace SelbeFen.Formularios
         private System.Windows.Forms.ToolStripButton btnGrabar;
         private System.Windows.Forms.ToolStripButton btnBorrar;
         private System.Windows.Forms.ToolStripButton btnCancelar;
+        private System.Windows.Forms.Panel pnlLista;
+        protected System.Windows.Forms.Panel pnlFiltro;
         private System.Windows.Forms.Label lblBuscar;
-        private System.Windows.Forms.TextBox txtBuscar;
+        protected System.Windows.Forms.TextBox txtBuscar;
         private System.Windows.Forms.ListView lstRegistros;
         private System.Windows.Forms.ColumnHeader colClave;
         private System.Windows.Forms.ColumnHeader colDescripcion;
         protected System.Windows.Forms.Panel pnlDetalle;
         private System.Windows.Forms.Label lblClave;
         private System.Windows.Forms.TextBox txtClave;
+        protected System.Windows.Forms.Label lblDescripcion;
+        protected System.Windows.Forms.TextBox txtDescripcion;
 
         protected override void Dispose(bool disposing)
         {
@@ -51,6 +55,8 @@ namespace SelbeFen.Formularios
             this.btnGrabar = new System.Windows.Forms.ToolStripButton();
             this.btnBorrar = new System.Windows.Forms.ToolStripButton();
             this.btnCancelar = new System.Windows.Forms.ToolStripButton();
+            this.pnlLista = new System.Windows.Forms.Panel();
+            this.pnlFiltro = new System.Windows.Forms.Panel();
             this.lblBuscar = new System.Windows.Forms.Label();
             this.txtBuscar = new System.Windows.Forms.TextBox();
             this.lstRegistros = new System.Windows.Forms.ListView();
@@ -59,8 +65,12 @@ namespace SelbeFen.Formularios
             this.pnlDetalle = new System.Windows.Forms.Panel();
             this.lblClave = new System.Windows.Forms.Label();
             this.txtClave = new System.Windows.Forms.TextBox();
+            this.lblDescripcion = new System.Windows.Forms.Label();
+            this.txtDescripcion = new System.Windows.Forms.TextBox();
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
+            this.pnlLista.SuspendLayout();
+            this.pnlFiltro.SuspendLayout();
             this.pnlDetalle.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -179,34 +189,48 @@ namespace SelbeFen.Formularios
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.Click += new System.EventHandler(this.Cancelar_Click);
             // 
+            // pnlLista: los filtros arriba (el panel crece con los que agregue cada catálogo) y la lista
+            // 
+            this.pnlLista.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)));
+            this.pnlLista.Controls.Add(this.lstRegistros);
+            this.pnlLista.Controls.Add(this.pnlFiltro);
+            this.pnlLista.Location = new System.Drawing.Point(12, 56);
+            this.pnlLista.Name = "pnlLista";
+            this.pnlLista.Size = new System.Drawing.Size(300, 392);
+            this.pnlFiltro.AutoSize = true;
+            this.pnlFiltro.Controls.Add(this.lblBuscar);
+            this.pnlFiltro.Controls.Add(this.txtBuscar);
+            this.pnlFiltro.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlFiltro.Name = "pnlFiltro";
+            this.pnlFiltro.Padding = new System.Windows.Forms.Padding(0, 0, 0, 5);
+            this.pnlFiltro.Size = new System.Drawing.Size(300, 32);
+            // 
             // lblBuscar
             // 
             this.lblBuscar.AutoSize = true;
-            this.lblBuscar.Location = new System.Drawing.Point(12, 63);
+            this.lblBuscar.Location = new System.Drawing.Point(0, 7);
             this.lblBuscar.Name = "lblBuscar";
             this.lblBuscar.Text = "Buscar:";
             // 
             // txtBuscar
             // 
-            this.txtBuscar.Location = new System.Drawing.Point(62, 60);
+            this.txtBuscar.Location = new System.Drawing.Point(62, 4);
             this.txtBuscar.Name = "txtBuscar";
-            this.txtBuscar.Size = new System.Drawing.Size(250, 20);
+            this.txtBuscar.Size = new System.Drawing.Size(238, 20);
             this.txtBuscar.TabIndex = 0;
             this.txtBuscar.TextChanged += new System.EventHandler(this.txtBuscar_TextChanged);
             // 
             // lstRegistros
             // 
-            this.lstRegistros.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)));
             this.lstRegistros.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colClave,
             this.colDescripcion});
+            this.lstRegistros.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lstRegistros.FullRowSelect = true;
             this.lstRegistros.HideSelection = false;
-            this.lstRegistros.Location = new System.Drawing.Point(12, 88);
             this.lstRegistros.MultiSelect = false;
             this.lstRegistros.Name = "lstRegistros";
-            this.lstRegistros.Size = new System.Drawing.Size(300, 360);
             this.lstRegistros.TabIndex = 1;
             this.lstRegistros.View = System.Windows.Forms.View.Details;
             this.lstRegistros.SelectedIndexChanged += new System.EventHandler(this.lstRegistros_SelectedIndexChanged);
@@ -228,6 +252,8 @@ namespace SelbeFen.Formularios
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlDetalle.Controls.Add(this.lblClave);
             this.pnlDetalle.Controls.Add(this.txtClave);
+            this.pnlDetalle.Controls.Add(this.lblDescripcion);
+            this.pnlDetalle.Controls.Add(this.txtDescripcion);
             this.pnlDetalle.Location = new System.Drawing.Point(320, 60);
             this.pnlDetalle.Name = "pnlDetalle";
             this.pnlDetalle.Size = new System.Drawing.Size(430, 388);
@@ -248,13 +274,23 @@ namespace SelbeFen.Formularios
             this.txtClave.Size = new System.Drawing.Size(80, 20);
             this.txtClave.TabStop = false;
             // 
+            // lblDescripcion, txtDescripcion: el primer campo de cada catálogo
+            // 
+            this.lblDescripcion.AutoSize = true;
+            this.lblDescripcion.Location = new System.Drawing.Point(3, 36);
+            this.lblDescripcion.Name = "lblDescripcion";
+            this.lblDescripcion.Text = "Descripción:";
+            this.txtDescripcion.Location = new System.Drawing.Point(110, 33);
+            this.txtDescripcion.MaxLength = 100;
+            this.txtDescripcion.Name = "txtDescripcion";
+            this.txtDescripcion.Size = new System.Drawing.Size(300, 20);
+            this.txtDescripcion.TabIndex = 0;
+            // 
             // frmCatalogo
             // 
             this.ClientSize = new System.Drawing.Size(760, 460);
             this.Controls.Add(this.pnlDetalle);
-            this.Controls.Add(this.lstRegistros);
-            this.Controls.Add(this.txtBuscar);
-            this.Controls.Add(this.lblBuscar);
+            this.Controls.Add(this.pnlLista);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
             this.KeyPreview = true;
@@ -267,6 +303,10 @@ namespace SelbeFen.Formularios
             this.menuStrip1.PerformLayout();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
+            this.pnlFiltro.ResumeLayout(false);
+            this.pnlFiltro.PerformLayout();
+            this.pnlLista.ResumeLayout(false);
+            this.pnlLista.PerformLayout();
             this.pnlDetalle.ResumeLayout(false);
             this.pnlDetalle.PerformLayout();
             this.ResumeLayout(false);

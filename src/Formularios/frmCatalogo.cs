@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.Modulos;
@@ -11,7 +12,9 @@ namespace SelbeFen.Formularios
     /// Comportamiento común de las ventanas de catálogo, como en frmProductos: lista con filtro, detalle del
     /// registro elegido y Nuevo (Globales.Accion = 2) / Editar (3) / Grabar / Borrar (5) / Cancelar (-1) en el
     /// menú Registro y en la barra. Cada catálogo sólo dice cómo listar, mostrar, guardar y borrar con
-    /// su clase. La lista usa la columna 0 (id) y la 1 (descripción) del resultado de Listar.
+    /// su clase. La lista usa la columna 0 (id) y la 1 (descripción) del resultado de Listar. Los filtros
+    /// propios de un catálogo (combos) van en pnlFiltro, debajo de Buscar; el primer campo del detalle es
+    /// txtDescripcion.
     /// </summary>
     public abstract partial class frmCatalogo : Form
     {
@@ -40,6 +43,8 @@ namespace SelbeFen.Formularios
         protected abstract int Guardar(int id);
         protected virtual int Eliminar(int id) { return 1; }
         protected virtual bool ConBorrar { get { return true; } }
+        /// <summary>true si lo escrito en Buscar lo busca la clase en Listar (se vuelve a listar) en vez de filtrar la lista.</summary>
+        protected virtual bool BuscaConLaClase { get { return false; } }
         /// <summary>Renglones "-->campo" de los datos que faltan; vacío si no falta nada.</summary>
         protected virtual string Faltantes() { return ""; }
 
@@ -76,8 +81,11 @@ namespace SelbeFen.Formularios
             borrarToolStripMenuItem.Enabled = btnBorrar.Enabled = !editando && permiteBorrar;
             grabarToolStripMenuItem.Enabled = btnGrabar.Enabled = editando;
             cancelarToolStripMenuItem.Enabled = btnCancelar.Enabled = editando;
-            lstRegistros.Enabled = txtBuscar.Enabled = !editando;
+            lstRegistros.Enabled = pnlFiltro.Enabled = !editando;
             pnlDetalle.Enabled = editando;
+            // El foco no se queda en un control deshabilitado (el teclado, Escape incluido, dejaría de responder).
+            if (editando) pnlDetalle.SelectNextControl(null, true, true, true, false);
+            else lstRegistros.Focus();
         }
 
         /// <summary>Vuelve a leer la lista (se copia: el siguiente Limpiar de oQuery la borraría).</summary>
@@ -87,9 +95,16 @@ namespace SelbeFen.Formularios
             Filtrar();
         }
 
+        /// <summary>Vuelve a listar con otros filtros: suelta el registro elegido.</summary>
+        protected void Recargar()
+        {
+            Seleccionar(0);
+            Cargar();
+        }
+
         private void Filtrar()
         {
-            string texto = txtBuscar.Text.Trim().ToUpper();
+            string texto = BuscaConLaClase ? "" : txtBuscar.Text.Trim().ToUpper();
             lstRegistros.BeginUpdate();
             lstRegistros.Items.Clear();
             foreach (DataRow r in registros.Rows)
@@ -100,7 +115,38 @@ namespace SelbeFen.Formularios
 
         private void txtBuscar_TextChanged(object sender, EventArgs e)
         {
-            Filtrar();
+            if (BuscaConLaClase) Recargar();
+            else Filtrar();
+        }
+
+        /// <summary>
+        /// Llena un combo con la columna 1 de Globales.oQuery.Resultado; ids guarda la columna 0 en el
+        /// mismo orden que los elementos del combo.
+        /// </summary>
+        internal static void LlenarCombo(ComboBox combo, List<string> ids, int resultado)
+        {
+            combo.Items.Clear();
+            ids.Clear();
+            if (resultado != 0) return;
+            foreach (DataRow fila in Globales.oQuery.Resultado.Rows)
+            {
+                ids.Add(fila[0].ToString());
+                combo.Items.Add(fila[1].ToString());
+            }
+        }
+
+        /// <summary>Marca las cajas vacías (Globales.validarCampoVacio) y avisa; true si todas tienen datos.</summary>
+        protected bool Validar(params TextBox[] cajas)
+        {
+            bool completos = true;
+            foreach (TextBox caja in cajas)
+            {
+                caja.BackColor = SystemColors.Window;
+                completos &= Globales.validarCampoVacio(caja);
+            }
+            if (!completos)
+                MessageBox.Show("Favor de capturar los datos marcados.", this.Text);
+            return completos;
         }
 
         private void lstRegistros_SelectedIndexChanged(object sender, EventArgs e)

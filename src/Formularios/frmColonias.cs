@@ -1,7 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SelbeFen.Clases;
-using SelbeFen.Modulos;
 
 namespace SelbeFen.Formularios
 {
@@ -10,7 +10,7 @@ namespace SelbeFen.Formularios
     /// y municipio (Municipio.ObtenerMunicipios) filtran la lista y dan el municipio de la colonia.
     /// La copia al servidor central y la cola de cambios las hace la clase (parámetro 4).
     /// </summary>
-    public partial class frmColonias : frmCatalogoLugares
+    public partial class frmColonias : frmCatalogo
     {
         Municipio oMunicipio = new Municipio();
         Colonia oColonia = new Colonia();
@@ -20,31 +20,34 @@ namespace SelbeFen.Formularios
         public frmColonias()
         {
             InitializeComponent();
+            EstablecerPermiso("43");
         }
 
-        protected override void Cargar()
+        protected override bool ConBorrar { get { return false; } }
+
+        private void frmColonias_Load(object sender, EventArgs e)
         {
             LlenarCombo(cboEstado, idEstados, oMunicipio.ObtenerEstados());
             if (cboEstado.Items.Count > 0) cboEstado.SelectedIndex = 0;
         }
 
-        private void cboEstado_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboEstado_SelectedIndexChanged(object sender, EventArgs e)
         {
             oMunicipio.idTabla = idEstados[cboEstado.SelectedIndex];
             LlenarCombo(cboMunicipio, idMunicipios, oMunicipio.ObtenerMunicipios());
             if (cboMunicipio.Items.Count > 0) cboMunicipio.SelectedIndex = 0;
-            else Listar();
+            else Recargar();
         }
 
-        private void cboMunicipio_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboMunicipio_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Listar();
+            Recargar();
         }
 
-        protected override void Listar()
+        protected override int Listar()
         {
             oColonia.idMunicipio = cboMunicipio.SelectedIndex < 0 ? 0 : int.Parse(idMunicipios[cboMunicipio.SelectedIndex]);
-            LlenarLista(oColonia.ObtenerColonias());
+            return oColonia.ObtenerColonias();
         }
 
         protected override void Limpiar()
@@ -53,31 +56,32 @@ namespace SelbeFen.Formularios
             txtFlete.Text = txtParametro.Text = txtFleteDomingo.Text = "0.00";
         }
 
-        protected override void Mostrar()
+        protected override int Mostrar(int id)
         {
-            oColonia.idColonia = int.Parse(idSeleccionado);
-            if (oColonia.InformacionColonia() != 0) return;
+            oColonia.idColonia = id;
+            if (oColonia.InformacionColonia() != 0) return 1;
             txtDescripcion.Text = oColonia.descripcion;
             txtCp.Text = oColonia.cp;
             txtFlete.Text = oColonia.flete.ToString("0.00");
             txtParametro.Text = oColonia.parametro.ToString("0.00");
             txtFleteDomingo.Text = oColonia.fleteDomingo.ToString("0.00");
+            return 0;
         }
 
-        protected override bool Guardar()
+        protected override int Guardar(int id)
         {
-            if (!Validar(txtDescripcion, txtFlete, txtParametro, txtFleteDomingo)) return false;
+            if (!Validar(txtDescripcion, txtFlete, txtParametro, txtFleteDomingo)) return 1;
             if (cboMunicipio.SelectedIndex < 0 || !double.TryParse(txtFlete.Text, out oColonia.flete)
                 || !double.TryParse(txtParametro.Text, out oColonia.parametro) || !double.TryParse(txtFleteDomingo.Text, out oColonia.fleteDomingo))
             {
                 MessageBox.Show("Favor de seleccionar el municipio y capturar los importes con números.", this.Text);
-                return false;
+                return 1;
             }
             oColonia.idMunicipio = int.Parse(idMunicipios[cboMunicipio.SelectedIndex]);
-            oColonia.idColonia = Globales.Accion == 2 ? 0 : int.Parse(idSeleccionado);
+            oColonia.idColonia = id;
             oColonia.descripcion = txtDescripcion.Text.Trim();
             oColonia.cp = txtCp.Text.Trim();
-            return oColonia.GuardarColonia() == 0;
+            return oColonia.GuardarColonia();
         }
     }
 }

@@ -24,7 +24,7 @@ namespace SelbeFen.Formularios
 
         private void frmEgresos_Load(object sender, EventArgs e)
         {
-            frmCatalogoLugares.LlenarCombo(cboGasto, idGastos, oGasto.buscarGastos());
+            frmCatalogo.LlenarCombo(cboGasto, idGastos, oGasto.buscarGastos());
             Consultar();
             new Seguridad().ActivarControles(this);
         }

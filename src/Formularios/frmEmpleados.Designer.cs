@@ -30,6 +30,9 @@ namespace SelbeFen.Formularios
             this.lblFechaRegistro = new System.Windows.Forms.Label();
             this.txtFechaRegistro = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
+            // Este catálogo no tiene descripción: su primer campo es otro.
+            this.lblDescripcion.Visible = false;
+            this.txtDescripcion.Visible = false;
             // 
             // lblNombre
             // 

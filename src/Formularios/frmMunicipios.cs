@@ -1,7 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SelbeFen.Clases;
-using SelbeFen.Modulos;
 
 namespace SelbeFen.Formularios
 {
@@ -10,7 +10,7 @@ namespace SelbeFen.Formularios
     /// (ObtenerEstados) filtra la lista (ObtenerMunicipios, o BuscarMunicipio con lo escrito en la caja de
     /// búsqueda) y es el estado del municipio que se graba. Municipio no borra.
     /// </summary>
-    public partial class frmMunicipios : frmCatalogoLugares
+    public partial class frmMunicipios : frmCatalogo
     {
         Municipio oMunicipio = new Municipio();
         List<string> idEstados = new List<string>();
@@ -18,9 +18,13 @@ namespace SelbeFen.Formularios
         public frmMunicipios()
         {
             InitializeComponent();
+            EstablecerPermiso("42");
         }
 
-        protected override void Cargar()
+        protected override bool ConBorrar { get { return false; } }
+        protected override bool BuscaConLaClase { get { return true; } }
+
+        private void frmMunicipios_Load(object sender, EventArgs e)
         {
             LlenarCombo(cboEstado, idEstados, oMunicipio.ObtenerEstados());
             if (cboEstado.Items.Count > 0) cboEstado.SelectedIndex = 0;
@@ -31,42 +35,38 @@ namespace SelbeFen.Formularios
             return cboEstado.SelectedIndex < 0 ? "0" : idEstados[cboEstado.SelectedIndex];
         }
 
-        protected override void Listar()
+        protected override int Listar()
         {
             oMunicipio.idTabla = Estado();
             oMunicipio.descripcion = txtBuscar.Text.Trim();
-            LlenarLista(oMunicipio.descripcion.Length == 0 ? oMunicipio.ObtenerMunicipios() : oMunicipio.BuscarMunicipio());
+            return oMunicipio.descripcion.Length == 0 ? oMunicipio.ObtenerMunicipios() : oMunicipio.BuscarMunicipio();
         }
 
-        private void cboEstado_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboEstado_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Listar();
+            Recargar();
         }
 
-        private void txtBuscar_TextChanged(object sender, System.EventArgs e)
+        protected override int Mostrar(int id)
         {
-            Listar();
+            oMunicipio.idMunicipio = id;
+            if (oMunicipio.InformacionMunicipio() != 0) return 1;
+            txtDescripcion.Text = oMunicipio.descripcion;
+            return 0;
         }
 
-        protected override void Mostrar()
+        protected override int Guardar(int id)
         {
-            oMunicipio.idMunicipio = int.Parse(idSeleccionado);
-            if (oMunicipio.InformacionMunicipio() == 0)
-                txtDescripcion.Text = oMunicipio.descripcion;
-        }
-
-        protected override bool Guardar()
-        {
-            if (!Validar(txtDescripcion)) return false;
+            if (!Validar(txtDescripcion)) return 1;
             if (cboEstado.SelectedIndex < 0)
             {
                 MessageBox.Show("Favor de seleccionar el estado.", this.Text);
-                return false;
+                return 1;
             }
             oMunicipio.idTabla = Estado();
-            oMunicipio.idMunicipio = Globales.Accion == 2 ? 0 : int.Parse(idSeleccionado);
+            oMunicipio.idMunicipio = id;
             oMunicipio.descripcion = txtDescripcion.Text.Trim();
-            return oMunicipio.GuardarMunicipio() == 0;
+            return oMunicipio.GuardarMunicipio();
         }
     }
 }

@@ -2,8 +2,6 @@ namespace SelbeFen.Formularios
 {
     partial class frmProveedores
     {
-        private System.Windows.Forms.Label lblDescripcion;
-        private System.Windows.Forms.TextBox txtDescripcion;
         private System.Windows.Forms.Label lblNemonico;
         private System.Windows.Forms.TextBox txtNemonico;
         private System.Windows.Forms.Label lblContacto;
@@ -27,8 +25,6 @@ namespace SelbeFen.Formularios
 
         private void InitializeComponent()
         {
-            this.lblDescripcion = new System.Windows.Forms.Label();
-            this.txtDescripcion = new System.Windows.Forms.TextBox();
             this.lblNemonico = new System.Windows.Forms.Label();
             this.txtNemonico = new System.Windows.Forms.TextBox();
             this.lblContacto = new System.Windows.Forms.Label();
@@ -50,21 +46,8 @@ namespace SelbeFen.Formularios
             this.lblObservaciones = new System.Windows.Forms.Label();
             this.txtObservaciones = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            // 
-            // lblDescripcion
-            // 
-            this.lblDescripcion.AutoSize = true;
-            this.lblDescripcion.Location = new System.Drawing.Point(3, 36);
-            this.lblDescripcion.Name = "lblDescripcion";
             this.lblDescripcion.Text = "Nombre:";
-            // 
-            // txtDescripcion
-            // 
-            this.txtDescripcion.Location = new System.Drawing.Point(110, 33);
             this.txtDescripcion.MaxLength = 150;
-            this.txtDescripcion.Name = "txtDescripcion";
-            this.txtDescripcion.Size = new System.Drawing.Size(300, 20);
-            this.txtDescripcion.TabIndex = 0;
             // 
             // lblNemonico
             // 
@@ -219,8 +202,6 @@ namespace SelbeFen.Formularios
             // 
             // frmProveedores
             // 
-            this.pnlDetalle.Controls.Add(this.lblDescripcion);
-            this.pnlDetalle.Controls.Add(this.txtDescripcion);
             this.pnlDetalle.Controls.Add(this.lblNemonico);
             this.pnlDetalle.Controls.Add(this.txtNemonico);
             this.pnlDetalle.Controls.Add(this.lblContacto);

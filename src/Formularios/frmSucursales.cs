@@ -1,5 +1,4 @@
 using SelbeFen.Clases;
-using SelbeFen.Modulos;
 using System.Windows.Forms;
 
 namespace SelbeFen.Formularios
@@ -8,51 +7,52 @@ namespace SelbeFen.Formularios
     /// Catálogo de sucursales con la clase Sucursal (operacionesSucursales): lista, consulta, alta,
     /// cambio y baja. La copia al servidor central la hace la clase (parámetro 12).
     /// </summary>
-    public partial class frmSucursales : frmCatalogoLugares
+    public partial class frmSucursales : frmCatalogo
     {
         Sucursal oSucursal = new Sucursal();
 
         public frmSucursales()
         {
             InitializeComponent();
+            EstablecerPermiso("41");
         }
 
-        protected override void Listar()
-        {
-            LlenarLista(oSucursal.CargarSucursales());
-        }
+        protected override int Listar() { return oSucursal.CargarSucursales(); }
 
-        protected override void Mostrar()
+        protected override int Mostrar(int id)
         {
-            oSucursal.idSucursal = int.Parse(idSeleccionado);
-            if (oSucursal.ObtenerSucursal() != 0) return;
+            oSucursal.idSucursal = id;
+            if (oSucursal.ObtenerSucursal() != 0) return 1;
             txtDescripcion.Text = oSucursal.descripcion;
             txtPropietario.Text = oSucursal.propietario;
             txtTelefono.Text = oSucursal.telefono;
             txtFax.Text = oSucursal.fax;
             txtEmail.Text = oSucursal.email;
             txtDireccion.Text = oSucursal.direccion;
+            return 0;
         }
 
-        protected override bool Guardar()
+        protected override int Guardar(int id)
         {
-            if (!Validar(txtDescripcion)) return false;
-            oSucursal.idSucursal = Globales.Accion == 2 ? 0 : int.Parse(idSeleccionado);
+            if (!Validar(txtDescripcion)) return 1;
+            oSucursal.idSucursal = id;
             oSucursal.descripcion = txtDescripcion.Text.Trim();
             oSucursal.propietario = txtPropietario.Text.Trim();
             oSucursal.telefono = txtTelefono.Text.Trim();
             oSucursal.fax = txtFax.Text.Trim();
             oSucursal.email = txtEmail.Text.Trim();
             oSucursal.direccion = txtDireccion.Text.Trim();
-            if (oSucursal.GuardarSucursales() == 0) return true;
+            if (oSucursal.GuardarSucursales() == 0) return 0;
             MessageBox.Show("No se pudo guardar la sucursal.", this.Text);
-            return false;
+            return 1;
         }
 
-        protected override bool Eliminar()
+        protected override int Eliminar(int id)
         {
-            oSucursal.idSucursal = int.Parse(idSeleccionado);
-            return oSucursal.EliminarSucursal() == 0;
+            oSucursal.idSucursal = id;
+            if (oSucursal.EliminarSucursal() == 0) return 0;
+            MessageBox.Show("No se pudo eliminar el registro.", this.Text);
+            return 1;
         }
     }
 }

@@ -37,6 +37,9 @@ namespace SelbeFen.Formularios
             this.lstDisponibles = new System.Windows.Forms.ListBox();
             this.grpPermisos.SuspendLayout();
             this.SuspendLayout();
+            // Este catálogo no tiene descripción: su primer campo es otro.
+            this.lblDescripcion.Visible = false;
+            this.txtDescripcion.Visible = false;
             // 
             // lblUsuario
             // 
