@@ -115,8 +115,7 @@ namespace SelbeFen.Clases
 
         /// <summary>
         /// Option 10 uses the same 27 arguments as GuardarEnvio but runs on
-        /// oQueryInternetInformacionEnvios. The row-count check reads Globales.oQuery, so the
-        /// result depends on what that object last held.
+        /// oQueryInternetInformacionEnvios.
         /// </summary>
         public int GuardarEnvioInternet()
         {
@@ -124,9 +123,7 @@ namespace SelbeFen.Clases
                                 this.descripcion,this.envia,this.recibe,this.cliente,this.entrega,this.total.ToString(),this.pagado.ToString(),Globales.TipoNota.ToString(),this.fechaInicial,this.fechaFinal,this.chofer,
                                 this.checador,this.horaSalida,this.observacionSalida,this.horaSalida,this.observacionSalida,"0",this.fechaPago,this.montoAbono.ToString(),this.montoRestante.ToString(),this.idSucursalPago.ToString()};
             Globales.oQueryInternetInformacionEnvios.Limpiar();
-            // The Registros tested here belongs to Globales.oQuery, not to the object that just
-            // ran the call.
-            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQuery.Registros > 0)
+            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQueryInternetInformacionEnvios.Registros > 0)
             {
                 switch (Int32.Parse(Globales.oQueryInternetInformacionEnvios.Resultado.Rows[0][0].ToString()))
                 {
@@ -150,7 +147,7 @@ namespace SelbeFen.Clases
                                 this.chofer,
                                 this.checador,this.horaSalida,this.observacionSalida,this.horaSalida,this.ObservacionEntrega,"0","","","",""};
             Globales.oQueryInternetInformacionEnvios.Limpiar();
-            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQuery.Registros > 0)
+            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQueryInternetInformacionEnvios.Registros > 0)
             {
                 switch (Int32.Parse(Globales.oQueryInternetInformacionEnvios.Resultado.Rows[0][0].ToString()))
                 {
@@ -175,7 +172,7 @@ namespace SelbeFen.Clases
                                 this.chofer,
                                 this.checador,DateTime.Now.ToString("HH:mm:ss"),this.observacionSalida,DateTime.Now.ToString("HH:mm:ss"),this.ObservacionEntrega,this.estatus.ToString(),"","","",""};
             Globales.oQueryInternetInformacionEnvios.Limpiar();
-            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQuery.Registros > 0)
+            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQueryInternetInformacionEnvios.Registros > 0)
             {
                 switch (Int32.Parse(Globales.oQueryInternetInformacionEnvios.Resultado.Rows[0][0].ToString()))
                 {
@@ -272,7 +269,7 @@ namespace SelbeFen.Clases
                                 this.chofer,
                                 this.checador,DateTime.Now.ToString("HH:mm:ss"),this.observacionSalida,DateTime.Now.ToString("HH:mm:ss"),this.ObservacionEntrega,this.estatus.ToString(),"","","",""};
             Globales.oQueryInternetInformacionEnvios.Limpiar();
-            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQuery.Registros > 0)
+            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQueryInternetInformacionEnvios.Registros > 0)
             {
                 switch (Int32.Parse(Globales.oQueryInternetInformacionEnvios.Resultado.Rows[0][0].ToString()))
                 {
@@ -336,7 +333,7 @@ namespace SelbeFen.Clases
                                 "","","","","",
                                 this.ObservacionEntrega,"","","","",""};
             Globales.oQueryInternetInformacionEnvios.Limpiar();
-            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQuery.Registros > 0)
+            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQueryInternetInformacionEnvios.Registros > 0)
             {
                 switch (Int32.Parse(Globales.oQueryInternetInformacionEnvios.Resultado.Rows[0][0].ToString()))
                 {
