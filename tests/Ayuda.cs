@@ -21,9 +21,10 @@ namespace SelbeFen.Tests
 
         /// <summary>
         /// Ejecuta la acción en un hilo STA. Mientras corre, un temporizador cierra los cuadros de mensaje
-        /// (guardando su texto) y entrega cada otra ventana modal a <paramref name="dialogo"/>.
+        /// (guardando su texto) y entrega cada otra ventana modal a <paramref name="dialogo"/>. Los cuadros cuyo
+        /// texto contiene <paramref name="si"/> se contestan con Sí en lugar de cerrarse.
         /// </summary>
-        public static void EnSta(Action accion, Action<Form> dialogo = null, int segundos = 60)
+        public static void EnSta(Action accion, Action<Form> dialogo = null, int segundos = 60, string si = null)
         {
             Exception error = null;
             Mensajes = new List<string>();
@@ -38,8 +39,10 @@ namespace SelbeFen.Tests
                         if (f.GetType().Name == "MessageBoxForm")
                         {
                             var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            Mensajes.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                            f.Close();
+                            string texto = campo == null ? f.Text : (string)campo.GetValue(f);
+                            Mensajes.Add(texto);
+                            if (si != null && texto.Contains(si)) f.DialogResult = DialogResult.Yes;
+                            else f.Close();
                         }
                         else if (f.Modal && dialogo != null && atendidas.Add(f))
                             f.BeginInvoke(new Action(() => dialogo(f)));

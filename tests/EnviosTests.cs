@@ -1,0 +1,275 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using SelbeFen.Clases;
+using SelbeFen.Formularios;
+using SelbeFen.Modulos;
+using Xunit;
+
+namespace SelbeFen.Tests
+{
+    /// <summary>
+    /// Envíos entre sucursales (la sucursal 1 de App.config envía, la 2 recibe), cambios de otras sucursales y
+    /// notificaciones del servidor central.
+    /// </summary>
+    public class EnviosTests
+    {
+        /// <summary>Ejecuta en el servidor central; regresa el resultado (vacío si no hay).</summary>
+        static DataTable Central(string sql, params object[] valores)
+        {
+            using (var conexion = Configuracion.conexionInternet)
+            using (var comando = new MySqlCommand(sql, conexion))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                var tabla = new DataTable();
+                new MySqlDataAdapter(comando).Fill(tabla);
+                return tabla;
+            }
+        }
+
+        static int NuevoPedido()
+        {
+            return 800000000 + (int)(DateTime.Now.Ticks / 10000 % 100000000);
+        }
+
+        /// <summary>Producto de la sucursal con la existencia dada (la guarda él mismo).</summary>
+        static void Producto(int sucursal, string codigo, int existencia)
+        {
+            Ayuda.Valor("insert into productos (idSucursal,codigoInterno,descripcion,precioVenta,existencia) values (@p0,@p1,@p1,10,@p2);" +
+                "update productos set productoReferencia=idProducto where idProducto=last_insert_id() and idSucursal=@p0;", sucursal, codigo, existencia);
+        }
+
+        static decimal Existencia(int sucursal, string codigo)
+        {
+            return Convert.ToDecimal(Ayuda.Valor("select existencia from productos where idSucursal=@p0 and codigoInterno=@p1", sucursal, codigo));
+        }
+
+        /// <summary>Renglón de la nota enviada, como lo publica la ventana de la nota en la sucursal y en el central.</summary>
+        static void Renglon(int pedido, string codigo, int cantidad)
+        {
+            const string sql = "insert into enviosproductos (idPedido,idSucursalOrigen,tipo,codigoInterno,descripcion,cantidad,precio) values (@p0,1,1,@p1,@p1,@p2,10)";
+            Ayuda.Valor(sql, pedido, codigo, cantidad);
+            Central(sql, pedido, codigo, cantidad);
+        }
+
+        static DataRow EnvioCentral(int pedido)
+        {
+            return Central("select * from envios where idPedido=@p0 and idSucursalOrigen=1", pedido).Rows[0];
+        }
+
+        [Fact]
+        public void UnPedidoEnviadoPorLaSucursal1SeListaComoRecibidoEnLa2YSeAceptaConSuVentana()
+        {
+            Ayuda.Sesion();
+            Globales.establecerImpresora("impresoraRemision", "REMISION");
+            Globales.TipoNota = 1;
+            int pedido = NuevoPedido();
+            string codigo = Ayuda.Unico("ENV");
+            Producto(1, codigo, 10);
+            Producto(2, codigo, 10);
+            Renglon(pedido, codigo, 3);
+            var envio = new Envio
+            {
+                idPedido = pedido, idUsuarioOrigen = Globales.Usuario, idSucursalOrigen = 1, idUsuarioDestino = 1, idSucursalDestino = 2,
+                descripcion = "Pedido " + pedido, envia = "admin", cliente = "Cliente de prueba", entrega = "Calle 1", total = 30
+            };
+            Assert.Equal(0, envio.GuardarEnvio());
+            Assert.Equal(0, envio.GuardarEnvioInternet());
+
+            // La sucursal 1 (App.config) lo ve como enviado; la 2, al pedir su lista al central, como recibido.
+            Assert.Equal(0, new Envio { fechaInicial = DateTime.Today.ToString("yyyy-MM-dd"), fechaFinal = DateTime.Today.ToString("yyyy-MM-dd") }.ObtenerEnvios());
+            Assert.Equal("0", Globales.oQueryInternetBuscaEnvios.Resultado.Select("idPedido=" + pedido)[0]["recibido"].ToString());
+            DataRow recibido = Central("call accionesEnvios('1','0',@p0,'2',@p0,'2','','','','','','','','1',curdate(),curdate(),'','','','','','','0','','','','')", Globales.Usuario)
+                .Select("idPedido=" + pedido)[0];
+            Assert.Equal("1", recibido["recibido"].ToString());
+            Assert.Equal("1", recibido["estatusEnvio"].ToString());
+
+            int filas = 0;
+            Ayuda.EnSta(() =>
+            {
+                var ventana = new frmEnviar();
+                ventana.origen = 0;
+                ventana.Inicializar(recibido["idPedido"].ToString(), "", "", "", 3, int.Parse(recibido["idUsuarioOrigen"].ToString()),
+                    int.Parse(recibido["idSucursalOrigen"].ToString()), int.Parse(recibido["idUsuarioDestino"].ToString()),
+                    int.Parse(recibido["idSucursalDestino"].ToString()), recibido["tipo"].ToString(), 1);
+                Ayuda.Esperar(300);
+                filas = Ayuda.Control<DataGridView>(ventana, "dgvProductos").Rows.Count;
+                ventana.btnVisualizar.PerformClick();
+                Ayuda.Control<TextBox>(ventana, "txtObservacionEntrega").Text = "Llegó completo";
+                ventana.btnAceptar.PerformClick();
+                Ayuda.Esperar(300);
+            });
+
+            Assert.Equal(1, filas);
+            Assert.Contains("El pedido se recibió correctamente.", Ayuda.Mensajes);
+            Assert.Equal(7m, Existencia(2, codigo));
+            Assert.Equal(10m, Existencia(1, codigo));
+            DataRow central = EnvioCentral(pedido);
+            Assert.Equal("4", central["estatusEnvio"].ToString());
+            Assert.Equal("Llegó completo", central["observacionEntrega"].ToString());
+            Assert.Equal("1", central["vecesImpreso"].ToString());
+            Assert.Equal("1", Ayuda.Valor("select numeroImpresion from informacionpedido where idPedido=@p0 and idSucursalOrigen=1 and idSucursalDestino=2", pedido).ToString());
+            string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "impresoras", "REMISION");
+            Assert.Contains(Directory.GetFiles(carpeta), archivo => File.ReadAllText(archivo).Contains(codigo));
+        }
+
+        /// <summary>Elige la sucursal 2 y su usuario en la ventana y pulsa Aceptar.</summary>
+        static void EnviarConVentana(int pedido, int idUsuarioDestino)
+        {
+            var ventana = new frmEnviar();
+            ventana.origen = 2;
+            ventana.Inicializar(pedido.ToString(), "Pedido " + pedido, "Cliente de prueba", "Calle 1", 3, Globales.Usuario, 1, 0, 0, "1", 1);
+            Ayuda.Esperar(200);
+            Ayuda.Control<ComboBox>(ventana, "cmbSucursal").SelectedValue = 2;
+            Ayuda.Esperar(200);
+            Ayuda.Control<ComboBox>(ventana, "cmbUsuario").SelectedValue = idUsuarioDestino;
+            ventana.btnAceptar.PerformClick();
+            Ayuda.Esperar(200);
+        }
+
+        [Fact]
+        public void UnaNotaSeEnviaDesdeSuVentanaSeRegistraSuSalidaYNoSeEnviaDosVeces()
+        {
+            Ayuda.Sesion();
+            Globales.TipoNota = 1;
+            int pedido = NuevoPedido();
+            string codigo = Ayuda.Unico("ENV");
+            Producto(1, codigo, 10);
+            Renglon(pedido, codigo, 4);
+            Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
+
+            Ayuda.EnSta(() =>
+            {
+                EnviarConVentana(pedido, 900);
+                EnviarConVentana(pedido, 900);
+                var enviado = new frmEnviar();
+                enviado.origen = 1;
+                enviado.btnAceptar.Visible = false;
+                enviado.btnVisualizar.Visible = false;
+                enviado.Inicializar(pedido.ToString(), "", "", "", 3, Globales.Usuario, 1, 900, 2, "1", 1);
+                Ayuda.Control<TextBox>(enviado, "txtChofer").Text = "Juan";
+                Ayuda.Control<TextBox>(enviado, "txtChecador").Text = "Pedro";
+                Ayuda.Control<Button>(enviado, "btnSalida").PerformClick();
+                Ayuda.Esperar(200);
+            });
+
+            Assert.Contains(Ayuda.Mensajes, m => m.StartsWith("El pedido se envió a la sucursal"));
+            Assert.Contains("El pedido " + pedido + " ya fue enviado.", Ayuda.Mensajes);
+            Assert.Contains("Se registró la salida del pedido.", Ayuda.Mensajes);
+            DataRow central = EnvioCentral(pedido);
+            Assert.Equal("2", central["idSucursalDestino"].ToString());
+            Assert.Equal("encargado2", central["recibe"].ToString());
+            Assert.Equal(40m, Convert.ToDecimal(central["total"]));
+            Assert.Equal("3", central["estatusEnvio"].ToString());
+            Assert.Equal("Juan", central["chofer"].ToString());
+            Assert.Equal(1L, Convert.ToInt64(Ayuda.Valor("select count(*) from envios where idPedido=@p0 and idSucursalOrigen=1", pedido)));
+            // La mercancía la surte la sucursal 2: la existencia de la nota regresa a la 1, una sola vez.
+            Assert.Equal(14m, Existencia(1, codigo));
+        }
+
+        /// <summary>Encola en el central una acción de la sucursal 2, con ´ en lugar de comillas; regresa su id.</summary>
+        static int Encolar(int tipoAccion, string accion)
+        {
+            return Convert.ToInt32(Central("insert into accionesejecutar (tipoAccion,accion,idSucursal,maquina) values (@p0,@p1,2,'sucursal2');" +
+                "select last_insert_id()", tipoAccion, accion.Replace("'", "´")).Rows[0][0]);
+        }
+
+        static bool Registrada(int idAccion)
+        {
+            return Central("select 1 from accionesSucursal where idSucursal=1 and idAccion=@p0", idAccion).Rows.Count > 0;
+        }
+
+        [Fact]
+        public void UnCambioDeProductosDeOtraSucursalSeAplicaSeRegistraYSeMuestra()
+        {
+            Ayuda.Sesion();
+            string codigo = Ayuda.Unico("CAM");
+            int alta = Encolar(1, "('idProductoNuevo','" + codigo + "','" + codigo + "','Martillo " + codigo + "',120,16,0,0,0,80,'2026-01-01','',0,'A',0,1,'sucursalProductoNuevo',1,'@@@productoReferenciadoCodigoInterno=0@@@@',1,'000-000-0000')");
+            int cambio = Encolar(2, "update productos set descripcion='Martillo curvo " + codigo + "',precioVenta=130,productoReferencia='" + codigo + "' where codigoInterno='" + codigo + "';");
+            string[] realizados = null;
+
+            Ayuda.EnSta(() =>
+            {
+                var ventana = new frmCambiosSucursales();
+                ventana.Show();
+                var boton = Ayuda.Control<Button>(ventana, "btnActualizaProductos");
+                for (int vez = 0; vez < 2; vez++)
+                {
+                    boton.PerformClick();
+                    Ayuda.Esperar(500);
+                    for (int i = 0; i < 100 && !boton.Enabled; i++) Ayuda.Esperar(100);
+                }
+            }, f =>
+            {
+                realizados = Ayuda.Control<ListView>(f, "lstDatos").Items.Cast<ListViewItem>()
+                    .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+                f.Close();
+            }, si: "¿Desea ejecutarlos");
+
+            Assert.Contains(alta + "|Martillo " + codigo + "|Alta|Completo|El Producto se insertó correctamente", realizados);
+            Assert.Contains(cambio + "|Martillo curvo " + codigo + "|Modificar|Exito|El cambio de realizó correctamente", realizados);
+            Assert.Equal("Martillo curvo " + codigo, Ayuda.Valor("select descripcion from productos where codigoInterno=@p0 and idSucursal=1", codigo));
+            Assert.Equal(130m, Convert.ToDecimal(Ayuda.Valor("select precioVenta from productos where codigoInterno=@p0", codigo)));
+            Assert.Equal(Ayuda.Valor("select idProducto from productos where codigoInterno=@p0", codigo),
+                Ayuda.Valor("select productoReferencia from productos where codigoInterno=@p0", codigo));
+            Assert.True(Registrada(alta) && Registrada(cambio));
+            // Lo ya registrado no vuelve a salir.
+            Assert.Contains("No se encontraron cambios en el catalogo de Productos en las demás Sucursales.", Ayuda.Mensajes);
+        }
+
+        [Fact]
+        public void LosCambiosDeProveedoresColoniasYClientesDeOtraSucursalSeAplicanYSeRegistran()
+        {
+            Ayuda.Sesion();
+            string clave = Ayuda.Unico("S");
+            int[] acciones =
+            {
+                Encolar(3, "('idProveedorNuevo','Proveedor " + clave + "','811','Calle 2',1,'','" + clave + "','','Ana','','sucursalProveedorNuevo',0)"),
+                Encolar(4, "update proveedores set contacto='Luis' where nemonico='" + clave + "';"),
+                Encolar(5, "('idColoniaNueva','Colonia " + clave + "',1,1,50,500,'" + clave.Substring(0, 8) + "',60,'sucursalColoniaNueva',0,'" + clave + "')"),
+                Encolar(6, "update colonias set flete=55 where nemonico='" + clave + "';"),
+                Encolar(7, "('idClienteNuevo','Cliente " + clave + "','" + clave + "','','Calle 3','2026-01-01',0,'',1,'','','2026-01-01',1,1,0,'','',0,'sucursalClienteNuevo')"),
+                Encolar(8, "update clientes set celular='8112' where telefono='" + clave + "';")
+            };
+
+            Ayuda.EnSta(() =>
+            {
+                var ventana = new frmCambiosSucursales();
+                ventana.Show();
+                foreach (string boton in new[] { "btnActualizaProveedores", "btnActualizaColonias", "btnActualizaClientes" })
+                    Ayuda.Control<Button>(ventana, boton).PerformClick();
+                Ayuda.Esperar(300);
+            }, si: "¿Desea ejecutarlos");
+
+            Assert.Equal("Luis", Ayuda.Valor("select contacto from proveedores where nemonico=@p0 and idSucursal=1", clave));
+            Assert.Equal(55m, Convert.ToDecimal(Ayuda.Valor("select flete from colonias where nemonico=@p0 and idSucursal=1", clave)));
+            Assert.Equal("8112", Ayuda.Valor("select celular from clientes where telefono=@p0 and idSucursal=1", clave));
+            Assert.All(acciones, a => Assert.True(Registrada(a)));
+        }
+
+        [Fact]
+        public void LasNotificacionesDelCentralSeListanEnSuVentana()
+        {
+            Ayuda.Sesion();
+            string texto = Ayuda.Unico("Aviso ");
+            Central("insert into notificaciones (tipo,descripcion,usuario,sucursal) values ('Envío',@p0,'admin',2)", texto);
+
+            Assert.Equal(0, new Notificacion().ObtenerNotificaciones());
+            Assert.Contains(Globales.listaNotificaciones, n => n.descripcion == texto && n.tipo == "Envío" && n.sucursal == "2");
+            string[] fila = null;
+            Ayuda.EnSta(() =>
+            {
+                var ventana = new frmNotificaciones();
+                ventana.inicializar(Globales.listaNotificaciones);
+                fila = Ayuda.Control<ListView>(ventana, "lstDatos").Items.Cast<ListViewItem>()
+                    .Where(i => i.SubItems[1].Text == texto).Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).First();
+            });
+            Assert.Equal(new[] { "Envío", texto, "admin" }, fila.Take(3));
+            Assert.Equal("2", fila[4]);
+        }
+    }
+}
