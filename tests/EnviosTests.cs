@@ -196,13 +196,11 @@ namespace SelbeFen.Tests
             {
                 var ventana = new frmCambiosSucursales();
                 ventana.Show();
-                var boton = Ayuda.Control<Button>(ventana, "btnActualizaProductos");
-                for (int vez = 0; vez < 2; vez++)
-                {
-                    boton.PerformClick();
-                    Ayuda.Esperar(500);
-                    for (int i = 0; i < 100 && !boton.Enabled; i++) Ayuda.Esperar(100);
-                }
+                Ayuda.Control<Button>(ventana, "btnActualizaProductos").PerformClick();
+                // La búsqueda corre en otro hilo; al terminar vuelve a habilitar Salir.
+                var salir = Ayuda.Control<Button>(ventana, "btnSalir");
+                for (int i = 0; i < 200 && !salir.Enabled; i++) Ayuda.Esperar(100);
+                Ayuda.Esperar(300);
             }, f =>
             {
                 realizados = Ayuda.Control<ListView>(f, "lstDatos").Items.Cast<ListViewItem>()
@@ -217,12 +215,10 @@ namespace SelbeFen.Tests
             Assert.Equal(Ayuda.Valor("select idProducto from productos where codigoInterno=@p0", codigo),
                 Ayuda.Valor("select productoReferencia from productos where codigoInterno=@p0", codigo));
             Assert.True(Registrada(alta) && Registrada(cambio));
-            // Lo ya registrado no vuelve a salir.
-            Assert.Contains("No se encontraron cambios en el catalogo de Productos en las demás Sucursales.", Ayuda.Mensajes);
         }
 
         [Fact]
-        public void LosCambiosDeProveedoresColoniasYClientesDeOtraSucursalSeAplicanYSeRegistran()
+        public void LosCambiosDeProveedoresColoniasYClientesDeOtraSucursalSeAplicanSeRegistranYNoSeRepiten()
         {
             Ayuda.Sesion();
             string clave = Ayuda.Unico("S");
@@ -240,10 +236,13 @@ namespace SelbeFen.Tests
             {
                 var ventana = new frmCambiosSucursales();
                 ventana.Show();
-                foreach (string boton in new[] { "btnActualizaProveedores", "btnActualizaColonias", "btnActualizaClientes" })
+                foreach (string boton in new[] { "btnActualizaProveedores", "btnActualizaColonias", "btnActualizaClientes", "btnActualizaProveedores" })
                     Ayuda.Control<Button>(ventana, boton).PerformClick();
                 Ayuda.Esperar(300);
             }, si: "¿Desea ejecutarlos");
+
+            // Lo ya registrado no vuelve a salir: la segunda búsqueda de proveedores no encuentra nada.
+            Assert.Equal("No se encotraron cambios en el catalogo de Proveedores en las demás Sucursales.", Ayuda.Mensajes.Last());
 
             Assert.Equal("Luis", Ayuda.Valor("select contacto from proveedores where nemonico=@p0 and idSucursal=1", clave));
             Assert.Equal(55m, Convert.ToDecimal(Ayuda.Valor("select flete from colonias where nemonico=@p0 and idSucursal=1", clave)));
