@@ -57,6 +57,7 @@ namespace SelbeFen.Formularios
             grpDestino.Visible = origen == 2;
             if (origen == 2)
             {
+                btnVisualizar.Visible = false;
                 informacion = string.Format("{0}\nCliente: {1}\nEntrega: {2}", descripcion, cliente, entrega);
                 cargarSucursales();
             }

@@ -26,6 +26,7 @@ namespace SelbeFen.Formularios
                 lstDatos.Columns.Add(columna, 150);
             foreach (string[] fila in filas)
                 lstDatos.Items.Add(new ListViewItem(fila));
+            lstDatos.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
             lblTotal.Text = "Registros: " + lstDatos.Items.Count;
         }
 
