@@ -11,22 +11,30 @@ CREATE TABLE IF NOT EXISTS folios (
 DELIMITER $$
 
 -- Siguiente id libre de productos/proveedores/colonias/clientes. Se guarda el último entregado para que
--- varias llamadas seguidas (frmCambiosSucursales pide los folios antes de insertar) den ids distintos.
+-- varias llamadas seguidas (frmCambiosSucursales pide los folios antes de insertar) den ids distintos, y se
+-- adelanta el AUTO_INCREMENT de la tabla para que un alta normal no tome ese id antes que la copia.
 CREATE OR REPLACE PROCEDURE obtenerFolio(IN pFoliador VARCHAR(60))
 BEGIN
-  DECLARE vMaximo INT DEFAULT NULL;
-  SET vMaximo = CASE pFoliador
-    WHEN 'Foliador para Productos'   THEN (SELECT MAX(idProducto)  FROM productos)
-    WHEN 'Foliador para Proveedores' THEN (SELECT MAX(idProveedor) FROM proveedores)
-    WHEN 'Foliador para Colonias'    THEN (SELECT MAX(idColonia)   FROM colonias)
-    WHEN 'Foliador para Clientes'    THEN (SELECT MAX(idCliente)   FROM clientes)
-  END;
-  IF pFoliador NOT IN ('Foliador para Productos','Foliador para Proveedores','Foliador para Colonias','Foliador para Clientes') THEN
+  DECLARE vTabla VARCHAR(20) DEFAULT CASE pFoliador
+    WHEN 'Foliador para Productos' THEN 'productos' WHEN 'Foliador para Proveedores' THEN 'proveedores'
+    WHEN 'Foliador para Colonias' THEN 'colonias' WHEN 'Foliador para Clientes' THEN 'clientes' END;
+  DECLARE vMaximo INT DEFAULT CASE vTabla
+    WHEN 'productos' THEN (SELECT MAX(idProducto) FROM productos)
+    WHEN 'proveedores' THEN (SELECT MAX(idProveedor) FROM proveedores)
+    WHEN 'colonias' THEN (SELECT MAX(idColonia) FROM colonias)
+    WHEN 'clientes' THEN (SELECT MAX(idCliente) FROM clientes) END;
+  DECLARE vFolio INT;
+  IF vTabla IS NULL THEN
     SELECT '' AS folio;
   ELSE
     INSERT INTO folios (descripcion, ultimo) VALUES (pFoliador, IFNULL(vMaximo, 0) + 1)
       ON DUPLICATE KEY UPDATE ultimo = GREATEST(ultimo, IFNULL(vMaximo, 0)) + 1;
-    SELECT ultimo AS folio FROM folios WHERE descripcion = pFoliador;
+    SELECT ultimo INTO vFolio FROM folios WHERE descripcion = pFoliador;
+    SET @folioAlter = CONCAT('ALTER TABLE ', vTabla, ' AUTO_INCREMENT = ', vFolio + 1);
+    PREPARE sentencia FROM @folioAlter;
+    EXECUTE sentencia;
+    DEALLOCATE PREPARE sentencia;
+    SELECT vFolio AS folio;
   END IF;
 END$$
 
