@@ -31,16 +31,11 @@ namespace SelbeFen.Tests
             }
         }
 
-        static int NuevoPedido()
+        /// <summary>Producto de la sucursal con la existencia dada (la guarda él mismo); regresa su id.</summary>
+        static int Producto(int sucursal, string codigo, int existencia)
         {
-            return 800000000 + (int)(DateTime.Now.Ticks / 10000 % 100000000);
-        }
-
-        /// <summary>Producto de la sucursal con la existencia dada (la guarda él mismo).</summary>
-        static void Producto(int sucursal, string codigo, int existencia)
-        {
-            Ayuda.Valor("insert into productos (idSucursal,codigoInterno,descripcion,precioVenta,existencia) values (@p0,@p1,@p1,10,@p2);" +
-                "update productos set productoReferencia=idProducto where idProducto=last_insert_id() and idSucursal=@p0;", sucursal, codigo, existencia);
+            return Convert.ToInt32(Ayuda.Valor("insert into productos (idSucursal,codigoInterno,descripcion,precioVenta,existencia) values (@p0,@p1,@p1,10,@p2);" +
+                "update productos set productoReferencia=idProducto where idProducto=last_insert_id() and idSucursal=@p0; select last_insert_id();", sucursal, codigo, existencia));
         }
 
         static decimal Existencia(int sucursal, string codigo)
@@ -48,12 +43,16 @@ namespace SelbeFen.Tests
             return Convert.ToDecimal(Ayuda.Valor("select existencia from productos where idSucursal=@p0 and codigoInterno=@p1", sucursal, codigo));
         }
 
-        /// <summary>Renglón de la nota enviada, como lo publica la ventana de la nota en la sucursal y en el central.</summary>
-        static void Renglon(int pedido, string codigo, int cantidad)
+        /// <summary>
+        /// Nota (pedido) de la sucursal 1 con un renglón, como la guarda la ventana de la nota, y su renglón publicado
+        /// en el central para el envío; regresa el folio.
+        /// </summary>
+        static int Nota(int idProducto, string codigo, int cantidad)
         {
-            const string sql = "insert into enviosproductos (idPedido,idSucursalOrigen,tipo,codigoInterno,descripcion,cantidad,precio) values (@p0,1,1,@p1,@p1,@p2,10)";
-            Ayuda.Valor(sql, pedido, codigo, cantidad);
-            Central(sql, pedido, codigo, cantidad);
+            int pedido = Convert.ToInt32(Ayuda.Valor("insert into pedidos (idSucursal,tipoNota) values (1,1); select last_insert_id();"));
+            Ayuda.Valor("insert into productospedido (idPedido,idProducto,precio,cantidad,idSucursal) values (@p0,@p1,10,@p2,1)", pedido, idProducto, cantidad);
+            Central("insert into enviosproductos (idPedido,idSucursalOrigen,tipo,codigoInterno,descripcion,cantidad,precio) values (@p0,1,1,@p1,@p1,@p2,10)", pedido, codigo, cantidad);
+            return pedido;
         }
 
         static DataRow EnvioCentral(int pedido)
@@ -67,11 +66,9 @@ namespace SelbeFen.Tests
             Ayuda.Sesion();
             Globales.establecerImpresora("impresoraRemision", "REMISION");
             Globales.TipoNota = 1;
-            int pedido = NuevoPedido();
             string codigo = Ayuda.Unico("ENV");
-            Producto(1, codigo, 10);
+            int pedido = Nota(Producto(1, codigo, 10), codigo, 3);
             Producto(2, codigo, 10);
-            Renglon(pedido, codigo, 3);
             var envio = new Envio
             {
                 idPedido = pedido, idUsuarioOrigen = Globales.Usuario, idSucursalOrigen = 1, idUsuarioDestino = 1, idSucursalDestino = 2,
@@ -136,10 +133,11 @@ namespace SelbeFen.Tests
         {
             Ayuda.Sesion();
             Globales.TipoNota = 1;
-            int pedido = NuevoPedido();
             string codigo = Ayuda.Unico("ENV");
-            Producto(1, codigo, 10);
-            Renglon(pedido, codigo, 4);
+            int pedido = Nota(Producto(1, codigo, 10), codigo, 4);
+            // La nota se marcó como frente: su mercancía salió de la sucursal 1.
+            Assert.Equal(0, new Pedido { idPedido = pedido, idSucursal = 1 }.GuardarDatosEnvio());
+            Assert.Equal(6m, Existencia(1, codigo));
             Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
 
             Ayuda.EnSta(() =>
@@ -167,8 +165,9 @@ namespace SelbeFen.Tests
             Assert.Equal("3", central["estatusEnvio"].ToString());
             Assert.Equal("Juan", central["chofer"].ToString());
             Assert.Equal(1L, Convert.ToInt64(Ayuda.Valor("select count(*) from envios where idPedido=@p0 and idSucursalOrigen=1", pedido)));
-            // La mercancía la surte la sucursal 2: la existencia de la nota regresa a la 1, una sola vez.
-            Assert.Equal(14m, Existencia(1, codigo));
+            // La mercancía la surte la sucursal 2: la de la nota regresa a la existencia de la 1, una sola vez.
+            Assert.Equal(10m, Existencia(1, codigo));
+            Assert.Equal("0", Ayuda.Valor("select descargado from pedidos where idPedido=@p0 and idSucursal=1", pedido).ToString());
         }
 
         /// <summary>Encola en el central una acción de la sucursal 2, con ´ en lugar de comillas; regresa su id.</summary>

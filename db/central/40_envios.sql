@@ -35,7 +35,8 @@ CREATE TABLE IF NOT EXISTS envios (
   KEY ixEnviosDestino (idSucursalDestino, fecha)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Renglones de la nota enviada (los publica la ventana de la nota); la op 3 los lista.
+-- Renglones de la nota enviada, publicados en el central por quien publica la nota (ninguna operación de
+-- Envio.cs los trae); la op 3 los lista para frmEnviar.
 CREATE TABLE IF NOT EXISTS enviosproductos (
   idPedido         INT           NOT NULL,
   idSucursalOrigen INT           NOT NULL,

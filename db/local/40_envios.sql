@@ -41,7 +41,7 @@ END$$
 DELIMITER ;
 
 -- Envíos de notas entre sucursales. Una fila por nota enviada (origen, op 0); la sucursal destino marca aquí
--- que ya tomó la mercancía de su existencia (op 101) y el origen que ya regresó la suya (op 100).
+-- que ya tomó la mercancía de su existencia (op 101). Los renglones son los de la nota (productospedido).
 -- Estatus del envío (colores de la ventana principal): 1 enviado, 2 cancelado, 3 en camino, 4 recibido.
 CREATE TABLE IF NOT EXISTS envios (
   idPedido             INT           NOT NULL,
@@ -70,28 +70,17 @@ CREATE TABLE IF NOT EXISTS envios (
   montoRestante        DECIMAL(12,2) NOT NULL DEFAULT 0,
   idSucursalPago       INT           NOT NULL DEFAULT 0,
   vecesImpreso         INT           NOT NULL DEFAULT 0,
-  inventarioRegresado  INT           NOT NULL DEFAULT 0,
   inventarioDescargado INT           NOT NULL DEFAULT 0,
   PRIMARY KEY (idPedido, idSucursalOrigen)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Renglones de la nota enviada (su contenido lo escribe la ventana de la nota, dueña de sus renglones).
-CREATE TABLE IF NOT EXISTS enviosproductos (
-  idPedido         INT           NOT NULL,
-  idSucursalOrigen INT           NOT NULL,
-  tipo             INT           NOT NULL DEFAULT 1,
-  codigoInterno    VARCHAR(50)   NOT NULL,
-  descripcion      VARCHAR(255)  NOT NULL DEFAULT '',
-  cantidad         DECIMAL(12,3) NOT NULL DEFAULT 0,
-  precio           DECIMAL(12,2) NOT NULL DEFAULT 0,
-  PRIMARY KEY (idPedido, idSucursalOrigen, codigoInterno)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
-
 DELIMITER $$
 
--- Envio.cs, lado sucursal: 0 GuardarEnvio, 20 ValidaEnvioExistente, 100 RegresarInvetarioPedidoEnvio,
--- 101 DescargarInventarioPedidoRecibido. Respuesta: 0 bien, 2 no se hizo (20: 1 = el envío ya existe).
--- La existencia se mueve en el producto que la guarda (productoReferencia), como Globales.descargarInventario.
+-- Envio.cs, lado sucursal: 0 GuardarEnvio, 20 ValidaEnvioExistente (1 = la nota ya se envió),
+-- 100 RegresarInvetarioPedidoEnvio: la nota la surte el destino, así que si el origen ya había sacado su
+-- mercancía (pedidos.descargado, como el frente) la regresa; 101 DescargarInventarioPedidoRecibido: el destino
+-- toma de su existencia los productos de la nota (por codigoInterno, en el producto que guarda la existencia).
+-- Respuesta: 0 bien, 2 no se hizo (nota desconocida, envío ya registrado o mercancía ya tomada).
 CREATE OR REPLACE PROCEDURE accionesEnvios(
   IN pOpcion INT, IN pIdPedido INT, IN pIdUsuarioOrigen INT, IN pIdSucursalOrigen INT, IN pIdUsuarioDestino INT,
   IN pIdSucursalDestino INT, IN pDescripcion VARCHAR(255), IN pEnvia VARCHAR(100), IN pRecibe VARCHAR(100),
@@ -101,47 +90,40 @@ CREATE OR REPLACE PROCEDURE accionesEnvios(
   IN pObservacionEntrega VARCHAR(255), IN pEstatus INT, IN pFechaPago DATE, IN pMontoAbono DOUBLE,
   IN pMontoRestante DOUBLE, IN pIdSucursalPago INT)
 BEGIN
-  DECLARE vHecho INT DEFAULT 0;
-  IF pOpcion = 0 THEN
-    IF EXISTS (SELECT 1 FROM envios WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursalOrigen) THEN
-      SELECT 2 AS estatus;
-    ELSE
-      INSERT INTO envios (idPedido, idSucursalOrigen, idUsuarioOrigen, idUsuarioDestino, idSucursalDestino, descripcion,
-                          envia, recibe, cliente, entrega, total, pagado, tipo, chofer, checador, horaSalida,
-                          observacionSalida, observacionEntrega, estatusEnvio, fechaPago, montoAbono, montoRestante,
-                          idSucursalPago)
-      VALUES (pIdPedido, pIdSucursalOrigen, pIdUsuarioOrigen, pIdUsuarioDestino, pIdSucursalDestino, IFNULL(pDescripcion, ''),
-              IFNULL(pEnvia, ''), IFNULL(pRecibe, ''), IFNULL(pCliente, ''), IFNULL(pEntrega, ''), GREATEST(pTotal, 0),
-              GREATEST(pPagado, 0), pTipo, IFNULL(pChofer, ''), IFNULL(pChecador, ''), IFNULL(pHoraSalida, ''),
-              IFNULL(pObservacionSalida, ''), IFNULL(pObservacionEntrega, ''), 1, pFechaPago, GREATEST(pMontoAbono, 0),
-              GREATEST(pMontoRestante, 0), GREATEST(pIdSucursalPago, 0));
-      SELECT 0 AS estatus;
-    END IF;
+  DECLARE vExiste INT DEFAULT 0;
+  SELECT COUNT(*) INTO vExiste FROM envios WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursalOrigen;
+  IF pOpcion = 0 AND vExiste = 0 THEN
+    INSERT INTO envios (idPedido, idSucursalOrigen, idUsuarioOrigen, idUsuarioDestino, idSucursalDestino, descripcion,
+                        envia, recibe, cliente, entrega, total, pagado, tipo, chofer, checador, horaSalida,
+                        observacionSalida, observacionEntrega, fechaPago, montoAbono, montoRestante, idSucursalPago)
+    VALUES (pIdPedido, pIdSucursalOrigen, pIdUsuarioOrigen, pIdUsuarioDestino, pIdSucursalDestino, IFNULL(pDescripcion, ''),
+            IFNULL(pEnvia, ''), IFNULL(pRecibe, ''), IFNULL(pCliente, ''), IFNULL(pEntrega, ''), GREATEST(pTotal, 0),
+            GREATEST(pPagado, 0), pTipo, IFNULL(pChofer, ''), IFNULL(pChecador, ''), IFNULL(pHoraSalida, ''),
+            IFNULL(pObservacionSalida, ''), IFNULL(pObservacionEntrega, ''), pFechaPago, GREATEST(pMontoAbono, 0),
+            GREATEST(pMontoRestante, 0), GREATEST(pIdSucursalPago, 0));
+    SELECT 0 AS estatus;
   ELSEIF pOpcion = 20 THEN
-    SELECT IF(EXISTS (SELECT 1 FROM envios WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursalOrigen), 1, 0) AS existe;
-  ELSEIF pOpcion IN (100, 101) THEN
-    -- 100: el origen regresa a su existencia lo que surtirá el destino; 101: el destino lo toma de la suya.
-    SELECT COUNT(*) INTO vHecho FROM envios
-     WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursalOrigen
-       AND IF(pOpcion = 100, inventarioRegresado, inventarioDescargado) = 1;
-    IF vHecho > 0 OR NOT EXISTS (SELECT 1 FROM enviosproductos WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursalOrigen) THEN
-      SELECT 2 AS estatus;
-    ELSE
-      UPDATE productos r
-        JOIN (SELECT p.productoReferencia AS idReferencia, SUM(e.cantidad) AS cantidad
-                FROM enviosproductos e
-                JOIN productos p ON p.codigoInterno = e.codigoInterno
-                                AND p.idSucursal = IF(pOpcion = 100, pIdSucursalOrigen, pIdSucursalDestino)
-               WHERE e.idPedido = pIdPedido AND e.idSucursalOrigen = pIdSucursalOrigen
-               GROUP BY p.productoReferencia) x
-          ON r.idProducto = x.idReferencia AND r.idSucursal = IF(pOpcion = 100, pIdSucursalOrigen, pIdSucursalDestino)
-         SET r.existencia = r.existencia + IF(pOpcion = 100, x.cantidad, -x.cantidad);
-      INSERT INTO envios (idPedido, idSucursalOrigen, idSucursalDestino, inventarioRegresado, inventarioDescargado)
-      VALUES (pIdPedido, pIdSucursalOrigen, GREATEST(pIdSucursalDestino, 0), pOpcion = 100, pOpcion = 101)
-      ON DUPLICATE KEY UPDATE inventarioRegresado = IF(pOpcion = 100, 1, inventarioRegresado),
-                              inventarioDescargado = IF(pOpcion = 101, 1, inventarioDescargado);
-      SELECT 0 AS estatus;
+    SELECT IF(vExiste > 0, 1, 0) AS existe;
+  ELSEIF pOpcion = 100 AND EXISTS (SELECT 1 FROM pedidos WHERE idPedido = pIdPedido AND idSucursal = pIdSucursalOrigen) THEN
+    IF EXISTS (SELECT 1 FROM pedidos WHERE idPedido = pIdPedido AND idSucursal = pIdSucursalOrigen AND descargado = 1) THEN
+      CALL moverExistenciaNota(pIdPedido, pIdSucursalOrigen, 1);
+      UPDATE pedidos SET descargado = 0 WHERE idPedido = pIdPedido AND idSucursal = pIdSucursalOrigen;
     END IF;
+    SELECT 0 AS estatus;
+  ELSEIF pOpcion = 101 AND NOT EXISTS (SELECT 1 FROM envios WHERE idPedido = pIdPedido
+                                         AND idSucursalOrigen = pIdSucursalOrigen AND inventarioDescargado = 1) THEN
+    UPDATE productos r
+      JOIN (SELECT IF(d.productoReferencia > 0, d.productoReferencia, d.idProducto) AS idReferencia, SUM(l.cantidad) AS cantidad
+              FROM productospedido l
+              JOIN productos o ON o.idProducto = l.idProducto AND o.idSucursal = l.idSucursal
+              JOIN productos d ON d.codigoInterno = o.codigoInterno AND d.idSucursal = pIdSucursalDestino
+             WHERE l.idPedido = pIdPedido AND l.idSucursal = pIdSucursalOrigen
+             GROUP BY 1) x ON r.idProducto = x.idReferencia AND r.idSucursal = pIdSucursalDestino
+       SET r.existencia = r.existencia - x.cantidad;
+    INSERT INTO envios (idPedido, idSucursalOrigen, idSucursalDestino, inventarioDescargado)
+    VALUES (pIdPedido, pIdSucursalOrigen, pIdSucursalDestino, 1)
+    ON DUPLICATE KEY UPDATE inventarioDescargado = 1;
+    SELECT 0 AS estatus;
   ELSE
     SELECT 2 AS estatus;
   END IF;

@@ -12,8 +12,8 @@ namespace SelbeFen.Formularios
     /// <summary>
     /// Envío de una nota entre sucursales. origen 0: pedido recibido (Aceptar toma la mercancía de la existencia
     /// y lo marca recibido; Visualizar imprime la remisión), 1: pedido enviado (registrar la salida con chofer,
-    /// checador y observación), 2: nota por enviar (sucursal y usuario destino; Aceptar la envía y regresa la
-    /// mercancía a la existencia del origen, porque la surte el destino).
+    /// checador y observación), 2: nota por enviar (sucursal y usuario destino; Aceptar la envía y, como la surte el
+    /// destino, regresa a la existencia del origen la mercancía que la nota ya había sacado).
     /// Códigos de accionesEnvios que esta ventana pone en Envio.opcion: 12 cambio de estatus
     /// (CambiarEstatusInternet), 13 contador de impresión (AumentarContadorImpresion).
     /// Estatus del envío: 1 enviado, 2 cancelado, 3 en camino, 4 recibido.
