@@ -13,7 +13,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Xml.Xsl;
 using System.Drawing.Printing;
-using Excel=Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 
@@ -545,6 +544,7 @@ namespace SelbeFen.Formularios
 
         private void timerNotificaciones(object sender, EventArgs e)
         {
+            buscarNotificaciones();
         }
 
         private void buscarNotificaciones()

@@ -1,0 +1,13 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace SelbeFen
+{
+    /// <summary>
+    /// Reporte de los pedidos recibidos de un rango de fechas (impresionVentaDiariaPdf): columnas fecha, idPedido,
+    /// chofer, importeNota, pagado, origen, tipoNota, feria, campo1..campo5 y los campos de fórmula totalPorCobrar,
+    /// totalPagado, totalPedidos, totalReporte y rangoFechas.
+    /// </summary>
+    public class reporteRecibidos : ReportClass
+    {
+    }
+}
