@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using SelbeFen.Clases;
@@ -122,18 +124,70 @@ namespace SelbeFen.Formularios
         }
 
         /// <summary>
-        /// Renglones del ticket para Venta.cadenaInsert.
+        /// Renglones del ticket para Venta.cadenaInsert, como datos (formato de Venta): por renglón
+        /// "idProducto|cantidad|precio|importe;" con punto decimal y sin separador de miles. El número de ticket
+        /// viaja aparte, en oVenta.idTicket.
         /// </summary>
         private string obtenerCadena(int idTicket)
         {
-            return "";
+            CultureInfo punto = CultureInfo.InvariantCulture;
+            StringBuilder cadena = new StringBuilder();
+            foreach (DataGridViewRow row in productos.Rows)
+            {
+                cadena.Append(row.Cells[6].Value.ToString()).Append('|')
+                      .Append(double.Parse(row.Cells[1].Value.ToString()).ToString(punto)).Append('|')
+                      .Append(double.Parse(row.Cells[3].Value.ToString()).ToString(punto)).Append('|')
+                      .Append(double.Parse(row.Cells[5].Value.ToString()).ToString(punto)).Append(';');
+            }
+            return cadena.ToString();
         }
 
         /// <summary>
-        /// Carga el ticket guardado de txtTicket y txtFecha para reimprimirlo, cancelarlo o pagarlo.
+        /// Carga el ticket de venta de txtTicket y txtFecha (Venta.BuscarTicket) para reimprimirlo, cancelarlo o
+        /// pagarlo: sus renglones quedan fijos en la rejilla, con quien atendió, descuento, total y estatus.
         /// </summary>
         private void buscarInformacionTicket()
         {
+            string ticket = txtTicket.Text.Trim();
+            Globales.ocultarMensaje(lblMensaje);
+            devolver.Checked = false;
+            Limpia_Pantalla();
+            txtTicket.Text = ticket;
+            oVenta.idTicket = int.Parse(ticket);
+            oVenta.fechaInicio = txtFecha.Value.ToString("yyyy-MM-dd");
+            if (oVenta.BuscarTicket() != 0)
+            {
+                cambiarEstatus(10);
+                txtTicket.Focus();
+                return;
+            }
+            DataTable renglones = Globales.oQuery.Resultado.Copy();
+            foreach (DataRow renglon in renglones.Rows)
+            {
+                if (renglon["idProducto"] == DBNull.Value) continue;
+                DataGridViewRow row = productos.Rows[productos.Rows.Add()];
+                row.Cells[0].Value = renglon["codigoInterno"].ToString();
+                row.Cells[0].Tag = renglon["codigoBarra"].ToString();
+                row.Cells[1].Value = Convert.ToDouble(renglon["cantidad"]).ToString();
+                row.Cells[2].Value = renglon["descripcion"].ToString();
+                row.Cells[3].Value = Convert.ToDouble(renglon["precio"]).ToString("N");
+                row.Cells[4].Value = "0";
+                row.Cells[5].Value = Convert.ToDouble(renglon["importe"]).ToString("N");
+                row.Cells[6].Value = renglon["idProducto"].ToString();
+            }
+            calcularTotales();
+            txtDescuento.Text = oVenta.descuento.ToString("N");
+            txtTotal.Text = oVenta.monto.ToString("N");
+            fechaTicket = renglones.Rows[0]["fecha"].ToString();
+            txtAtiende.Text = oVenta.nombreUsuario;
+            txtAtiende.Enabled = false;
+            txtCodigo.Enabled = false;
+            productos.ReadOnly = true;
+            lblTicket.Text = oVenta.idTicket.ToString();
+            button1.Text = "&Imprimir";
+            estatus = oVenta.estatus;
+            button7.Enabled = estatus != 2;
+            cambiarEstatus(estatus);
         }
 
         #endregion
