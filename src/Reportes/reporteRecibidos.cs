@@ -1,6 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 
-namespace SelbeFen
+namespace SelbeFen.Formularios
 {
     /// <summary>
     /// Reporte de los pedidos recibidos de un rango de fechas (impresionVentaDiariaPdf): columnas fecha, idPedido,
