@@ -53,6 +53,22 @@ namespace SelbeFen.Formularios
         private reporteCotizacionSaltillo impresionCotizacion = null;
         private reporteCotizacion impresionCotizacionMTY = null;
 
+        /// <summary>
+        /// Folder of the exported quotes: C:\CotizacionesZendeBex on Windows. Mono maps no drive letters, so
+        /// there the same folder lives in the user's home.
+        /// </summary>
+        private static readonly string carpetaPdf = Path.DirectorySeparatorChar == '\\' ? "C:\\CotizacionesZendeBex"
+            : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CotizacionesZendeBex");
+
+        /// <summary>
+        /// Opens the folder in the file browser; where the system has none to start, the quote is still saved.
+        /// </summary>
+        private static void abrirCarpetaPdf()
+        {
+            try { System.Diagnostics.Process.Start(carpetaPdf); }
+            catch (System.ComponentModel.Win32Exception) { }
+        }
+
         public frmPresupuesto()
         {
             InitializeComponent();
@@ -965,12 +981,12 @@ namespace SelbeFen.Formularios
             }
             else
             {
-                if (!Directory.Exists("C:\\CotizacionesZendeBex")) Directory.CreateDirectory("C:\\CotizacionesZendeBex");
+                if (!Directory.Exists(carpetaPdf)) Directory.CreateDirectory(carpetaPdf);
 
                 // A single sheet is written as Cotizacion<ticket>.pdf, and with more sheets each
                 // gets a suffix: ticket 57 on two sheets gives Cotizacion57_1.pdf and
                 // Cotizacion57_2.pdf.
-                impresionCotizacion.ExportToDisk(ExportFormatType.PortableDocFormat, "C:\\CotizacionesZendeBex\\Cotizacion" + txtTicket.Text + ((hojas == 1) ? "" : "_" + cuantasImpresiones.ToString()) + ".pdf");
+                impresionCotizacion.ExportToDisk(ExportFormatType.PortableDocFormat, Path.Combine(carpetaPdf, "Cotizacion" + txtTicket.Text + ((hojas == 1) ? "" : "_" + cuantasImpresiones.ToString()) + ".pdf"));
                 // The exported report is disposed and the field cleared, so the next sheet builds
                 // a fresh one.
                 impresionCotizacion.Dispose();
@@ -981,7 +997,7 @@ namespace SelbeFen.Formularios
                 {
                     MessageBox.Show("El pdf con la Cotización " + txtTicket.Text + " se creó correctamente", Text);
 
-                    System.Diagnostics.Process.Start("C:\\CotizacionesZendeBex\\");
+                    abrirCarpetaPdf();
                 }
             }
         }
@@ -1121,9 +1137,9 @@ namespace SelbeFen.Formularios
             }
             else
             {
-                if (!Directory.Exists("C:\\CotizacionesZendeBex")) Directory.CreateDirectory("C:\\CotizacionesZendeBex");
+                if (!Directory.Exists(carpetaPdf)) Directory.CreateDirectory(carpetaPdf);
 
-                impresionCotizacionMTY.ExportToDisk(ExportFormatType.PortableDocFormat, "C:\\CotizacionesZendeBex\\Cotizacion" + txtTicket.Text + ((hojas == 1) ? "" : "_" + cuantasImpresiones.ToString()) + ".pdf");
+                impresionCotizacionMTY.ExportToDisk(ExportFormatType.PortableDocFormat, Path.Combine(carpetaPdf, "Cotizacion" + txtTicket.Text + ((hojas == 1) ? "" : "_" + cuantasImpresiones.ToString()) + ".pdf"));
                 impresionCotizacionMTY.Dispose();
                 impresionCotizacionMTY = null;
 
@@ -1131,7 +1147,7 @@ namespace SelbeFen.Formularios
                 {
                     MessageBox.Show("El pdf con la Cotización " + txtTicket.Text + " se creó correctamente", Text);
 
-                    System.Diagnostics.Process.Start("C:\\CotizacionesZendeBex\\");
+                    abrirCarpetaPdf();
                 }
             }
         }
