@@ -68,6 +68,12 @@ namespace SelbeFen.Tests
             return Convert.ToDouble(Ayuda.Valor("select existencia from productos where codigoInterno=@p0", codigo));
         }
 
+        /// <summary>Las filas que la prueba dejó en la cola central no deben llegar a las demás sucursales.</summary>
+        static void QuitarDeLaCola(string telefono)
+        {
+            Ayuda.Valor("delete from central.accionesejecutar where tipoAccion in (7, 8) and accion like @p0", "%´" + telefono + "´%");
+        }
+
         static string[] Impresos(string impresora)
         {
             string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "impresoras", impresora);
@@ -181,6 +187,7 @@ namespace SelbeFen.Tests
             object idCliente = Ayuda.Valor("select idCliente from clientes where telefono=@p0", telefono);
             Assert.Equal("Bodega 4", Ayuda.Valor("select direccion from direccionesCliente where idCliente=@p0 and recibe='Luis'", idCliente));
             Assert.Equal(1L, Ayuda.Valor(central, 7, "(´idClienteNuevo´,´FERRETERÍA DEL NORTE´,´" + telefono + "´%´sucursalClienteNuevo´)"));
+            QuitarDeLaCola(telefono);
         }
 
         [Fact]
@@ -215,6 +222,7 @@ namespace SelbeFen.Tests
             Assert.Equal("8119998877", Ayuda.Valor("select celular from clientes where telefono=@p0", nuevoTelefono));
             Assert.Equal(1L, Ayuda.Valor("select count(*) from central.accionesejecutar where tipoAccion=8 and accion like @p0",
                 "update clientes set %telefono=´" + nuevoTelefono + "´,celular=´8119998877´% where telefono=´" + telefono + "´;"));
+            QuitarDeLaCola(telefono);
         }
 
         [Fact]
@@ -269,7 +277,7 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void LaNotaImpresaSoloSeCancelaConAutorizacion()
+        public void LaNotaSeFacturaSeImprimeYYaImpresaSoloSeCancelaConAutorizacion()
         {
             Ayuda.Sesion();
             string telefono = NuevoCliente(), codigo = NuevoProducto(10), folio = null;
@@ -288,6 +296,10 @@ namespace SelbeFen.Tests
                 var ventana = new frmPedido();
                 CapturarNota(ventana, telefono, codigo, "1", "btnGrabar");
                 folio = Ayuda.Control<TextBox>(ventana, "txtTicket").Text;
+                Ayuda.Control<Button>(ventana, "btnFactura").PerformClick();
+                var factura = Application.OpenForms.OfType<frmGeneraFormatoCFDI>().Single();
+                Assert.Equal("Pedido " + int.Parse(folio).ToString("000000") + "   Conceptos: 1", Ayuda.Control<Label>(factura, "lblPedido").Text);
+                factura.Close();
                 Ayuda.Control<Button>(ventana, "btnImprimir").PerformClick();
                 Ayuda.Control<Button>(ventana, "btnCancelar").PerformClick();
                 autoriza = true;

@@ -321,7 +321,7 @@ namespace SelbeFen.Formularios
                     oPedido.recibe = txtRecibe.Text.Trim();
                     oPedido.entrega = txtEntrega.Text.Trim();
                     oPedido.entreCalles = txtEntreCalles.Text.Trim();
-                    if (oPedido.ObtenerFolio() <= 0) return;
+                    if (oPedido.ObtenerFolio() <= 0 || oPedido.idPedido == 0) return;
                     txtTicket.Text = oPedido.idPedido.ToString();
                 }
                 oPedido.idPedido = folio;
