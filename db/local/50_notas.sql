@@ -80,13 +80,13 @@ BEGIN
   WHEN 10 THEN
     INSERT INTO presupuestos (idSucursal, idCliente, telefono, monto, flete, idUsuario, nombreUsuario, direccionEntrega,
                               referencias, recibe, entrega)
-    VALUES (pSucursal, pIdCliente, IFNULL(pTelefono, ''), pMonto, pDescuento, pIdUsuario, IFNULL(pNombreUsuario, ''),
-            IFNULL(pDireccion, ''), IFNULL(pReferencias, ''), IFNULL(pRecibe, ''), IFNULL(pEntrega, ''));
+    VALUES (pSucursal, pIdCliente, pTelefono, pMonto, pDescuento, pIdUsuario, pNombreUsuario,
+            pDireccion, pReferencias, pRecibe, pEntrega);
     SELECT LAST_INSERT_ID() AS idPresupuesto;
   WHEN 11 THEN
     -- frmPresupuesto.obtenerCadena manda el texto "insert into productospresupuesto values(…),(…)" que
     -- puede terminar en "," o ";": se recorta y se ejecuta como una sola sentencia.
-    SET @sqlPresupuesto = TRIM(IFNULL(pCadena, ''));
+    SET @sqlPresupuesto = TRIM(pCadena);
     WHILE RIGHT(@sqlPresupuesto, 1) IN (',', ';') DO
       SET @sqlPresupuesto = TRIM(LEFT(@sqlPresupuesto, CHAR_LENGTH(@sqlPresupuesto) - 1));
     END WHILE;
@@ -162,9 +162,9 @@ BEGIN
   WHEN pOp = 10 THEN  -- el encabezado; estatus trae Globales.esRecepcion
     INSERT INTO pedidos (idSucursal, idCliente, telefono, monto, descuento, idUsuario, nombreUsuario, direccionEntrega,
                          referencias, recibe, entrega, entreCalles, flete, esRecepcion)
-    VALUES (pSucursal, pIdCliente, IFNULL(pTelefono, ''), pMonto, 0, pIdUsuario, IFNULL(pNombreUsuario, ''),
-            IFNULL(pDireccion, ''), IFNULL(pReferencias, ''), IFNULL(pRecibe, ''), IFNULL(pEntrega, ''),
-            IFNULL(pEntreCalles, ''), pDescuento, IF(pEstatus = 1, 1, 0));
+    VALUES (pSucursal, pIdCliente, pTelefono, pMonto, 0, pIdUsuario, pNombreUsuario,
+            pDireccion, pReferencias, pRecibe, pEntrega,
+            pEntreCalles, pDescuento, IF(pEstatus = 1, 1, 0));
     SELECT LAST_INSERT_ID() AS idPedido;
   WHEN pOp IN (11, 15, 17, 19) THEN
     UPDATE pedidos SET tipoNota = CASE pOp WHEN 11 THEN 1 WHEN 15 THEN 2 WHEN 17 THEN 3 ELSE 4 END,
@@ -173,7 +173,7 @@ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pedidos WHERE idPedido = pId AND idSucursal = pSucursal) THEN
       SELECT 1 AS resultado;
     ELSE
-      SET vResto = TRIM(IFNULL(pCadena, ''));
+      SET vResto = TRIM(pCadena);
       WHILE CHAR_LENGTH(vResto) > 0 DO
         SET vFila = TRIM(SUBSTRING_INDEX(vResto, ';', 1));
         SET vResto = IF(LOCATE(';', vResto) > 0, TRIM(SUBSTRING(vResto, LOCATE(';', vResto) + 1)), '');
@@ -246,13 +246,13 @@ BEGIN
      WHERE d.idCliente = pIdCliente AND d.estatus = 1 ORDER BY d.idDireccion;
   ELSEIF pOpcion = 1 AND IFNULL(pIdDireccion, 0) <= 0 THEN
     INSERT INTO direccionesCliente (idCliente, idMunicipio, idColonia, idCp, referencias, recibe, entrecalles, direccion, idSucursal)
-    VALUES (pIdCliente, pIdMunicipio, pIdColonia, pIdCp, IFNULL(pReferencias, ''), IFNULL(pRecibe, ''),
-            IFNULL(pEntrecalles, ''), IFNULL(pDireccion, ''), pSucursal);
+    VALUES (pIdCliente, pIdMunicipio, pIdColonia, pIdCp, pReferencias, pRecibe,
+            pEntrecalles, pDireccion, pSucursal);
     SELECT 0 AS resultado, LAST_INSERT_ID() AS idDireccion;
   ELSEIF pOpcion = 1 THEN
     UPDATE direccionesCliente SET idMunicipio = pIdMunicipio, idColonia = pIdColonia, idCp = pIdCp,
-           referencias = IFNULL(pReferencias, ''), recibe = IFNULL(pRecibe, ''), entrecalles = IFNULL(pEntrecalles, ''),
-           direccion = IFNULL(pDireccion, '')
+           referencias = pReferencias, recibe = pRecibe, entrecalles = pEntrecalles,
+           direccion = pDireccion
      WHERE idDireccion = pIdDireccion;
     SELECT 0 AS resultado, pIdDireccion AS idDireccion;
   ELSE
@@ -278,18 +278,18 @@ BEGIN
     INSERT INTO clientes (descripcion, telefono, celular, direccion, fechaRegistro, tipoCliente, rfcCliente, estatus,
                           referencias, recibe, fecha2, idMunicipio, idColonia, idCp, alerta, entrecalles, estatusCliente,
                           idSucursal, email, limiteCredito)
-    VALUES (IFNULL(pDescripcion, ''), IFNULL(pTelefono, ''), IFNULL(pCelular, ''), IFNULL(pDireccion, ''), CURDATE(),
-            GREATEST(pTipoCliente, 0), IFNULL(pRfc, ''), IF(pEstatus = 2, 2, 1), IFNULL(pReferencias, ''),
-            IFNULL(pRecibe, ''), CURDATE(), GREATEST(pIdMunicipio, 0), GREATEST(pIdColonia, 0), GREATEST(pIdCp, 0),
-            IFNULL(pAlerta, ''), IFNULL(pEntrecalles, ''), 0, pSucursal, IFNULL(pEmail, ''), GREATEST(pLimiteCredito, 0));
+    VALUES (pDescripcion, pTelefono, pCelular, pDireccion, CURDATE(),
+            pTipoCliente, pRfc, IF(pEstatus = 2, 2, 1), pReferencias,
+            pRecibe, CURDATE(), pIdMunicipio, pIdColonia, pIdCp,
+            pAlerta, pEntrecalles, 0, pSucursal, pEmail, pLimiteCredito);
     SELECT 0 AS resultado, LAST_INSERT_ID() AS idCliente;
   ELSE
-    UPDATE clientes SET descripcion = IFNULL(pDescripcion, ''), telefono = IFNULL(pTelefono, ''),
-           celular = IFNULL(pCelular, ''), direccion = IFNULL(pDireccion, ''), tipoCliente = GREATEST(pTipoCliente, 0),
-           rfcCliente = IFNULL(pRfc, ''), estatus = IF(pEstatus = 2, 2, 1), referencias = IFNULL(pReferencias, ''),
-           recibe = IFNULL(pRecibe, ''), idMunicipio = GREATEST(pIdMunicipio, 0), idColonia = GREATEST(pIdColonia, 0),
-           idCp = GREATEST(pIdCp, 0), alerta = IFNULL(pAlerta, ''), entrecalles = IFNULL(pEntrecalles, ''),
-           email = IFNULL(pEmail, ''), limiteCredito = GREATEST(pLimiteCredito, 0)
+    UPDATE clientes SET descripcion = pDescripcion, telefono = pTelefono,
+           celular = pCelular, direccion = pDireccion, tipoCliente = pTipoCliente,
+           rfcCliente = pRfc, estatus = IF(pEstatus = 2, 2, 1), referencias = pReferencias,
+           recibe = pRecibe, idMunicipio = pIdMunicipio, idColonia = pIdColonia,
+           idCp = pIdCp, alerta = pAlerta, entrecalles = pEntrecalles,
+           email = pEmail, limiteCredito = pLimiteCredito
      WHERE idCliente = pIdCliente;
     SELECT 0 AS resultado, pIdCliente AS idCliente;
   END IF;

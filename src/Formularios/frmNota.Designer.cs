@@ -81,7 +81,6 @@ namespace SelbeFen.Formularios
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.productos)).BeginInit();
             this.SuspendLayout();
-            // groupBox2
             this.groupBox2.Location = new Point(5, 4);
             this.groupBox2.Size = new Size(811, 160);
             this.groupBox2.Name = "groupBox2";
@@ -110,12 +109,10 @@ namespace SelbeFen.Formularios
             this.groupBox2.Controls.Add(this.txtCP);
             this.groupBox2.Controls.Add(this.label11);
             this.groupBox2.Controls.Add(this.txtEmail);
-            // label1
             this.label1.Location = new Point(10, 20);
             this.label1.Name = "label1";
             this.label1.AutoSize = true;
             this.label1.Text = "Teléfono:";
-            // txtNumero
             this.txtNumero.Location = new Point(90, 17);
             this.txtNumero.Size = new Size(110, 20);
             this.txtNumero.Name = "txtNumero";
@@ -123,126 +120,103 @@ namespace SelbeFen.Formularios
             this.txtNumero.KeyDown += new KeyEventHandler(this.txtNumero_KeyDown);
             this.txtNumero.KeyPress += new KeyPressEventHandler(this.txtNumero_KeyPress);
             this.txtNumero.TabIndex = 0;
-            // label2
             this.label2.Location = new Point(210, 20);
             this.label2.Name = "label2";
             this.label2.AutoSize = true;
             this.label2.Text = "Nombre:";
-            // txtCliente
             this.txtCliente.Location = new Point(275, 17);
             this.txtCliente.Size = new Size(330, 20);
             this.txtCliente.Name = "txtCliente";
             this.txtCliente.ReadOnly = true;
             this.txtCliente.TabIndex = 1;
-            // lblAlerta
             this.lblAlerta.Location = new Point(615, 20);
             this.lblAlerta.Name = "lblAlerta";
             this.lblAlerta.AutoSize = true;
             this.lblAlerta.Text = "";
-            // label3
             this.label3.Location = new Point(10, 46);
             this.label3.Name = "label3";
             this.label3.AutoSize = true;
             this.label3.Text = "Atendió:";
-            // txtAtendio
             this.txtAtendio.Location = new Point(90, 43);
             this.txtAtendio.Size = new Size(110, 20);
             this.txtAtendio.Name = "txtAtendio";
             this.txtAtendio.MaxLength = 7;
             this.txtAtendio.TabIndex = 2;
-            // label4
             this.label4.Location = new Point(210, 46);
             this.label4.Name = "label4";
             this.label4.AutoSize = true;
             this.label4.Text = "Recibe:";
-            // txtRecibe
             this.txtRecibe.Location = new Point(275, 43);
             this.txtRecibe.Size = new Size(180, 20);
             this.txtRecibe.Name = "txtRecibe";
             this.txtRecibe.MaxLength = 100;
             this.txtRecibe.TabIndex = 3;
-            // label5
             this.label5.Location = new Point(465, 46);
             this.label5.Name = "label5";
             this.label5.AutoSize = true;
             this.label5.Text = "Entrega:";
-            // txtEntrega
             this.txtEntrega.Location = new Point(530, 43);
             this.txtEntrega.Size = new Size(270, 20);
             this.txtEntrega.Name = "txtEntrega";
             this.txtEntrega.MaxLength = 100;
             this.txtEntrega.TabIndex = 4;
-            // label6
             this.label6.Location = new Point(10, 72);
             this.label6.Name = "label6";
             this.label6.AutoSize = true;
             this.label6.Text = "Dirección:";
-            // txtDireccion
             this.txtDireccion.Location = new Point(90, 69);
             this.txtDireccion.Size = new Size(365, 36);
             this.txtDireccion.Name = "txtDireccion";
             this.txtDireccion.Multiline = true;
             this.txtDireccion.TabIndex = 5;
-            // label7
             this.label7.Location = new Point(465, 72);
             this.label7.Name = "label7";
             this.label7.AutoSize = true;
             this.label7.Text = "Referencias:";
-            // txtReferencias
             this.txtReferencias.Location = new Point(550, 69);
             this.txtReferencias.Size = new Size(250, 36);
             this.txtReferencias.Name = "txtReferencias";
             this.txtReferencias.Multiline = true;
             this.txtReferencias.TabIndex = 6;
-            // label8
             this.label8.Location = new Point(10, 114);
             this.label8.Name = "label8";
             this.label8.AutoSize = true;
             this.label8.Text = "Entre calles:";
-            // txtEntreCalles
             this.txtEntreCalles.Location = new Point(90, 111);
             this.txtEntreCalles.Size = new Size(365, 20);
             this.txtEntreCalles.Name = "txtEntreCalles";
             this.txtEntreCalles.TabIndex = 7;
-            // lblCredito
             this.lblCredito.Location = new Point(465, 114);
             this.lblCredito.Name = "lblCredito";
             this.lblCredito.AutoSize = true;
             this.lblCredito.Text = "";
-            // label9
             this.label9.Location = new Point(10, 138);
             this.label9.Name = "label9";
             this.label9.AutoSize = true;
             this.label9.Text = "RFC:";
-            // txtRfc
             this.txtRfc.Location = new Point(90, 135);
             this.txtRfc.Size = new Size(150, 20);
             this.txtRfc.Name = "txtRfc";
             this.txtRfc.ReadOnly = true;
             this.txtRfc.TabIndex = 8;
-            // label10
             this.label10.Location = new Point(250, 138);
             this.label10.Name = "label10";
             this.label10.AutoSize = true;
             this.label10.Text = "CP:";
-            // txtCP
             this.txtCP.Location = new Point(280, 135);
             this.txtCP.Size = new Size(70, 20);
             this.txtCP.Name = "txtCP";
             this.txtCP.ReadOnly = true;
             this.txtCP.TabIndex = 9;
-            // label11
             this.label11.Location = new Point(360, 138);
             this.label11.Name = "label11";
             this.label11.AutoSize = true;
             this.label11.Text = "Correo:";
-            // txtEmail
             this.txtEmail.Location = new Point(415, 135);
             this.txtEmail.Size = new Size(240, 20);
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.ReadOnly = true;
             this.txtEmail.TabIndex = 10;
-            // groupBox1
             this.groupBox1.Location = new Point(5, 166);
             this.groupBox1.Size = new Size(811, 45);
             this.groupBox1.Name = "groupBox1";
@@ -255,54 +229,45 @@ namespace SelbeFen.Formularios
             this.groupBox1.Controls.Add(this.label15);
             this.groupBox1.Controls.Add(this.txtFecha);
             this.groupBox1.Controls.Add(this.chkFrente);
-            // label12
             this.label12.Location = new Point(10, 19);
             this.label12.Name = "label12";
             this.label12.AutoSize = true;
             this.label12.Text = "Código";
-            // txtCodigo
             this.txtCodigo.Location = new Point(60, 16);
             this.txtCodigo.Size = new Size(200, 20);
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.Enabled = false;
             this.txtCodigo.KeyDown += new KeyEventHandler(this.txtCodigo_KeyDown);
             this.txtCodigo.TabIndex = 11;
-            // label13
             this.label13.Location = new Point(270, 19);
             this.label13.Name = "label13";
             this.label13.AutoSize = true;
             this.label13.Text = "Folio";
-            // txtTicket
             this.txtTicket.Location = new Point(310, 16);
             this.txtTicket.Size = new Size(60, 20);
             this.txtTicket.Name = "txtTicket";
             this.txtTicket.ReadOnly = true;
             this.txtTicket.Text = "0";
             this.txtTicket.TabIndex = 12;
-            // label14
             this.label14.Location = new Point(380, 19);
             this.label14.Name = "label14";
             this.label14.AutoSize = true;
             this.label14.Text = "Buscar";
-            // txtBuscarTicket
             this.txtBuscarTicket.Location = new Point(430, 16);
             this.txtBuscarTicket.Size = new Size(90, 20);
             this.txtBuscarTicket.Name = "txtBuscarTicket";
             this.txtBuscarTicket.KeyDown += new KeyEventHandler(this.txtBuscarTicket_KeyDown);
             this.txtBuscarTicket.KeyPress += new KeyPressEventHandler(this.txtNumero_KeyPress);
             this.txtBuscarTicket.TabIndex = 13;
-            // label15
             this.label15.Location = new Point(530, 19);
             this.label15.Name = "label15";
             this.label15.AutoSize = true;
             this.label15.Text = "Fecha";
-            // txtFecha
             this.txtFecha.Location = new Point(575, 16);
             this.txtFecha.Size = new Size(100, 20);
             this.txtFecha.Name = "txtFecha";
             this.txtFecha.ReadOnly = true;
             this.txtFecha.TabIndex = 14;
-            // chkFrente
             this.chkFrente.Location = new Point(690, 16);
             this.chkFrente.Size = new Size(100, 20);
             this.chkFrente.Name = "chkFrente";
@@ -310,7 +275,6 @@ namespace SelbeFen.Formularios
             this.chkFrente.Enabled = false;
             this.chkFrente.Click += new System.EventHandler(this.chkFrente_Click);
             this.chkFrente.TabIndex = 15;
-            // productos
             this.productos.Location = new Point(5, 216);
             this.productos.Size = new Size(811, 400);
             this.productos.Name = "productos";
@@ -323,96 +287,80 @@ namespace SelbeFen.Formularios
             this.productos.CellValidating += new DataGridViewCellValidatingEventHandler(this.productos_CellValidating);
             this.productos.Leave += new System.EventHandler(this.productos_Leave);
             this.productos.TabIndex = 16;
-            // label16
             this.label16.Location = new Point(825, 216);
             this.label16.Name = "label16";
             this.label16.AutoSize = true;
             this.label16.Text = "Productos:";
-            // cuantosProductos
             this.cuantosProductos.Location = new Point(825, 234);
             this.cuantosProductos.Name = "cuantosProductos";
             this.cuantosProductos.AutoSize = true;
             this.cuantosProductos.Text = "0";
-            // label17
             this.label17.Location = new Point(825, 262);
             this.label17.Name = "label17";
             this.label17.AutoSize = true;
             this.label17.Text = "Parámetro:";
-            // lblParametro
             this.lblParametro.Location = new Point(825, 280);
             this.lblParametro.Name = "lblParametro";
             this.lblParametro.AutoSize = true;
             this.lblParametro.Text = "0.00";
-            // label18
             this.label18.Location = new Point(825, 420);
             this.label18.Name = "label18";
             this.label18.AutoSize = true;
             this.label18.Text = "SubTotal:";
-            // txtSubtotal
             this.txtSubtotal.Location = new Point(825, 438);
             this.txtSubtotal.Size = new Size(125, 20);
             this.txtSubtotal.Name = "txtSubtotal";
             this.txtSubtotal.ReadOnly = true;
             this.txtSubtotal.Text = "0.00";
             this.txtSubtotal.TabIndex = 17;
-            // label19
             this.label19.Location = new Point(825, 466);
             this.label19.Name = "label19";
             this.label19.AutoSize = true;
             this.label19.Text = "IVA:";
-            // txtIva
             this.txtIva.Location = new Point(825, 484);
             this.txtIva.Size = new Size(125, 20);
             this.txtIva.Name = "txtIva";
             this.txtIva.ReadOnly = true;
             this.txtIva.Text = "0.00";
             this.txtIva.TabIndex = 18;
-            // label20
             this.label20.Location = new Point(825, 512);
             this.label20.Name = "label20";
             this.label20.AutoSize = true;
             this.label20.Text = "Flete:";
-            // txtFlete
             this.txtFlete.Location = new Point(825, 530);
             this.txtFlete.Size = new Size(125, 20);
             this.txtFlete.Name = "txtFlete";
             this.txtFlete.ReadOnly = true;
             this.txtFlete.Text = "0.00";
             this.txtFlete.TabIndex = 19;
-            // label21
             this.label21.Location = new Point(825, 558);
             this.label21.Name = "label21";
             this.label21.AutoSize = true;
             this.label21.Text = "Total:";
-            // txtTotal
             this.txtTotal.Location = new Point(825, 576);
             this.txtTotal.Size = new Size(125, 20);
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.ReadOnly = true;
             this.txtTotal.Text = "0.00";
             this.txtTotal.TabIndex = 20;
-            // btnNueva
             this.btnNueva.Location = new Point(5, 622);
             this.btnNueva.Size = new Size(90, 40);
             this.btnNueva.Name = "btnNueva";
             this.btnNueva.Text = "&Nueva";
             this.btnNueva.Click += new System.EventHandler(this.btnNueva_Click);
             this.btnNueva.TabIndex = 21;
-            // btnGrabar
             this.btnGrabar.Location = new Point(100, 622);
             this.btnGrabar.Size = new Size(90, 40);
             this.btnGrabar.Name = "btnGrabar";
             this.btnGrabar.Text = "&Grabar";
             this.btnGrabar.Click += new System.EventHandler(this.btnGrabar_Click);
             this.btnGrabar.TabIndex = 22;
-            // btnBuscar
             this.btnBuscar.Location = new Point(195, 622);
             this.btnBuscar.Size = new Size(90, 40);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Text = "&Buscar";
             this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
             this.btnBuscar.TabIndex = 23;
-            // btnCancelar
             this.btnCancelar.Location = new Point(290, 622);
             this.btnCancelar.Size = new Size(90, 40);
             this.btnCancelar.Name = "btnCancelar";
@@ -420,7 +368,6 @@ namespace SelbeFen.Formularios
             this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
             this.btnCancelar.Enabled = false;
             this.btnCancelar.TabIndex = 24;
-            // btnImprimir
             this.btnImprimir.Location = new Point(385, 622);
             this.btnImprimir.Size = new Size(90, 40);
             this.btnImprimir.Name = "btnImprimir";
@@ -428,7 +375,6 @@ namespace SelbeFen.Formularios
             this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
             this.btnImprimir.Enabled = false;
             this.btnImprimir.TabIndex = 25;
-            // btnFactura
             this.btnFactura.Location = new Point(480, 622);
             this.btnFactura.Size = new Size(90, 40);
             this.btnFactura.Name = "btnFactura";
@@ -436,7 +382,6 @@ namespace SelbeFen.Formularios
             this.btnFactura.Click += new System.EventHandler(this.btnFactura_Click);
             this.btnFactura.Enabled = false;
             this.btnFactura.TabIndex = 26;
-            // btnSalir
             this.btnSalir.Location = new Point(726, 622);
             this.btnSalir.Size = new Size(90, 40);
             this.btnSalir.Name = "btnSalir";
@@ -467,7 +412,6 @@ namespace SelbeFen.Formularios
             this.Column8.Name = "Column8";
             this.Column8.HeaderText = "estatus";
             this.Column8.Visible = false;
-            // frmNota
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.productos);

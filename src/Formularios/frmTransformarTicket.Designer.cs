@@ -20,40 +20,34 @@ namespace SelbeFen.Formularios
             this.btnNotaSinEnvio = new Button();
             this.btnCancelar = new Button();
             this.SuspendLayout();
-            // label1
             this.label1.Location = new Point(12, 12);
             this.label1.Name = "label1";
             this.label1.AutoSize = true;
             this.label1.Text = "¿A qué nota se pasan los productos del ticket?";
-            // btnPedido
             this.btnPedido.Location = new Point(12, 40);
             this.btnPedido.Size = new Size(120, 40);
             this.btnPedido.Name = "btnPedido";
             this.btnPedido.Text = "&Pedido";
             this.btnPedido.Click += new EventHandler(this.elegir);
             this.btnPedido.TabIndex = 0;
-            // btnCredito
             this.btnCredito.Location = new Point(138, 40);
             this.btnCredito.Size = new Size(120, 40);
             this.btnCredito.Name = "btnCredito";
             this.btnCredito.Text = "&Crédito";
             this.btnCredito.Click += new EventHandler(this.elegir);
             this.btnCredito.TabIndex = 1;
-            // btnNotaSinEnvio
             this.btnNotaSinEnvio.Location = new Point(264, 40);
             this.btnNotaSinEnvio.Size = new Size(120, 40);
             this.btnNotaSinEnvio.Name = "btnNotaSinEnvio";
             this.btnNotaSinEnvio.Text = "&Nota sin envío";
             this.btnNotaSinEnvio.Click += new EventHandler(this.elegir);
             this.btnNotaSinEnvio.TabIndex = 2;
-            // btnCancelar
             this.btnCancelar.Location = new Point(264, 90);
             this.btnCancelar.Size = new Size(120, 30);
             this.btnCancelar.Name = "btnCancelar";
             this.btnCancelar.Text = "C&ancelar";
             this.btnCancelar.Click += new EventHandler(this.btnCancelar_Click);
             this.btnCancelar.TabIndex = 3;
-            // frmTransformarTicket
             this.Controls.Add(this.label1);
             this.Controls.Add(this.btnPedido);
             this.Controls.Add(this.btnCredito);
