@@ -43,15 +43,11 @@ namespace SelbeFen.Tests
             return Convert.ToDecimal(Ayuda.Valor("select existencia from productos where idSucursal=@p0 and codigoInterno=@p1", sucursal, codigo));
         }
 
-        /// <summary>
-        /// Nota (pedido) de la sucursal 1 con un renglón, como la guarda la ventana de la nota, y su renglón publicado
-        /// en el central para el envío; regresa el folio.
-        /// </summary>
-        static int Nota(int idProducto, string codigo, int cantidad)
+        /// <summary>Nota (pedido) de la sucursal 1 con un renglón de precio 10, como la guarda la ventana de la nota; regresa el folio.</summary>
+        static int Nota(int idProducto, int cantidad)
         {
             int pedido = Convert.ToInt32(Ayuda.Valor("insert into pedidos (idSucursal,tipoNota) values (1,1); select last_insert_id();"));
             Ayuda.Valor("insert into productospedido (idPedido,idProducto,precio,cantidad,idSucursal) values (@p0,@p1,10,@p2,1)", pedido, idProducto, cantidad);
-            Central("insert into enviosproductos (idPedido,idSucursalOrigen,tipo,codigoInterno,descripcion,cantidad,precio) values (@p0,1,1,@p1,@p1,@p2,10)", pedido, codigo, cantidad);
             return pedido;
         }
 
@@ -60,32 +56,72 @@ namespace SelbeFen.Tests
             return Central("select * from envios where idPedido=@p0 and idSucursalOrigen=1", pedido).Rows[0];
         }
 
+        /// <summary>En la ventana de envío elige la sucursal 2 y a su usuario 900 y pulsa Aceptar.</summary>
+        static void EnviarALaSucursal2(frmEnviar ventana)
+        {
+            Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
+            Ayuda.Esperar(200);
+            Ayuda.Control<ComboBox>(ventana, "cmbSucursal").SelectedValue = 2;
+            Ayuda.Esperar(200);
+            Ayuda.Control<ComboBox>(ventana, "cmbUsuario").SelectedValue = 900;
+            ventana.btnAceptar.PerformClick();
+            Ayuda.Esperar(200);
+        }
+
+        static string[] Renglones(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["codigoInterno"].Value + "|" + r.Cells["cantidad"].Value).ToArray();
+        }
+
         [Fact]
-        public void UnPedidoEnviadoPorLaSucursal1SeListaComoRecibidoEnLa2YSeAceptaConSuVentana()
+        public void UnPedidoSeEnviaDesdeSuVentanaYLaSucursal2LoRecibeConSusProductosYLoAcepta()
         {
             Ayuda.Sesion();
             Globales.establecerImpresora("impresoraRemision", "REMISION");
             Globales.TipoNota = 1;
-            string codigo = Ayuda.Unico("ENV");
-            int pedido = Nota(Producto(1, codigo, 10), codigo, 3);
+            Globales.esRecepcion = 0;
+            string codigo = Ayuda.Unico("ENV"), telefono = Ayuda.Unico("57");
+            Ayuda.Valor("insert into clientes (descripcion,telefono,direccion,idSucursal) values ('Cliente de envío',@p0,'Calle 1',1)", telefono);
+            Producto(1, codigo, 10);
             Producto(2, codigo, 10);
-            var envio = new Envio
-            {
-                idPedido = pedido, idUsuarioOrigen = Globales.Usuario, idSucursalOrigen = 1, idUsuarioDestino = 1, idSucursalDestino = 2,
-                descripcion = "Pedido " + pedido, envia = "admin", cliente = "Cliente de prueba", entrega = "Calle 1", total = 30
-            };
-            Assert.Equal(0, envio.GuardarEnvio());
-            Assert.Equal(0, envio.GuardarEnvioInternet());
+            int pedido = 0;
+            string[] porEnviar = null;
 
-            // La sucursal 1 (App.config) lo ve como enviado; la 2, al pedir su lista al central, como recibido.
-            Assert.Equal(0, new Envio { fechaInicial = DateTime.Today.ToString("yyyy-MM-dd"), fechaFinal = DateTime.Today.ToString("yyyy-MM-dd") }.ObtenerEnvios());
-            Assert.Equal("0", Globales.oQueryInternetBuscaEnvios.Resultado.Select("idPedido=" + pedido)[0]["recibido"].ToString());
+            // La sucursal 1 guarda el pedido en su ventana y lo envía con el botón Enviar a sucursal.
+            Ayuda.EnSta(() =>
+            {
+                var nota = new frmPedido();
+                nota.Show();
+                nota.establecerNumeroBuscado(telefono);
+                nota.establecerCodigoBuscado(codigo);
+                var lineas = Ayuda.Control<DataGridView>(nota, "productos");
+                lineas.EditingControl.Text = "3";
+                lineas.EndEdit();
+                Ayuda.Control<TextBox>(nota, "txtEntrega").Text = "Mañana";
+                Ayuda.Control<TextBox>(nota, "txtAtendio").Text = "ADM";
+                var enviar = Ayuda.Control<Button>(nota, "btnEnviar");
+                Assert.False(enviar.Enabled);
+                Ayuda.Control<Button>(nota, "btnGrabar").PerformClick();
+                pedido = int.Parse(Ayuda.Control<TextBox>(nota, "txtTicket").Text);
+                enviar.PerformClick();
+                var ventana = Application.OpenForms.OfType<frmEnviar>().Single();
+                porEnviar = Renglones(Ayuda.Control<DataGridView>(ventana, "dgvProductos"));
+                EnviarALaSucursal2(ventana);
+            });
+            Assert.Equal(new[] { codigo + "|3" }, porEnviar);
+            Assert.Contains("El pedido se envió a la sucursal Huinala.", Ayuda.Mensajes);
+            Assert.Equal("El Pedido " + Globales.tipoNota(1, pedido.ToString()), EnvioCentral(pedido)["descripcion"].ToString());
+
+            // La sucursal 2 pide al central su lista (lo ve como recibido) y los productos del envío (op 3).
             DataRow recibido = Central("call accionesEnvios('1','0',@p0,'2',@p0,'2','','','','','','','','1',curdate(),curdate(),'','','','','','','0','','','','')", Globales.Usuario)
                 .Select("idPedido=" + pedido)[0];
             Assert.Equal("1", recibido["recibido"].ToString());
             Assert.Equal("1", recibido["estatusEnvio"].ToString());
+            DataTable productos = Central("call accionesEnvios('3',@p0,'','1','','2','','','','','','','','1','','','','','','','','','0','','','','')", pedido);
+            Assert.Equal(new[] { codigo + "|3.000|8.62|" + codigo }, productos.Rows.Cast<DataRow>()
+                .Select(r => string.Join("|", r["codigoInterno"], r["cantidad"], r["precio"], r["descripcion"])));
 
-            int filas = 0;
+            string[] recibidos = null;
             Ayuda.EnSta(() =>
             {
                 var ventana = new frmEnviar();
@@ -94,14 +130,14 @@ namespace SelbeFen.Tests
                     int.Parse(recibido["idSucursalOrigen"].ToString()), int.Parse(recibido["idUsuarioDestino"].ToString()),
                     int.Parse(recibido["idSucursalDestino"].ToString()), recibido["tipo"].ToString(), 1);
                 Ayuda.Esperar(300);
-                filas = Ayuda.Control<DataGridView>(ventana, "dgvProductos").Rows.Count;
+                recibidos = Renglones(Ayuda.Control<DataGridView>(ventana, "dgvProductos"));
                 ventana.btnVisualizar.PerformClick();
                 Ayuda.Control<TextBox>(ventana, "txtObservacionEntrega").Text = "Llegó completo";
                 ventana.btnAceptar.PerformClick();
                 Ayuda.Esperar(300);
             });
 
-            Assert.Equal(1, filas);
+            Assert.Equal(new[] { codigo + "|3.000" }, recibidos);
             Assert.Contains("El pedido se recibió correctamente.", Ayuda.Mensajes);
             Assert.Equal(7m, Existencia(2, codigo));
             Assert.Equal(10m, Existencia(1, codigo));
@@ -114,18 +150,13 @@ namespace SelbeFen.Tests
             Assert.Contains(Directory.GetFiles(carpeta), archivo => File.ReadAllText(archivo).Contains(codigo));
         }
 
-        /// <summary>Elige la sucursal 2 y su usuario en la ventana y pulsa Aceptar.</summary>
-        static void EnviarConVentana(int pedido, int idUsuarioDestino)
+        /// <summary>Abre la ventana de envío de la nota como lo hace la ventana de la nota y la manda a la sucursal 2.</summary>
+        static void EnviarConVentana(int pedido)
         {
             var ventana = new frmEnviar();
             ventana.origen = 2;
-            ventana.Inicializar(pedido.ToString(), "Pedido " + pedido, "Cliente de prueba", "Calle 1", 3, Globales.Usuario, 1, 0, 0, "1", 1);
-            Ayuda.Esperar(200);
-            Ayuda.Control<ComboBox>(ventana, "cmbSucursal").SelectedValue = 2;
-            Ayuda.Esperar(200);
-            Ayuda.Control<ComboBox>(ventana, "cmbUsuario").SelectedValue = idUsuarioDestino;
-            ventana.btnAceptar.PerformClick();
-            Ayuda.Esperar(200);
+            ventana.Inicializar(pedido.ToString(), "Pedido " + pedido, "Cliente de prueba", "Calle 1", 3, Globales.Usuario, 1, 0, 0, "1", 0);
+            EnviarALaSucursal2(ventana);
         }
 
         [Fact]
@@ -134,16 +165,15 @@ namespace SelbeFen.Tests
             Ayuda.Sesion();
             Globales.TipoNota = 1;
             string codigo = Ayuda.Unico("ENV");
-            int pedido = Nota(Producto(1, codigo, 10), codigo, 4);
+            int pedido = Nota(Producto(1, codigo, 10), 4);
             // La nota se marcó como frente: su mercancía salió de la sucursal 1.
             Assert.Equal(0, new Pedido { idPedido = pedido, idSucursal = 1 }.GuardarDatosEnvio());
             Assert.Equal(6m, Existencia(1, codigo));
-            Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
 
             Ayuda.EnSta(() =>
             {
-                EnviarConVentana(pedido, 900);
-                EnviarConVentana(pedido, 900);
+                EnviarConVentana(pedido);
+                EnviarConVentana(pedido);
                 var enviado = new frmEnviar();
                 enviado.origen = 1;
                 enviado.btnAceptar.Visible = false;

@@ -35,8 +35,8 @@ CREATE TABLE IF NOT EXISTS envios (
   KEY ixEnviosDestino (idSucursalDestino, fecha)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Renglones de la nota enviada, publicados en el central por quien publica la nota (ninguna operación de
--- Envio.cs los trae); la op 3 los lista para frmEnviar.
+-- Renglones de la nota enviada: frmEnviar los publica al enviarla (op 17) y la op 3 los lista para la sucursal
+-- destino.
 CREATE TABLE IF NOT EXISTS enviosproductos (
   idPedido         INT           NOT NULL,
   idSucursalOrigen INT           NOT NULL,
@@ -67,10 +67,12 @@ END$$
 -- es el destino), 2 ObtenerInformacionEnvio, 3 ObtenerInformacionEnvioProductos, 10 GuardarEnvioInternet,
 -- 11 CambiarEstatusLocal (no manda ids: no hay envío que tocar, responde 2), 12 CambiarEstatusInternet y
 -- 13 AumentarContadorImpresion (códigos que elige frmEnviar), 15 ValidaEnvioExistenteCancelacion (cuantos),
--- 16 CancelarPedidoEnviadoInternet. Respuesta de las escrituras: 0 bien, 2 no se hizo.
+-- 16 CancelarPedidoEnviadoInternet, 17 GuardarEnvioProductosInternet (renglones de la nota como datos en el lugar
+-- de pDescripcion: uno por salto de línea, "cantidad|precio|codigoInterno|descripcion"; se separan aquí).
+-- Respuesta de las escrituras: 0 bien, 2 no se hizo.
 CREATE OR REPLACE PROCEDURE accionesEnvios(
   IN pOpcion VARCHAR(10), IN pIdPedido VARCHAR(20), IN pIdUsuarioOrigen VARCHAR(20), IN pIdSucursalOrigen VARCHAR(20),
-  IN pIdUsuarioDestino VARCHAR(20), IN pIdSucursalDestino VARCHAR(20), IN pDescripcion VARCHAR(255),
+  IN pIdUsuarioDestino VARCHAR(20), IN pIdSucursalDestino VARCHAR(20), IN pDescripcion VARCHAR(16000),
   IN pEnvia VARCHAR(100), IN pRecibe VARCHAR(100), IN pCliente VARCHAR(150), IN pEntrega VARCHAR(255),
   IN pTotal VARCHAR(30), IN pPagado VARCHAR(10), IN pTipo VARCHAR(10), IN pFechaInicial VARCHAR(30),
   IN pFechaFinal VARCHAR(30), IN pChofer VARCHAR(100), IN pChecador VARCHAR(100), IN pHoraSalida VARCHAR(20),
@@ -82,6 +84,8 @@ BEGIN
   DECLARE vOrigen INT DEFAULT CAST(NULLIF(pIdSucursalOrigen, '') AS SIGNED);
   DECLARE vDestino INT DEFAULT CAST(NULLIF(pIdSucursalDestino, '') AS SIGNED);
   DECLARE vExiste INT DEFAULT 0;
+  DECLARE vResto VARCHAR(16000);
+  DECLARE vFila VARCHAR(600);
   SELECT COUNT(*) INTO vExiste FROM envios WHERE idPedido = vPedido AND idSucursalOrigen = vOrigen;
   IF pOpcion = '1' THEN
     SELECT IF(idSucursalDestino = vDestino, 1, 0) AS recibido, idPedido, descripcion, idUsuarioOrigen, idSucursalOrigen,
@@ -140,6 +144,22 @@ BEGIN
   ELSEIF pOpcion = '16' AND vExiste > 0 THEN
     UPDATE envios SET estatusEnvio = 2, observacionEntrega = pObservacionEntrega
      WHERE idPedido = vPedido AND idSucursalOrigen = vOrigen;
+    SELECT 0 AS estatus;
+  ELSEIF pOpcion = '17' AND vExiste > 0 THEN
+    DELETE FROM enviosproductos WHERE idPedido = vPedido AND idSucursalOrigen = vOrigen;
+    SET vResto = pDescripcion;
+    WHILE CHAR_LENGTH(vResto) > 0 DO
+      SET vFila = SUBSTRING_INDEX(vResto, '\n', 1);
+      SET vResto = SUBSTRING(vResto, CHAR_LENGTH(vFila) + 2);
+      IF CHAR_LENGTH(vFila) > 0 THEN
+        INSERT INTO enviosproductos (idPedido, idSucursalOrigen, tipo, codigoInterno, descripcion, cantidad, precio)
+        VALUES (vPedido, vOrigen, CAST(pTipo AS SIGNED), SUBSTRING_INDEX(SUBSTRING_INDEX(vFila, '|', 3), '|', -1),
+                SUBSTRING(vFila, CHAR_LENGTH(SUBSTRING_INDEX(vFila, '|', 3)) + 2),
+                CAST(SUBSTRING_INDEX(vFila, '|', 1) AS DECIMAL(12,3)),
+                CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(vFila, '|', 2), '|', -1) AS DECIMAL(12,2)))
+        ON DUPLICATE KEY UPDATE cantidad = cantidad + VALUES(cantidad);
+      END IF;
+    END WHILE;
     SELECT 0 AS estatus;
   ELSE
     SELECT 2 AS estatus;

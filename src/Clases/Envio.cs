@@ -137,6 +137,23 @@ namespace SelbeFen.Clases
         }
 
         /// <summary>
+        /// Option 17 publishes the lines of the shipped note on the central server, where option 3 reads
+        /// them. The lines travel as data in the descripcion slot, one per line break, each one
+        /// "cantidad|precio|codigoInterno|descripcion"; the note type comes from Globales.TipoNota, as
+        /// in GuardarEnvioInternet.
+        /// </summary>
+        public int GuardarEnvioProductosInternet(string renglones)
+        {
+            string[] parametros ={"17",this.idPedido.ToString(),"",this.idSucursalOrigen.ToString(),"","",renglones,"","","","","","",Globales.TipoNota.ToString(),"","",
+                                "","","","","",
+                                "","0","","","",""};
+            Globales.oQueryInternetInformacionEnvios.Limpiar();
+            if (Globales.oQueryInternetInformacionEnvios.EjecutarAccion("accionesEnvios", parametros) == 0 && Globales.oQueryInternetInformacionEnvios.Registros > 0)
+                return Int32.Parse(Globales.oQueryInternetInformacionEnvios.Resultado.Rows[0][0].ToString()) == 0 ? 0 : 1;
+            return 1;
+        }
+
+        /// <summary>
         /// Option 11 sends only chofer, checador, the times and the remarks. The shipment and
         /// branch slots go empty, so the procedure cannot tell which shipment these belong to from
         /// the ids.

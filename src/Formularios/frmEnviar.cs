@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -12,8 +13,9 @@ namespace SelbeFen.Formularios
     /// <summary>
     /// Envío de una nota entre sucursales. origen 0: pedido recibido (Aceptar toma la mercancía de la existencia
     /// y lo marca recibido; Visualizar imprime la remisión), 1: pedido enviado (registrar la salida con chofer,
-    /// checador y observación), 2: nota por enviar (sucursal y usuario destino; Aceptar la envía y, como la surte el
-    /// destino, regresa a la existencia del origen la mercancía que la nota ya había sacado).
+    /// checador y observación), 2: nota por enviar, abierta desde la ventana de la nota (sus renglones locales; sucursal
+    /// y usuario destino; Aceptar la envía, publica sus renglones en el central y, como la surte el destino, regresa a
+    /// la existencia del origen la mercancía que la nota ya había sacado).
     /// Códigos de accionesEnvios que esta ventana pone en Envio.opcion: 12 cambio de estatus
     /// (CambiarEstatusInternet), 13 contador de impresión (AumentarContadorImpresion).
     /// Estatus del envío: 1 enviado, 2 cancelado, 3 en camino, 4 recibido.
@@ -76,10 +78,35 @@ namespace SelbeFen.Formularios
                 txtObservacionEntrega.Text = envio["observacionEntrega"].ToString();
             }
             lblEnvio.Text = informacion;
-            if (oEnvio.ObtenerInformacionEnvioProductos() == 0)
+            if (origen == 2)
+                cargarRenglonesNota();
+            else if (oEnvio.ObtenerInformacionEnvioProductos() == 0)
                 productos = Globales.oQueryInternetInformacionEnvios.Resultado.Copy();
             dgvProductos.DataSource = productos;
             this.Show();
+        }
+
+        /// <summary>
+        /// La nota por enviar aún no está en el central: sus renglones se leen en la sucursal (BuscarPedido o
+        /// BuscarCredito, que toma el tipo de Globales.TipoNota), con las columnas de la op 3.
+        /// </summary>
+        private void cargarRenglonesNota()
+        {
+            productos.Columns.Add("codigoInterno");
+            productos.Columns.Add("descripcion");
+            foreach (string columna in new[] { "cantidad", "precio", "importe" })
+                productos.Columns.Add(columna, typeof(double));
+            Globales.TipoNota = oEnvio.tipo;
+            Pedido oPedido = new Pedido();
+            oPedido.idPedido = oEnvio.idPedido;
+            if ((oEnvio.tipo == (int)Pedido.TipoEmision.PEDIDO ? oPedido.BuscarPedido() : oPedido.BuscarCredito()) != 0)
+                return;
+            foreach (DataRow fila in Globales.oQuery.Resultado.Rows)
+            {
+                double cantidad = double.Parse(fila["cantidad"].ToString()), precio = double.Parse(fila["precio"].ToString());
+                if (cantidad != 0)
+                    productos.Rows.Add(fila["codigoInterno"], fila["producto"], cantidad, precio, Math.Round(cantidad * precio, 2));
+            }
         }
 
         private void cargarSucursales()
@@ -157,6 +184,7 @@ namespace SelbeFen.Formularios
             oEnvio.envia = Globales.nombreUsuario;
             oEnvio.recibe = cmbUsuario.Text;
             oEnvio.total = productos.Columns.Contains("importe") ? productos.Rows.Cast<DataRow>().Sum(r => double.Parse(r["importe"].ToString())) : 0;
+            Globales.TipoNota = oEnvio.tipo;  // GuardarEnvio y GuardarEnvioInternet toman de aquí el tipo de la nota
             if (oEnvio.ValidaEnvioExistente() != 0)
             {
                 MessageBox.Show("El pedido " + oEnvio.idPedido + " ya fue enviado.", "Envío de Pedidos");
@@ -169,7 +197,11 @@ namespace SelbeFen.Formularios
                 MessageBox.Show("No se pudo registrar el envío en el servidor central.", "Envío de Pedidos");
                 return;
             }
-            string aviso = oEnvio.RegresarInvetarioPedidoEnvio() == 0 ? "" : "\nNo se regresó mercancía a la existencia.";
+            // Los renglones de la nota quedan en el central para la sucursal destino (op 3).
+            string renglones = string.Concat(productos.Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture,
+                "{0}|{1}|{2}|{3}\n", r["cantidad"], r["precio"], r["codigoInterno"], r["descripcion"])));
+            string aviso = oEnvio.GuardarEnvioProductosInternet(renglones) == 0 ? "" : "\nNo se publicaron los productos en el servidor central.";
+            if (oEnvio.RegresarInvetarioPedidoEnvio() != 0) aviso += "\nNo se regresó mercancía a la existencia.";
             MessageBox.Show("El pedido se envió a la sucursal " + cmbSucursal.Text + "." + aviso, "Envío de Pedidos");
             this.Close();
         }

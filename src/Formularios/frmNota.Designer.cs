@@ -68,6 +68,7 @@ namespace SelbeFen.Formularios
             this.btnCancelar = new Button();
             this.btnImprimir = new Button();
             this.btnFactura = new Button();
+            this.btnEnviar = new Button();
             this.btnSalir = new Button();
             this.Column1 = new DataGridViewTextBoxColumn();
             this.Column2 = new DataGridViewTextBoxColumn();
@@ -382,6 +383,13 @@ namespace SelbeFen.Formularios
             this.btnFactura.Click += new System.EventHandler(this.btnFactura_Click);
             this.btnFactura.Enabled = false;
             this.btnFactura.TabIndex = 26;
+            this.btnEnviar.Location = new Point(575, 622);
+            this.btnEnviar.Size = new Size(140, 40);
+            this.btnEnviar.Name = "btnEnviar";
+            this.btnEnviar.Text = "&Enviar a sucursal";
+            this.btnEnviar.Click += new System.EventHandler(this.btnEnviar_Click);
+            this.btnEnviar.Enabled = false;
+            this.btnEnviar.TabIndex = 28;
             this.btnSalir.Location = new Point(726, 622);
             this.btnSalir.Size = new Size(90, 40);
             this.btnSalir.Name = "btnSalir";
@@ -433,6 +441,7 @@ namespace SelbeFen.Formularios
             this.Controls.Add(this.btnCancelar);
             this.Controls.Add(this.btnImprimir);
             this.Controls.Add(this.btnFactura);
+            this.Controls.Add(this.btnEnviar);
             this.Controls.Add(this.btnSalir);
             this.ClientSize = new Size(960, 668);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -506,6 +515,7 @@ namespace SelbeFen.Formularios
         private Button btnCancelar;
         private Button btnImprimir;
         private Button btnFactura;
+        private Button btnEnviar;
         private Button btnSalir;
         private DataGridViewTextBoxColumn Column1;
         private DataGridViewTextBoxColumn Column2;

@@ -180,7 +180,7 @@ namespace SelbeFen.Formularios
                 return;
             }
             if (oProductos.existencia <= 0) MessageBox.Show("No hay existencia en Inventario", Text);
-            if (folio > 0) btnImprimir.Enabled = btnFactura.Enabled = false;
+            if (folio > 0) btnImprimir.Enabled = btnFactura.Enabled = btnEnviar.Enabled = false;
             double precio = oProductos.precioVenta / 1.16;
             int i = productos.Rows.Add(oProductos.codigoInterno, "1", oProductos.descripcion, precio.ToString("N"), "0",
                 precio.ToString("N"), oProductos.idProducto.ToString(), "-1");
@@ -266,7 +266,7 @@ namespace SelbeFen.Formularios
             txtFecha.Tag = null;
             chkFrente.Checked = false;
             btnGrabar.Enabled = txtNumero.Enabled = txtAtendio.Enabled = true;
-            txtCodigo.Enabled = btnCancelar.Enabled = btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = false;
+            txtCodigo.Enabled = btnCancelar.Enabled = btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = btnEnviar.Enabled = false;
             calcularTotales();
             txtNumero.Focus();
         }
@@ -331,7 +331,7 @@ namespace SelbeFen.Formularios
                 {
                     foreach (DataGridViewRow fila in productos.Rows) fila.Cells[7].Value = "1";
                     txtCodigo.Enabled = btnGrabar.Enabled = txtAtendio.Enabled = false;
-                    btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = true;
+                    btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = btnEnviar.Enabled = true;
                     btnCancelar.Enabled = Globales.RolUsuario == 0;
                     MessageBox.Show(Globales.tipoNota(tipoNota) + " " + Globales.tipoNota(tipoNota, txtTicket.Text) + " se guardó correctamente.", Text);
                 }
@@ -417,7 +417,7 @@ namespace SelbeFen.Formularios
                 productos.ReadOnly = true;
                 return;
             }
-            btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = true;
+            btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = btnEnviar.Enabled = true;
             btnCancelar.Enabled = Globales.RolUsuario == 0;
             txtCodigo.Enabled = btnGrabar.Enabled = true;
         }
@@ -447,7 +447,7 @@ namespace SelbeFen.Formularios
                 oPedido.RegresarInventarioFrenteCancelado();
             }
             estatus = 2;
-            btnCancelar.Enabled = btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = txtCodigo.Enabled = btnGrabar.Enabled = false;
+            btnCancelar.Enabled = btnImprimir.Enabled = btnFactura.Enabled = chkFrente.Enabled = txtCodigo.Enabled = btnGrabar.Enabled = btnEnviar.Enabled = false;
             productos.ReadOnly = true;
             MessageBox.Show(Globales.tipoNota(tipoNota) + " se canceló correctamente.", Text);
         }
@@ -473,6 +473,21 @@ namespace SelbeFen.Formularios
             oPedido.lstConceptos = new List<Conceptos>();
             foreach (DataGridViewRow fila in productos.Rows) oPedido.lstConceptos.Add(new Conceptos());
             Globales.AbrirVentanaGeneraFormatoFactura(oPedido);
+        }
+
+        /// <summary>
+        /// Abre frmEnviar para mandar la nota guardada a otra sucursal (origen 2). Una sola ventana de envío: la que
+        /// hubiera de otra nota se cierra.
+        /// </summary>
+        private void btnEnviar_Click(object sender, EventArgs e)
+        {
+            foreach (Form item in OwnedForms)
+                if (item is frmEnviar) item.Close();
+            frmEnviar enviar = new frmEnviar();
+            enviar.origen = 2;
+            enviar.Owner = this;
+            enviar.Inicializar(txtTicket.Text, Globales.tipoNota(tipoNota) + " " + Globales.tipoNota(tipoNota, txtTicket.Text), txtCliente.Text,
+                txtEntrega.Text.Trim(), 3, Globales.Usuario, Globales.Sucursal, 0, 0, tipoNota.ToString(), 0);
         }
 
         private void btnImprimir_Click(object sender, EventArgs e)
