@@ -56,10 +56,15 @@ namespace SelbeFen.Tests
             return Central("select * from envios where idPedido=@p0 and idSucursalOrigen=1", pedido).Rows[0];
         }
 
+        /// <summary>El usuario 900 de la sucursal 2 existe en el central antes de abrir la ventana de envío, que lo lista al elegir la sucursal.</summary>
+        public EnviosTests()
+        {
+            Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
+        }
+
         /// <summary>En la ventana de envío elige la sucursal 2 y a su usuario 900 y pulsa Aceptar.</summary>
         static void EnviarALaSucursal2(frmEnviar ventana)
         {
-            Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
             Ayuda.Esperar(200);
             Ayuda.Control<ComboBox>(ventana, "cmbSucursal").SelectedValue = 2;
             Ayuda.Esperar(200);
