@@ -1,11 +1,13 @@
 # Se incluye desde test.sh y start.sh: instala lo que falte, arranca MariaDB y CUPS, y compila.
 set -e
 cd "$(dirname "${BASH_SOURCE[0]}")/.."
-PAQUETES="mono-devel libgdiplus xvfb xauth mariadb-server cups-daemon cups-client"
-FALTAN=$(for p in $PAQUETES; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
-if [ -n "$FALTAN" ]; then
+faltan() { for p in "$@"; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done; }
+FALTAN=$(faltan mono-devel libgdiplus xvfb xauth mariadb-server)
+CUPS=$(faltan cups-daemon cups-client)
+if [ -n "$FALTAN$CUPS" ]; then
   apt-get update -q >/dev/null
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -q --no-install-recommends $FALTAN >/dev/null
+  [ -z "$FALTAN" ] || DEBIAN_FRONTEND=noninteractive apt-get install -y -q $FALTAN >/dev/null
+  [ -z "$CUPS" ] || DEBIAN_FRONTEND=noninteractive apt-get install -y -q --no-install-recommends $CUPS >/dev/null
 fi
 bash db/start.sh
 # Las impresoras de esta máquina: carpetas de impresoras/ junto al programa (stubs/Printing.cs) y una cola de CUPS
