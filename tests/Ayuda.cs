@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -104,6 +105,20 @@ namespace SelbeFen.Tests
                 conexion.Open();
                 return comando.ExecuteScalar();
             }
+        }
+
+        /// <summary>Renglones de una consulta con parámetros @p0, @p1… en la base del servidor central.</summary>
+        public static DataTable Central(string sql, params object[] valores)
+        {
+            var tabla = new DataTable();
+            using (var conexion = Configuracion.conexionInternet)
+            using (var comando = new MySqlCommand(sql, conexion))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                new MySqlDataAdapter(comando).Fill(tabla);
+            }
+            return tabla;
         }
 
         /// <summary>Código único para los registros que crea cada prueba.</summary>

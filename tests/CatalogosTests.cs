@@ -47,18 +47,6 @@ namespace SelbeFen.Tests
             return f;
         }
 
-        static object Central(string sql, params object[] valores)
-        {
-            using (var conexion = new MySqlConnection(ConfigurationManager.AppSettings["conexion2"]))
-            using (var comando = new MySqlCommand(sql, conexion))
-            {
-                for (int i = 0; i < valores.Length; i++)
-                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
-                conexion.Open();
-                return comando.ExecuteScalar();
-            }
-        }
-
         static int Numero(object valor)
         {
             return Convert.ToInt32(valor);
@@ -140,9 +128,9 @@ namespace SelbeFen.Tests
             Assert.Empty(Ayuda.Mensajes);
             object id = Ayuda.Valor("select idProveedor from proveedores where nemonico=@p0", nemonico);
             Assert.Equal("Ana", Ayuda.Valor("select contacto from proveedores where idProveedor=@p0", id));
-            Assert.Equal("Ana", Central("select contacto from proveedores where idProveedor=@p0 and idSucursal=1", id));
-            Assert.Equal(1, Numero(Central("select count(*) from accionesejecutar where tipoAccion=3 and accion like @p0", "%" + nemonico + "%")));
-            Assert.Equal(1, Numero(Central("select count(*) from accionesejecutar where tipoAccion=4 and accion like @p0", "%Ana%" + nemonico + "%")));
+            Assert.Equal("Ana", Ayuda.Central("select contacto from proveedores where idProveedor=@p0 and idSucursal=1", id).Rows[0][0]);
+            Assert.Equal(1, Numero(Ayuda.Central("select count(*) from accionesejecutar where tipoAccion=3 and accion like @p0", "%" + nemonico + "%").Rows[0][0]));
+            Assert.Equal(1, Numero(Ayuda.Central("select count(*) from accionesejecutar where tipoAccion=4 and accion like @p0", "%Ana%" + nemonico + "%").Rows[0][0]));
         }
 
         [Fact]
@@ -174,7 +162,7 @@ namespace SelbeFen.Tests
             Assert.DoesNotContain(Ayuda.Mensajes, m => !m.StartsWith("¿Confirma"));
             object id = Ayuda.Valor("select idGasto from catalogogastos where descripcion=@p0", nuevo);
             Assert.Equal(0, Numero(Ayuda.Valor("select estatus from catalogogastos where idGasto=@p0", id)));
-            Assert.Equal(nombre, Central("select descripcion from catalogogastos where idGasto=@p0 and idSucursal=1", id));
+            Assert.Equal(nombre, Ayuda.Central("select descripcion from catalogogastos where idGasto=@p0 and idSucursal=1", id).Rows[0][0]);
         }
 
         [Fact]

@@ -51,19 +51,6 @@ namespace SelbeFen.Tests
             return ventana;
         }
 
-        /// <summary>Primera columna de la primera fila en la base del servidor central.</summary>
-        static object Central(string sql, params object[] valores)
-        {
-            using (var conexion = Configuracion.conexionInternet)
-            using (var comando = new MySqlCommand(sql, conexion))
-            {
-                for (int i = 0; i < valores.Length; i++)
-                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
-                conexion.Open();
-                return comando.ExecuteScalar();
-            }
-        }
-
         static int NuevoMunicipio(string nombre)
         {
             Globales.Accion = 2;
@@ -191,9 +178,9 @@ namespace SelbeFen.Tests
                 }
                 finally { Parametro4(0); }
             });
-            Assert.Equal(40m, Central("select flete from colonias where nemonico=@p0", colonia.nemonico));
-            string alta = (string)Central("select accion from accionesejecutar where tipoAccion=5 and accion like @p0", "%´" + colonia.nemonico + "´%");
-            string cambio = (string)Central("select accion from accionesejecutar where tipoAccion=6 and accion like @p0", "%´" + colonia.nemonico + "´%");
+            Assert.Equal(40m, Ayuda.Central("select flete from colonias where nemonico=@p0", colonia.nemonico).Rows[0][0]);
+            string alta = (string)Ayuda.Central("select accion from accionesejecutar where tipoAccion=5 and accion like @p0", "%´" + colonia.nemonico + "´%").Rows[0][0];
+            string cambio = (string)Ayuda.Central("select accion from accionesejecutar where tipoAccion=6 and accion like @p0", "%´" + colonia.nemonico + "´%").Rows[0][0];
             Assert.DoesNotContain("'", alta + cambio);
 
             // Los textos como los aplica frmCambiosSucursales para la sucursal 2, aquí en el central (en una transacción que se deshace).

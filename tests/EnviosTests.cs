@@ -17,20 +17,6 @@ namespace SelbeFen.Tests
     /// </summary>
     public class EnviosTests
     {
-        /// <summary>Ejecuta en el servidor central; regresa el resultado (vacío si no hay).</summary>
-        static DataTable Central(string sql, params object[] valores)
-        {
-            using (var conexion = Configuracion.conexionInternet)
-            using (var comando = new MySqlCommand(sql, conexion))
-            {
-                for (int i = 0; i < valores.Length; i++)
-                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
-                var tabla = new DataTable();
-                new MySqlDataAdapter(comando).Fill(tabla);
-                return tabla;
-            }
-        }
-
         /// <summary>Producto de la sucursal con la existencia dada (la guarda él mismo); regresa su id.</summary>
         static int Producto(int sucursal, string codigo, int existencia)
         {
@@ -53,13 +39,13 @@ namespace SelbeFen.Tests
 
         static DataRow EnvioCentral(int pedido)
         {
-            return Central("select * from envios where idPedido=@p0 and idSucursalOrigen=1", pedido).Rows[0];
+            return Ayuda.Central("select * from envios where idPedido=@p0 and idSucursalOrigen=1", pedido).Rows[0];
         }
 
         /// <summary>El usuario 900 de la sucursal 2 existe en el central antes de abrir la ventana de envío, que lo lista al elegir la sucursal.</summary>
         public EnviosTests()
         {
-            Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
+            Ayuda.Central("insert ignore into usuarios (idUsuario,idSucursal,usuario,estatus) values (900,2,'encargado2',1)");
         }
 
         /// <summary>En la ventana de envío elige la sucursal 2 y a su usuario 900 y pulsa Aceptar.</summary>
@@ -118,11 +104,11 @@ namespace SelbeFen.Tests
             Assert.Equal("El Pedido " + Globales.tipoNota(1, pedido.ToString()), EnvioCentral(pedido)["descripcion"].ToString());
 
             // La sucursal 2 pide al central su lista (lo ve como recibido) y los productos del envío (op 3).
-            DataRow recibido = Central("call accionesEnvios('1','0',@p0,'2',@p0,'2','','','','','','','','1',curdate(),curdate(),'','','','','','','0','','','','')", Globales.Usuario)
+            DataRow recibido = Ayuda.Central("call accionesEnvios('1','0',@p0,'2',@p0,'2','','','','','','','','1',curdate(),curdate(),'','','','','','','0','','','','')", Globales.Usuario)
                 .Select("idPedido=" + pedido)[0];
             Assert.Equal("1", recibido["recibido"].ToString());
             Assert.Equal("1", recibido["estatusEnvio"].ToString());
-            DataTable productos = Central("call accionesEnvios('3',@p0,'','1','','2','','','','','','','','1','','','','','','','','','0','','','','')", pedido);
+            DataTable productos = Ayuda.Central("call accionesEnvios('3',@p0,'','1','','2','','','','','','','','1','','','','','','','','','0','','','','')", pedido);
             Assert.Equal(new[] { codigo + "|3.000|8.62|" + codigo }, productos.Rows.Cast<DataRow>()
                 .Select(r => string.Join("|", r["codigoInterno"], r["cantidad"], r["precio"], r["descripcion"])));
 
@@ -208,13 +194,13 @@ namespace SelbeFen.Tests
         /// <summary>Encola en el central una acción de la sucursal 2, con ´ en lugar de comillas; regresa su id.</summary>
         static int Encolar(int tipoAccion, string accion)
         {
-            return Convert.ToInt32(Central("insert into accionesejecutar (tipoAccion,accion,idSucursal,maquina) values (@p0,@p1,2,'sucursal2');" +
+            return Convert.ToInt32(Ayuda.Central("insert into accionesejecutar (tipoAccion,accion,idSucursal,maquina) values (@p0,@p1,2,'sucursal2');" +
                 "select last_insert_id()", tipoAccion, accion.Replace("'", "´")).Rows[0][0]);
         }
 
         static bool Registrada(int idAccion)
         {
-            return Central("select 1 from accionesSucursal where idSucursal=1 and idAccion=@p0", idAccion).Rows.Count > 0;
+            return Ayuda.Central("select 1 from accionesSucursal where idSucursal=1 and idAccion=@p0", idAccion).Rows.Count > 0;
         }
 
         [Fact]
@@ -289,7 +275,7 @@ namespace SelbeFen.Tests
         {
             Ayuda.Sesion();
             string texto = Ayuda.Unico("Aviso ");
-            Central("insert into notificaciones (tipo,descripcion,usuario,sucursal) values ('Envío',@p0,'admin',2)", texto);
+            Ayuda.Central("insert into notificaciones (tipo,descripcion,usuario,sucursal) values ('Envío',@p0,'admin',2)", texto);
 
             Assert.Equal(0, new Notificacion().ObtenerNotificaciones());
             Assert.Contains(Globales.listaNotificaciones, n => n.descripcion == texto && n.tipo == "Envío" && n.sucursal == "2");

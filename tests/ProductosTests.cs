@@ -205,18 +205,6 @@ namespace SelbeFen.Tests
             Assert.Equal(0L, Convert.ToInt64(Ayuda.Valor("select count(*) from productos where codigoInterno=@p0", codigo)));
         }
 
-        static DataTable Central(string sql, string codigo)
-        {
-            var tabla = new DataTable();
-            using (var conexion = Configuracion.conexionInternet)
-            using (var comando = new MySqlCommand(sql, conexion))
-            {
-                comando.Parameters.AddWithValue("@p0", codigo);
-                new MySqlDataAdapter(comando).Fill(tabla);
-            }
-            return tabla;
-        }
-
         [Fact]
         public void ConElParametro2LosCambiosSeEncolanEnElFormatoDeCambiosSucursales()
         {
@@ -243,7 +231,7 @@ namespace SelbeFen.Tests
                 Ayuda.Valor("update parametros set activo=0 where idParametro=2");
                 Globales.Accion = -1;
             }
-            var filas = Central("select tipoAccion, accion from accionesejecutar where accion like concat('%',@p0,'%') order by idAccion", codigo).Rows;
+            var filas = Ayuda.Central("select tipoAccion, accion from accionesejecutar where accion like concat('%',@p0,'%') order by idAccion", codigo).Rows;
             Assert.Equal(3, filas.Count);
 
             // Alta (frmCambiosSucursales.cs:96-140): elementos [1] y [3] y el marcador de la referencia.
@@ -267,7 +255,7 @@ namespace SelbeFen.Tests
             Assert.True(baja.LastIndexOf("-EL") > 0);
             Assert.Equal(codigo, baja.Substring(baja.IndexOf("where codigoInterno=")).Trim().Replace("where codigoInterno='", "").Replace("';", ""));
 
-            var espejo = Central("select descripcion, estatus from productos where codigoInterno=concat(@p0,'-EL')", codigo).Rows;
+            var espejo = Ayuda.Central("select descripcion, estatus from productos where codigoInterno=concat(@p0,'-EL')", codigo).Rows;
             Assert.Equal("CLAVO " + codigo, espejo[0]["descripcion"].ToString());
             Assert.Equal("0", espejo[0]["estatus"].ToString());
         }
