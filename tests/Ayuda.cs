@@ -78,6 +78,15 @@ namespace SelbeFen.Tests
             }
         }
 
+        /// <summary>Crea la ventana, la muestra y deja que termine de cargarse.</summary>
+        public static T Abrir<T>() where T : Form, new()
+        {
+            var ventana = new T();
+            ventana.Show();
+            Esperar(200);
+            return ventana;
+        }
+
         /// <summary>Busca un control por su nombre dentro de la ventana.</summary>
         public static T Control<T>(Control padre, string nombre) where T : Control
         {

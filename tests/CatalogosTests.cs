@@ -39,13 +39,6 @@ namespace SelbeFen.Tests
             return Ayuda.Control<TextBox>(f, nombre).Text;
         }
 
-        static T Abrir<T>() where T : Form, new()
-        {
-            var f = new T();
-            f.Show();
-            Ayuda.Esperar(200);
-            return f;
-        }
 
         static int Numero(object valor)
         {
@@ -59,7 +52,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("LINEA "), nuevo = nombre + " B";
             Ayuda.EnSta(() =>
             {
-                var f = Abrir<frmLineas>();
+                var f = Ayuda.Abrir<frmLineas>();
                 Pulsar(f, "btnNuevo");
                 Assert.Equal(2, Globales.Accion);
                 Escribir(f, "txtDescripcion", nombre);
@@ -85,7 +78,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("MARCA ");
             Ayuda.EnSta(() =>
             {
-                var f = Abrir<frmMarcas>();
+                var f = Ayuda.Abrir<frmMarcas>();
                 Pulsar(f, "btnNuevo");
                 Escribir(f, "txtDescripcion", nombre);
                 Pulsar(f, "btnGrabar");
@@ -106,7 +99,7 @@ namespace SelbeFen.Tests
             {
                 Ayuda.EnSta(() =>
                 {
-                    var f = Abrir<frmProveedores>();
+                    var f = Ayuda.Abrir<frmProveedores>();
                     Pulsar(f, "btnNuevo");
                     Escribir(f, "txtDescripcion", nombre);
                     Escribir(f, "txtNemonico", nemonico);
@@ -143,7 +136,7 @@ namespace SelbeFen.Tests
             {
                 Ayuda.EnSta(() =>
                 {
-                    var f = Abrir<frmGastos>();
+                    var f = Ayuda.Abrir<frmGastos>();
                     Pulsar(f, "btnNuevo");
                     Escribir(f, "txtDescripcion", nombre);
                     Pulsar(f, "btnGrabar");
@@ -172,7 +165,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("GASTO ");
             Ayuda.EnSta(() =>
             {
-                var f = Abrir<frmGastos>();
+                var f = Ayuda.Abrir<frmGastos>();
                 Pulsar(f, "btnNuevo");
                 Escribir(f, "txtDescripcion", "   ");
                 Pulsar(f, "btnGrabar");
@@ -196,7 +189,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("Emp");
             Ayuda.EnSta(() =>
             {
-                var f = Abrir<frmEmpleados>();
+                var f = Ayuda.Abrir<frmEmpleados>();
                 Assert.False(Ayuda.Control<ToolStrip>(f, "toolStrip1").Items["btnBorrar"].Visible);
                 Pulsar(f, "btnNuevo");
                 Pulsar(f, "btnGrabar");
@@ -221,7 +214,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("usr");
             Ayuda.EnSta(() =>
             {
-                var f = Abrir<frmUsuarios>();
+                var f = Ayuda.Abrir<frmUsuarios>();
                 Pulsar(f, "btnNuevo");
                 Escribir(f, "txtUsuario", nombre);
                 Escribir(f, "txtPassword", "clave");
@@ -252,7 +245,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("usr");
             Ayuda.EnSta(() =>
             {
-                var f = Abrir<frmUsuarios>();
+                var f = Ayuda.Abrir<frmUsuarios>();
                 Pulsar(f, "btnNuevo");
                 Escribir(f, "txtUsuario", "admin");
                 Escribir(f, "txtPassword", "otra");

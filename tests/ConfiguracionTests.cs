@@ -43,13 +43,6 @@ namespace SelbeFen.Tests
             Ayuda.Esperar(50);
         }
 
-        static T Abrir<T>() where T : Form, new()
-        {
-            var ventana = new T();
-            ventana.Show();
-            Ayuda.Esperar(200);
-            return ventana;
-        }
 
         static int NuevoMunicipio(string nombre)
         {
@@ -71,7 +64,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("SUC ");
             Ayuda.EnSta(() =>
             {
-                var v = Abrir<frmSucursales>();
+                var v = Ayuda.Abrir<frmSucursales>();
                 Clic(v, "btnNuevo");
                 Clic(v, "btnGrabar");
                 Texto(v, "txtDescripcion", nombre);
@@ -99,7 +92,7 @@ namespace SelbeFen.Tests
             string nombre = Ayuda.Unico("MUN ");
             Ayuda.EnSta(() =>
             {
-                var v = Abrir<frmMunicipios>();
+                var v = Ayuda.Abrir<frmMunicipios>();
                 Elegir(v, "cboEstado", "Nuevo León");
                 Clic(v, "btnNuevo");
                 Texto(v, "txtDescripcion", nombre);
@@ -131,7 +124,7 @@ namespace SelbeFen.Tests
             Ayuda.EnSta(() =>
             {
                 idMunicipio = NuevoMunicipio(municipio);
-                var v = Abrir<frmColonias>();
+                var v = Ayuda.Abrir<frmColonias>();
                 Elegir(v, "cboEstado", "Nuevo León");
                 Elegir(v, "cboMunicipio", municipio);
                 Clic(v, "btnNuevo");
@@ -209,7 +202,7 @@ namespace SelbeFen.Tests
             {
                 Globales.Accion = 2;
                 Assert.Equal(0, gasto.GuardarGastos());
-                var v = Abrir<frmEgresos>();
+                var v = Ayuda.Abrir<frmEgresos>();
                 Elegir(v, "cboGasto", gasto.descripcion);
                 Texto(v, "txtMonto", "0");
                 Clic(v, "btnGuardar");
@@ -233,7 +226,7 @@ namespace SelbeFen.Tests
             {
                 Ayuda.EnSta(() =>
                 {
-                    var v = Abrir<frmParametrosGenerales>();
+                    var v = Ayuda.Abrir<frmParametrosGenerales>();
                     var item = Ayuda.Control<ListView>(v, "lstParametros").Items.Cast<ListViewItem>().First(i => i.Text == "4");
                     Assert.Equal("No", item.SubItems[2].Text);
                     item.Selected = true;
@@ -259,7 +252,7 @@ namespace SelbeFen.Tests
             {
                 Ayuda.EnSta(() =>
                 {
-                    var v = Abrir<frmDatosEmpresa>();
+                    var v = Ayuda.Abrir<frmDatosEmpresa>();
                     Assert.Equal(original.tituloEmpresa, Ayuda.Control<TextBox>(v, "txtTitulo").Text);
                     Texto(v, "txtTitulo", "");
                     Clic(v, "btnGuardar");
@@ -267,7 +260,7 @@ namespace SelbeFen.Tests
                     Texto(v, "txtTelefono", "8112345678");
                     Clic(v, "btnGuardar");
                     v.Close();
-                    v = Abrir<frmDatosEmpresa>();
+                    v = Ayuda.Abrir<frmDatosEmpresa>();
                     Assert.Equal(titulo, Ayuda.Control<TextBox>(v, "txtTitulo").Text);
                     Assert.Equal("8112345678", Ayuda.Control<TextBox>(v, "txtTelefono").Text);
                 });
@@ -286,7 +279,7 @@ namespace SelbeFen.Tests
             string[] tipos = { "Ticket", "Remision", "Presupuesto" };
             Ayuda.EnSta(() =>
             {
-                var v = Abrir<frmImpresoras>();
+                var v = Ayuda.Abrir<frmImpresoras>();
                 foreach (string tipo in tipos)
                     Elegir(v, "cbo" + tipo, tipo.ToUpper());
                 Clic(v, "btnGuardar");

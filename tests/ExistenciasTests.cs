@@ -48,13 +48,6 @@ namespace SelbeFen.Tests
             Assert.Equal(0, new Venta { idTicket = ticket, Operacion = 12, idUsuario = Globales.Usuario, cadenaInsert = "prueba" }.CancelarVenta());
         }
 
-        static T Abrir<T>() where T : Form, new()
-        {
-            var ventana = new T();
-            ventana.Show();
-            Ayuda.Esperar(200);
-            return ventana;
-        }
 
         static DataTable Consultar(Form ventana, DateTime inicio, DateTime fin)
         {
@@ -88,7 +81,7 @@ namespace SelbeFen.Tests
             Cancelar(Ticket(producto.idProducto, 5));
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmRecalculo>();
+                var ventana = Ayuda.Abrir<frmRecalculo>();
                 var fila = Consultar(ventana, DateTime.Today.AddDays(-9), DateTime.Today).Rows.Cast<DataRow>().Single(r => r["Código"].ToString() == producto.codigoInterno);
                 Assert.Equal(new[] { 18m, 1.8m, 9m, 21.6m }, new[] { "Vendido", "Promedio diario", "Mínimo", "Máximo" }.Select(c => Convert.ToDecimal(fila[c])));
                 var otraVez = Consultar(ventana, DateTime.Today.AddDays(-9), DateTime.Today);
@@ -107,8 +100,8 @@ namespace SelbeFen.Tests
             Ticket(producto.idProducto, 10);
             Ayuda.EnSta(() =>
             {
-                Assert.Null(Consultar(Abrir<frmRecalculo>(), DateTime.Today, DateTime.Today.AddDays(-1)));
-                var clasificar = Abrir<frmClasificarProductos>();
+                Assert.Null(Consultar(Ayuda.Abrir<frmRecalculo>(), DateTime.Today, DateTime.Today.AddDays(-1)));
+                var clasificar = Ayuda.Abrir<frmClasificarProductos>();
                 Assert.Null(Consultar(clasificar, new DateTime(1990, 1, 1), new DateTime(1990, 1, 2)));
                 Ayuda.Control<Button>(clasificar, "btnExportar").PerformClick();
             });
@@ -126,7 +119,7 @@ namespace SelbeFen.Tests
             Func<Productos, decimal> existencia = p => Convert.ToDecimal(Ayuda.Valor("SELECT existencia FROM productos WHERE idProducto = @p0 AND idSucursal = 1", p.idProducto));
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmNotaInterna>();
+                var ventana = Ayuda.Abrir<frmNotaInterna>();
                 var grid = Ayuda.Control<DataGridView>(ventana, "productos");
                 grid.Rows.Add(a.codigoInterno, "3");
                 grid.Rows.Add(b.codigoInterno, "2.5");
@@ -157,7 +150,7 @@ namespace SelbeFen.Tests
             string archivo = Archivo("precios");
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmActualizarPrecios>();
+                var ventana = Ayuda.Abrir<frmActualizarPrecios>();
                 Ayuda.Control<ComboBox>(ventana, "cboLinea").SelectedItem = linea;
                 Ayuda.Control<Button>(ventana, "btnBuscar").PerformClick();
                 Assert.Equal(3, ((DataTable)Ayuda.Control<DataGridView>(ventana, "dgvDatos").DataSource).Rows.Count);
@@ -203,7 +196,7 @@ namespace SelbeFen.Tests
             string archivo = Archivo("clasificacion");
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmClasificarProductos>();
+                var ventana = Ayuda.Abrir<frmClasificarProductos>();
                 var filas = Consultar(ventana, dia, dia).Rows.Cast<DataRow>().ToList();
                 Assert.Equal(productos.Select(x => x.p.codigoInterno), filas.Select(r => r["Código"].ToString()));
                 Ayuda.Control<Button>(ventana, "btnExportar").PerformClick();
@@ -240,7 +233,7 @@ namespace SelbeFen.Tests
             Assert.Equal(0, pedido.GuardarPedido());
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmCargarPedido>();
+                var ventana = Ayuda.Abrir<frmCargarPedido>();
                 Func<string, string> texto = nombreControl => Ayuda.Control<Label>(ventana, nombreControl).Text;
                 Ayuda.Control<TextBox>(ventana, "txtFolio").Text = pedido.idPedido.ToString();
                 Ayuda.Control<Button>(ventana, "btnBuscar").PerformClick();

@@ -50,13 +50,6 @@ namespace SelbeFen.Tests
             Assert.Equal(0, venta.CancelarVenta());
         }
 
-        static T Abrir<T>() where T : Form, new()
-        {
-            var ventana = new T();
-            ventana.Show();
-            Ayuda.Esperar(200);
-            return ventana;
-        }
 
         /// <summary>Pulsa Buscar y regresa lo que muestra la cuadrícula (null si no muestra nada).</summary>
         static DataTable Buscar(Form ventana)
@@ -83,7 +76,7 @@ namespace SelbeFen.Tests
             Ticket(false, idProducto, 4, Ayuda.Unico("Otro"));
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmListaVenta>();
+                var ventana = Ayuda.Abrir<frmListaVenta>();
                 Ayuda.Control<TextBox>(ventana, "txtUsuario").Text = atiende;
                 var tabla = Buscar(ventana);
                 Assert.Equal(new[] { pagado, impreso }, tabla.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Ticket"])));
@@ -106,7 +99,7 @@ namespace SelbeFen.Tests
             Cambiar(devolucionCancelada, 23, "no procede");
             Ayuda.EnSta(() =>
             {
-                var filas = Buscar(Abrir<frmReporteCancelacionesDevoluciones>()).Rows.Cast<DataRow>().ToList();
+                var filas = Buscar(Ayuda.Abrir<frmReporteCancelacionesDevoluciones>()).Rows.Cast<DataRow>().ToList();
                 var fila = filas.Single(r => r["Tipo"].ToString() == "Cancelación" && Convert.ToInt32(r["Ticket"]) == cancelado);
                 Assert.Equal(motivo, fila["Motivo"]);
                 Assert.Equal("admin", fila["Autorizó"]);
@@ -132,7 +125,7 @@ namespace SelbeFen.Tests
             Ticket(true, idProducto, 1, "Caja");
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmReporteProductos>();
+                var ventana = Ayuda.Abrir<frmReporteProductos>();
                 var cboLinea = Ayuda.Control<ComboBox>(ventana, "cboLinea");
                 cboLinea.SelectedItem = familia;
                 var fila = Buscar(ventana).Rows.Cast<DataRow>().Single();
@@ -159,7 +152,7 @@ namespace SelbeFen.Tests
             string archivo = Path.Combine(Path.GetTempPath(), Ayuda.Unico("listado") + ".xlsx");
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmListaProductos>();
+                var ventana = Ayuda.Abrir<frmListaProductos>();
                 Ayuda.Control<ComboBox>(ventana, "cboLinea").SelectedItem = familia;
                 var orden = Ayuda.Control<ComboBox>(ventana, "cboOrden");
                 orden.SelectedIndex = 1;
@@ -191,7 +184,7 @@ namespace SelbeFen.Tests
             Func<bool, decimal[]> leer = null;
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmReportesVarios>();
+                var ventana = Ayuda.Abrir<frmReportesVarios>();
                 Ayuda.Control<ComboBox>(ventana, "cboFormaPago").SelectedItem = "Transferencia";
                 leer = soloPagados =>
                 {
@@ -233,7 +226,7 @@ namespace SelbeFen.Tests
             int sinCliente = Nota(4, 0, 15);
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmPedidoCliente>();
+                var ventana = Ayuda.Abrir<frmPedidoCliente>();
                 var folio = Ayuda.Control<TextBox>(ventana, "txtFolio");
                 folio.Text = credito.ToString();
                 var filas = Buscar(ventana).Rows.Cast<DataRow>().ToList();
@@ -254,7 +247,7 @@ namespace SelbeFen.Tests
             Ayuda.Sesion();
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmListaVenta>();
+                var ventana = Ayuda.Abrir<frmListaVenta>();
                 Ayuda.Control<DateTimePicker>(ventana, "dtpInicio").Value = new DateTime(2001, 1, 1);
                 Ayuda.Control<DateTimePicker>(ventana, "dtpFin").Value = new DateTime(2001, 1, 31);
                 Assert.Null(Buscar(ventana));

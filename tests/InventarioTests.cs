@@ -41,13 +41,6 @@ namespace SelbeFen.Tests
             return Convert.ToDouble(Ayuda.Valor("SELECT existencia FROM productos WHERE idProducto = @p0 AND idSucursal = 1", producto.idProducto));
         }
 
-        private static T Abrir<T>() where T : Form, new()
-        {
-            var ventana = new T();
-            ventana.Show();
-            Ayuda.Esperar(300);
-            return ventana;
-        }
 
         private static void Invocar(object ventana, string metodo, params object[] argumentos)
         {
@@ -77,7 +70,7 @@ namespace SelbeFen.Tests
             var producto = Producto(10);
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmListaMovimientos>();
+                var ventana = Ayuda.Abrir<frmListaMovimientos>();
                 Ayuda.Control<Button>(ventana, "btnNuevo").PerformClick();
                 Ayuda.Control<TextBox>(ventana, "txtCodigo").Text = producto.codigoInterno;
                 Ayuda.Control<ComboBox>(ventana, "cboTipo").SelectedIndex = 1;
@@ -109,7 +102,7 @@ namespace SelbeFen.Tests
             Ayuda.Sesion();
             Ayuda.EnSta(() =>
             {
-                foreach (Form ventana in new Form[] { Abrir<frmListaMovimientos>(), Abrir<frmReporteDeMovimientos>() })
+                foreach (Form ventana in new Form[] { Ayuda.Abrir<frmListaMovimientos>(), Ayuda.Abrir<frmReporteDeMovimientos>() })
                 {
                     Ayuda.Control<DateTimePicker>(ventana, "dtpInicio").Value = new DateTime(1990, 1, 1);
                     Ayuda.Control<DateTimePicker>(ventana, "dtpFin").Value = new DateTime(1990, 1, 31);
@@ -130,7 +123,7 @@ namespace SelbeFen.Tests
             string ruta = Archivo();
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmReporteDeMovimientos>();
+                var ventana = Ayuda.Abrir<frmReporteDeMovimientos>();
                 var datos = Ayuda.Control<DataGridView>(ventana, "dgvDatos");
                 // Todos los productos: 13 columnas, con código y producto; uno solo: 11.
                 Ayuda.Control<Button>(ventana, "btnBuscar").PerformClick();
@@ -175,13 +168,13 @@ namespace SelbeFen.Tests
             string numero = Ayuda.Unico("F");
             Ayuda.EnSta(() =>
             {
-                var pagos = Abrir<frmPagos>();
+                var pagos = Ayuda.Abrir<frmPagos>();
                 CapturarFactura(pagos, proveedor, numero);
                 Assert.Contains("Factura guardada.", Ayuda.Mensajes);
                 Assert.Contains(Ayuda.Control<DataGridView>(pagos, "dgvFacturas").Rows.Cast<DataGridViewRow>(),
                     r => r.Cells["Factura"].Value.ToString() == numero && r.Cells["Estatus"].Value.ToString() == "PENDIENTE");
 
-                var ventana = Abrir<frmProductosFactura>();
+                var ventana = Ayuda.Abrir<frmProductosFactura>();
                 Ayuda.Control<TextBox>(ventana, "txtFactura").Text = numero;
                 Ayuda.Control<Button>(ventana, "btnBuscar").PerformClick();
                 Assert.StartsWith(proveedor, Ayuda.Control<Label>(ventana, "lblDatos").Text);
@@ -193,7 +186,7 @@ namespace SelbeFen.Tests
                 Assert.Contains("Productos de la factura guardados.", Ayuda.Mensajes);
                 ventana.Close();
 
-                ventana = Abrir<frmProductosFactura>();
+                ventana = Ayuda.Abrir<frmProductosFactura>();
                 Ayuda.Control<TextBox>(ventana, "txtFactura").Text = numero;
                 Ayuda.Control<Button>(ventana, "btnBuscar").PerformClick();
                 var linea = Ayuda.Control<DataGridView>(ventana, "dgvProductos").Rows.Cast<DataGridViewRow>().Single();
@@ -211,7 +204,7 @@ namespace SelbeFen.Tests
             string numero = Ayuda.Unico("F");
             Ayuda.EnSta(() =>
             {
-                var pagos = Abrir<frmPagos>();
+                var pagos = Ayuda.Abrir<frmPagos>();
                 CapturarFactura(pagos, proveedor, numero);
                 CapturarFactura(pagos, proveedor, numero);
             });
@@ -236,7 +229,7 @@ namespace SelbeFen.Tests
             Globales.TipoOrden = (int)Globales.TipoOrdenTraspaso.PENDIENTES;
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmOrdenCompra>();
+                var ventana = Ayuda.Abrir<frmOrdenCompra>();
                 Assert.Equal("Orden de Traspaso", ventana.Text);
                 Ayuda.Control<Button>(ventana, "btnGuardar").PerformClick();
                 string folio = Ayuda.Control<TextBox>(ventana, "txtFolio").Text;
@@ -244,7 +237,7 @@ namespace SelbeFen.Tests
                 Assert.Equal(18, Convert.ToDouble(Ayuda.Valor("SELECT cantidad FROM productosTraspaso WHERE idTraspaso = @p0 AND idProducto = @p1", folio, producto.idProducto)));
                 Assert.StartsWith("PENDIENTE", Ayuda.Control<Label>(ventana, "lblEstatus").Text);
 
-                var reporte = Abrir<frmReporteOrdenCompra>();
+                var reporte = Ayuda.Abrir<frmReporteOrdenCompra>();
                 Ayuda.Control<Button>(reporte, "btnBuscar").PerformClick();
                 Assert.Contains(Ayuda.Control<DataGridView>(reporte, "dgvDatos").Rows.Cast<DataGridViewRow>(), r => r.Cells["Folio"].Value.ToString() == folio);
 
@@ -267,7 +260,7 @@ namespace SelbeFen.Tests
             Globales.TipoOrden = 0;
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmOrdenCompra>();
+                var ventana = Ayuda.Abrir<frmOrdenCompra>();
                 var combo = Ayuda.Control<ComboBox>(ventana, "cboProveedor");
                 combo.SelectedIndex = combo.Items.IndexOf(proveedor);
                 var fila = Ayuda.Control<DataGridView>(ventana, "dgvProductos").Rows.Cast<DataGridViewRow>().Single();
@@ -290,7 +283,7 @@ namespace SelbeFen.Tests
             string ruta = Archivo();
             Ayuda.EnSta(() =>
             {
-                var ventana = Abrir<frmCalendarioConteo>();
+                var ventana = Ayuda.Abrir<frmCalendarioConteo>();
                 var calendario = Ayuda.Control<DataGridView>(ventana, "calendario");
                 int fila = calendario.Rows.Cast<DataGridViewRow>().Single(r => (string)r.HeaderCell.Tag == zona).Index;
                 int hoy = calendario.Columns.Cast<DataGridViewColumn>().Single(c => (string)c.Tag == Hoy).Index;
@@ -309,7 +302,7 @@ namespace SelbeFen.Tests
                 Ayuda.Esperar(500);
 
                 // El calendario de compras lista la zona para hoy.
-                var compras = Abrir<frmCalendario>();
+                var compras = Ayuda.Abrir<frmCalendario>();
                 Assert.Contains(Ayuda.Control<DataGridView>(compras, "dgvProgramados").Rows.Cast<DataGridViewRow>(), r => r.Cells["clave"].Value.ToString() == zona);
             }, GuardarComo(ruta));
             using (var libro = new ExcelPackage(new FileInfo(ruta)))
