@@ -17,4 +17,6 @@ pgrep -x cupsd >/dev/null || cupsd
 for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
 for p in $IMPRESORAS; do lpstat -p "$p" >/dev/null 2>&1 || lpadmin -p "$p" -E -v file:///dev/null 2>/dev/null; done
 crear_impresoras() { for p in $IMPRESORAS; do mkdir -p "$1/impresoras/$p"; done; }
+# Los cuadros de Guardar/Abrir de Mono empiezan en el Escritorio y fallan si no existe.
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
