@@ -273,9 +273,6 @@ CREATE OR REPLACE PROCEDURE accionesVentas(
   IN p_idTipoPago INT, IN p_nombreUsuario VARCHAR(100), IN p_fecha DATE, IN p_cadena TEXT)
 BEGIN
   DECLARE v_tipo INT DEFAULT IF(p_op IN (20, 21, 23), 2, 1);
-  DECLARE v_resto TEXT;
-  DECLARE v_linea VARCHAR(255);
-  DECLARE v_renglon INT DEFAULT 0;
   DECLARE EXIT HANDLER FOR SQLEXCEPTION
   BEGIN
     ROLLBACK;
@@ -295,19 +292,9 @@ BEGIN
       INSERT INTO ventas (idTicket, tipoVenta, idSucursal, fecha, monto, descuento, idUsuario, nombreUsuario, idTipoPago, estatus)
       VALUES (p_idTicket, v_tipo, p_idSucursal, NOW(), p_monto, GREATEST(p_descuento, 0), p_idUsuario,
               IFNULL(p_nombreUsuario, ''), GREATEST(p_idTipoPago, 1), 1);
-      SET v_resto = IFNULL(p_cadena, '');
-      WHILE v_resto <> '' DO
-        SET v_linea = TRIM(SUBSTRING_INDEX(v_resto, ';', 1));
-        SET v_resto = SUBSTRING(v_resto, CHAR_LENGTH(SUBSTRING_INDEX(v_resto, ';', 1)) + 2);
-        IF v_linea <> '' THEN
-          SET v_renglon = v_renglon + 1;
-          INSERT INTO productosventa (idTicket, tipoVenta, idSucursal, renglon, idProducto, cantidad, precio, importe)
-          VALUES (p_idTicket, v_tipo, p_idSucursal, v_renglon, SUBSTRING_INDEX(v_linea, '|', 1),
-                  SUBSTRING_INDEX(SUBSTRING_INDEX(v_linea, '|', 2), '|', -1),
-                  SUBSTRING_INDEX(SUBSTRING_INDEX(v_linea, '|', 3), '|', -1),
-                  SUBSTRING_INDEX(SUBSTRING_INDEX(v_linea, '|', 4), '|', -1));
-        END IF;
-      END WHILE;
+      CALL separarLineas(p_cadena, '|');
+      INSERT INTO productosventa (idTicket, tipoVenta, idSucursal, renglon, idProducto, cantidad, precio, importe)
+        SELECT p_idTicket, v_tipo, p_idSucursal, renglon, c1, c2, c3, c4 FROM tmpLineas;
       CALL moverExistenciaVenta(p_idTicket, v_tipo, p_idSucursal, IF(v_tipo = 1, -1, 1));
       COMMIT;
       SELECT 0 AS estatus;

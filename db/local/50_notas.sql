@@ -154,8 +154,6 @@ CREATE OR REPLACE PROCEDURE accionesPedidos(
   IN pReferencias VARCHAR(255), IN pPrecio DOUBLE, IN pEstatus INT, IN pRecibe VARCHAR(100), IN pCadena TEXT,
   IN pNombreUsuario VARCHAR(100), IN pEntrega VARCHAR(100), IN pEntreCalles VARCHAR(255))
 BEGIN
-  DECLARE vResto TEXT;
-  DECLARE vFila VARCHAR(200);
   DECLARE vDescargado INT;
   CASE
   WHEN pOp = 0 THEN CALL datosClienteNota(pTelefono);
@@ -173,17 +171,9 @@ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pedidos WHERE idPedido = pId AND idSucursal = pSucursal) THEN
       SELECT 1 AS resultado;
     ELSE
-      SET vResto = TRIM(pCadena);
-      WHILE CHAR_LENGTH(vResto) > 0 DO
-        SET vFila = TRIM(SUBSTRING_INDEX(vResto, ';', 1));
-        SET vResto = IF(LOCATE(';', vResto) > 0, TRIM(SUBSTRING(vResto, LOCATE(';', vResto) + 1)), '');
-        IF CHAR_LENGTH(vFila) > 0 THEN
-          INSERT INTO productospedido (idPedido, idProducto, precio, cantidad, idSucursal)
-          VALUES (pId, CAST(SUBSTRING_INDEX(vFila, ',', 1) AS SIGNED),
-                  CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(vFila, ',', 2), ',', -1) AS DECIMAL(12,4)),
-                  CAST(SUBSTRING_INDEX(vFila, ',', -1) AS DECIMAL(12,3)), pSucursal);
-        END IF;
-      END WHILE;
+      CALL separarLineas(pCadena, ',');
+      INSERT INTO productospedido (idPedido, idProducto, precio, cantidad, idSucursal)
+        SELECT pId, c1, c2, c3, pSucursal FROM tmpLineas;
       SELECT 0 AS resultado;
     END IF;
   WHEN pOp IN (2, 16, 18, 20) THEN

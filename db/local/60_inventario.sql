@@ -1,7 +1,7 @@
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
 -- Inventario, compras y calendarios de conteo (spec/db.md 1.1, 1.2, 1.18, 1.19, 1.22, 1.23 ops 7, 9, 29, 30).
 -- Las líneas de facturas y traspasos llegan como datos: "idProducto,cantidad,precio;idProducto,cantidad,precio"
--- (punto decimal); inventarioLineas las separa.
+-- (punto decimal); separarLineas (04_lineas.sql) las separa.
 
 CREATE TABLE IF NOT EXISTS catalogoMovimientos (
   idCatalogoMovimiento INT          NOT NULL,
@@ -90,23 +90,6 @@ CREATE TABLE IF NOT EXISTS calendarioConteo (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 DELIMITER $$
-
--- Deja las líneas de la cadena en la tabla temporal tmpLineas (idProducto, cantidad, precio).
-CREATE OR REPLACE PROCEDURE inventarioLineas(IN p_cadena TEXT)
-BEGIN
-  DECLARE v_resto TEXT DEFAULT TRIM(IFNULL(p_cadena, ''));
-  DECLARE v_linea TEXT;
-  CREATE OR REPLACE TEMPORARY TABLE tmpLineas (idProducto INT, cantidad DECIMAL(12,3), precio DECIMAL(12,2));
-  WHILE LENGTH(v_resto) > 0 DO
-    SET v_linea = TRIM(SUBSTRING_INDEX(v_resto, ';', 1));
-    SET v_resto = IF(LOCATE(';', v_resto) > 0, TRIM(SUBSTRING(v_resto, LOCATE(';', v_resto) + 1)), '');
-    IF LENGTH(v_linea) > 0 THEN
-      INSERT INTO tmpLineas VALUES (CAST(SUBSTRING_INDEX(v_linea, ',', 1) AS SIGNED),
-        CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(v_linea, ',', 2), ',', -1) AS DECIMAL(12,3)),
-        CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(v_linea, ',', 3), ',', -1) AS DECIMAL(12,2)));
-    END IF;
-  END WHILE;
-END$$
 
 -- Movimientos: 0 registra una ENTRADA (tipo 1) o SALIDA (tipo 2) y cambia la existencia del producto que la guarda
 -- (productoReferencia), 1 lista los de fecha..fechaFin, 2 uno por idMovimiento.
@@ -229,9 +212,9 @@ BEGIN
       LEFT JOIN productos p ON p.idProducto = pf.idProducto AND p.idSucursal = pf.idSucursal
      WHERE pf.idFactura = p_idFactura AND pf.idSucursal = p_idSucursal;
   ELSEIF p_op = 1 THEN
-    CALL inventarioLineas(p_cadenaInsertar);
+    CALL separarLineas(p_cadenaInsertar, ',');
     INSERT INTO productosFactura (idFactura, idSucursal, idProducto, cantidad, costo)
-      SELECT p_idFactura, p_idSucursal, idProducto, cantidad, precio FROM tmpLineas;
+      SELECT p_idFactura, p_idSucursal, c1, c2, c3 FROM tmpLineas;
     SELECT 0 AS resultado;
   ELSE
     DELETE FROM productosFactura WHERE idFactura = p_idFactura AND idSucursal = p_idSucursal;
@@ -254,9 +237,9 @@ BEGIN
         IFNULL(p_nombreUsuario, ''));
       SELECT LAST_INSERT_ID() AS idTraspaso;
     WHEN 11 THEN
-      CALL inventarioLineas(p_cadenaInsert);
+      CALL separarLineas(p_cadenaInsert, ',');
       INSERT INTO productosTraspaso (idTraspaso, idSucursal, idProducto, cantidad, precio)
-        SELECT p_idTraspaso, p_idSucursal, idProducto, cantidad, precio FROM tmpLineas;
+        SELECT p_idTraspaso, p_idSucursal, c1, c2, c3 FROM tmpLineas;
       SELECT 0 AS resultado;
     WHEN 2 THEN
       SELECT t.idTraspaso, DATE_FORMAT(t.fecha, '%d/%m/%Y %H:%i') AS fecha, t.nombreUsuario, t.monto,
