@@ -228,7 +228,7 @@ namespace SelbeFen.Tests
             var martillo = Producto("Martillo pedido", 10);
             var pinzas = Producto("Pinzas pedido", 10);
             var pedido = new Pedido { idCliente = idCliente, telefono = telefono, idUsuario = Globales.Usuario, nombreUsuario = "Caja", monto = 406 };
-            Assert.True(pedido.ObtenerFolio() > 1);
+            Assert.Equal(pedido.ObtenerFolio(), pedido.idPedido);
             pedido.cadenaInsert = string.Format("{0},100,2;{1},50,3;", martillo.idProducto, pinzas.idProducto);
             Assert.Equal(0, pedido.GuardarPedido());
             Ayuda.EnSta(() =>

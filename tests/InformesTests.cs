@@ -208,7 +208,7 @@ namespace SelbeFen.Tests
         {
             var pedido = new Pedido { idCliente = idCliente, telefono = "81" + idCliente, monto = monto, idUsuario = Globales.Usuario,
                 nombreUsuario = "Caja", cadenaInsert = "" };
-            Assert.True(pedido.ObtenerFolio() > 1);
+            Assert.Equal(pedido.ObtenerFolio(), pedido.idPedido);
             Globales.TipoNota = tipoNota;
             Assert.Equal(0, tipoNota == 1 ? pedido.GuardarPedido() : pedido.GuardarCredito());
             return pedido.idPedido;
