@@ -264,9 +264,8 @@ namespace SelbeFen.Tests
                     Assert.Equal(titulo, Ayuda.Control<TextBox>(v, "txtTitulo").Text);
                     Assert.Equal("8112345678", Ayuda.Control<TextBox>(v, "txtTelefono").Text);
                 });
-                // cargarMensajesConfiguracion leyó el renglón sin error; sólo llena el diccionario en las sucursales 6 y 7.
                 Assert.Equal(new[] { "No se pudieron guardar los datos de la empresa.", "Datos de la empresa guardados." }, Ayuda.Mensajes);
-                Assert.Empty(Globales.listaMensajesConfiguracion);
+                Assert.Equal(titulo, Globales.listaMensajesConfiguracion["tituloEmpresa"]);
                 Assert.Equal(titulo, Ayuda.Valor("select tituloEmpresa from sucursal where idSucursal=1"));
             }
             finally { Assert.Equal(0, original.GuardarDatosEmpresa()); }

@@ -101,23 +101,17 @@ namespace SelbeFen.Tests
             Globales.establecerImpresora("impresoraPresupuesto", "PRESUPUESTO");
             int impresos = Impresos("PRESUPUESTO").Length;
             string folio = null;
-            // Globales.cargarMensajesConfiguracion solo llena los datos de la empresa para las sucursales 6 y 7;
-            // sin ellos la cotización no se imprime. La prueba usa los de la sucursal 7.
-            foreach (var dato in new[] { "tituloEmpresa", "subTituloEmpresa", "direccion", "municipio", "rfc" })
-                Globales.listaMensajesConfiguracion[dato] = dato + " de prueba";
-            try
+            // Los datos de la empresa de la sucursal 1, como los carga la ventana principal al abrirse.
+            Globales.cargarMensajesConfiguracion();
+            Ayuda.EnSta(() =>
             {
-                Ayuda.EnSta(() =>
-                {
-                    var ventana = new frmPresupuesto();
-                    CapturarNota(ventana, telefono, codigo, "3", "button3");
-                    folio = Ayuda.Control<TextBox>(ventana, "txtTicket").Text;
-                    Ayuda.Control<Button>(ventana, "button6").PerformClick();
-                    Ayuda.Control<Button>(ventana, "btnPdf").PerformClick();
-                    ventana.Close();
-                });
-            }
-            finally { Globales.listaMensajesConfiguracion.Clear(); }
+                var ventana = new frmPresupuesto();
+                CapturarNota(ventana, telefono, codigo, "3", "button3");
+                folio = Ayuda.Control<TextBox>(ventana, "txtTicket").Text;
+                Ayuda.Control<Button>(ventana, "button6").PerformClick();
+                Ayuda.Control<Button>(ventana, "btnPdf").PerformClick();
+                ventana.Close();
+            });
             Assert.Contains("Presupuesto guardado correctamente.", Ayuda.Mensajes);
             Assert.Equal(348m, Ayuda.Valor("select monto from presupuestos where idPresupuesto=@p0", folio));
             Assert.Equal(3m, Ayuda.Valor("select cantidad from productospresupuesto where idPresupuesto=@p0", folio));
@@ -126,6 +120,7 @@ namespace SelbeFen.Tests
             Assert.Equal(impresos + 1, Impresos("PRESUPUESTO").Length);
             Assert.Contains("PRODUCTO NOTA", impreso);
             Assert.Contains(int.Parse(folio).ToString("000000"), impreso);
+            Assert.Contains((string)Ayuda.Valor("select direccionEmpresa from sucursal where idSucursal=1"), impreso);
             string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CotizacionesZendeBex", "Cotizacion" + folio + ".pdf");
             Assert.True(File.Exists(pdf));
             File.Delete(pdf);

@@ -623,6 +623,17 @@ namespace SelbeFen.Modulos
                         listaMensajesConfiguracion.Add("rfc", "XAXX 010101 000");
                         listaMensajesConfiguracion.Add("propietario", fila["propietario"].ToString());
                         listaMensajesConfiguracion.Add("telefono", fila["telefono"].ToString());
+                    }
+                    //las demas sucursales mandan los datos de la empresa que tienen guardados.
+                    else
+                    {
+                        listaMensajesConfiguracion.Add("tituloEmpresa", fila["tituloEmpresa"].ToString());
+                        listaMensajesConfiguracion.Add("subTituloEmpresa", fila["subTituloEmpresa"].ToString());
+                        listaMensajesConfiguracion.Add("direccion", fila["direccionEmpresa"].ToString());
+                        listaMensajesConfiguracion.Add("municipio", fila["municipioEmpresa"].ToString());
+                        listaMensajesConfiguracion.Add("rfc", fila["rfcEmpresa"].ToString());
+                        listaMensajesConfiguracion.Add("propietario", fila["propietario"].ToString());
+                        listaMensajesConfiguracion.Add("telefono", fila["telefono"].ToString());
                     }                
                 }
             }
