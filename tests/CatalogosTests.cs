@@ -55,6 +55,9 @@ namespace SelbeFen.Tests
                 var f = Ayuda.Abrir<frmLineas>();
                 Pulsar(f, "btnNuevo");
                 Assert.Equal(2, Globales.Accion);
+                // Sin nombre no se graba: avisa y sigue en el alta.
+                Pulsar(f, "btnGrabar");
+                Assert.Equal(2, Globales.Accion);
                 Escribir(f, "txtDescripcion", nombre);
                 Pulsar(f, "btnGrabar");
                 Assert.Equal(-1, Globales.Accion);
@@ -67,6 +70,7 @@ namespace SelbeFen.Tests
                 Pulsar(f, "btnBorrar");
                 Assert.Empty(Ayuda.Control<ListView>(f, "lstRegistros").Items);
             });
+            Assert.Equal("Favor de capturar los datos marcados.", Ayuda.Mensajes[0]);
             Assert.Equal(0, Numero(Ayuda.Valor("select count(*) from lineas where descripcion=@p0", nombre)));
             Assert.Equal(0, Numero(Ayuda.Valor("select estatus from lineas where descripcion=@p0", nuevo)));
         }

@@ -148,7 +148,12 @@ namespace SelbeFen.Tests
             int idLinea = int.Parse(Globales.oQuery.Resultado.Rows[0][1].ToString());
             string a = Ayuda.Unico("INFA"), b = Ayuda.Unico("INFB");
             Producto(a, "Zapapico", 5, idLinea);
-            Producto(b, "Azadón", 9, idLinea);
+            int idB = Producto(b, "Azadón", 9, idLinea);
+            // Una pieza que guarda su existencia en b: se lista y se ordena con la de b.
+            string pieza = Ayuda.Unico("INFC");
+            Globales.Accion = 2;
+            Assert.Equal(0, new Productos { codigoInterno = pieza, codigoBarra = pieza, descripcion = "Azadón pieza", idLinea = idLinea, fechaAlta = Hoy,
+                productoReferencia = idB }.GuardarProducto());
             string archivo = Path.Combine(Path.GetTempPath(), Ayuda.Unico("listado") + ".xlsx");
             Ayuda.EnSta(() =>
             {
@@ -156,9 +161,13 @@ namespace SelbeFen.Tests
                 Ayuda.Control<ComboBox>(ventana, "cboLinea").SelectedItem = familia;
                 var orden = Ayuda.Control<ComboBox>(ventana, "cboOrden");
                 orden.SelectedIndex = 1;
-                Assert.Equal(new[] { b, a }, Buscar(ventana).Rows.Cast<DataRow>().Select(r => r["Código"].ToString()));
+                Assert.Equal(new[] { b, pieza, a }, Buscar(ventana).Rows.Cast<DataRow>().Select(r => r["Código"].ToString()));
+                orden.SelectedIndex = 2;
+                var filas = Buscar(ventana).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { b, pieza, a }, filas.Select(r => r["Código"].ToString()));
+                Assert.Equal(9m, Convert.ToDecimal(filas[1]["Existencia"]));
                 orden.SelectedIndex = 0;
-                Assert.Equal(new[] { a, b }, Buscar(ventana).Rows.Cast<DataRow>().Select(r => r["Código"].ToString()));
+                Assert.Equal(new[] { a, b, pieza }, Buscar(ventana).Rows.Cast<DataRow>().Select(r => r["Código"].ToString()));
                 Ayuda.Control<Button>(ventana, "btnExportar").PerformClick();
             }, dialogo =>
             {

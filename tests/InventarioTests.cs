@@ -238,11 +238,20 @@ namespace SelbeFen.Tests
                 Assert.StartsWith("PENDIENTE", Ayuda.Control<Label>(ventana, "lblEstatus").Text);
 
                 var reporte = Ayuda.Abrir<frmReporteOrdenCompra>();
-                Ayuda.Control<Button>(reporte, "btnBuscar").PerformClick();
-                Assert.Contains(Ayuda.Control<DataGridView>(reporte, "dgvDatos").Rows.Cast<DataGridViewRow>(), r => r.Cells["Folio"].Value.ToString() == folio);
+                Func<decimal> total = () =>
+                {
+                    Ayuda.Control<Button>(reporte, "btnBuscar").PerformClick();
+                    string texto = Ayuda.Control<Label>(reporte, "lblTotal").Text;
+                    return decimal.Parse(texto.Substring(texto.IndexOf("Total: ") + 7));
+                };
+                decimal antes = total();
+                var fila = Ayuda.Control<DataGridView>(reporte, "dgvDatos").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Folio"].Value.ToString() == folio);
+                decimal monto = Convert.ToDecimal(fila.Cells["Monto"].Value);
 
                 Ayuda.Control<Button>(ventana, "btnCancelarTraspaso").PerformClick();
                 Assert.StartsWith("CANCELADO", Ayuda.Control<Label>(ventana, "lblEstatus").Text);
+                // El total del reporte deja fuera los cancelados.
+                Assert.Equal(antes - monto, total());
                 // Uno ya cancelado no se cancela otra vez.
                 Ayuda.Control<Button>(ventana, "btnCancelarTraspaso").PerformClick();
                 Assert.Equal(2, Convert.ToInt32(Ayuda.Valor("SELECT estatus FROM traspasos WHERE idTraspaso = @p0", folio)));
@@ -303,7 +312,11 @@ namespace SelbeFen.Tests
 
                 // El calendario de compras lista la zona para hoy.
                 var compras = Ayuda.Abrir<frmCalendario>();
-                Assert.Contains(Ayuda.Control<DataGridView>(compras, "dgvProgramados").Rows.Cast<DataGridViewRow>(), r => r.Cells["clave"].Value.ToString() == zona);
+                var programados = Ayuda.Control<DataGridView>(compras, "dgvProgramados");
+                Assert.Contains(programados.Rows.Cast<DataGridViewRow>(), r => r.Cells["clave"].Value.ToString() == zona);
+                // Antes de su fecha no se lista, aunque caiga en su ciclo de 10 días.
+                Ayuda.Control<MonthCalendar>(compras, "mcFecha").SetDate(DateTime.Today.AddDays(-10));
+                Assert.DoesNotContain(programados.Rows.Cast<DataGridViewRow>(), r => r.Cells["clave"].Value.ToString() == zona);
             }, GuardarComo(ruta));
             using (var libro = new ExcelPackage(new FileInfo(ruta)))
             {

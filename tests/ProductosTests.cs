@@ -126,7 +126,7 @@ namespace SelbeFen.Tests
             Catalogos();
             string codigo = Ayuda.Unico("R"), barra = Ayuda.Unico("C");
             Globales.Accion = 2;
-            var referencia = new Productos { codigoInterno = codigo + "A", codigoBarra = barra + "A", descripcion = "CAJA " + codigo, cantidad = 40, precioVenta = 100 };
+            var referencia = new Productos { codigoInterno = codigo + "A", codigoBarra = "", descripcion = "CAJA " + codigo, cantidad = 40, precioVenta = 100 };
             Assert.Equal(0, referencia.GuardarProducto());
             var pieza = new Productos { codigoInterno = codigo, codigoBarra = barra, descripcion = "PIEZA " + codigo, precioVenta = 3.5, productoReferencia = referencia.idProducto };
             Assert.Equal(0, pieza.GuardarProducto());
@@ -136,6 +136,8 @@ namespace SelbeFen.Tests
             Assert.Equal(barra, Venta(codigo).codigoBarra);
             Assert.Equal(40.0, Venta(codigo).existencia);
             Assert.Null(Venta(codigo + "NOEXISTE"));
+            // Un código vacío no encuentra un producto sin código de barras.
+            Assert.Null(Venta(""));
 
             // El verificador de precios muestra el producto o el aviso.
             string[] textos = null, aviso = null;

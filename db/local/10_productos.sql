@@ -93,7 +93,7 @@ BEGIN
       FROM productos p
       LEFT JOIN productos r ON r.idProducto = p.productoReferencia AND r.idSucursal = p.idSucursal
      WHERE p.idSucursal = p_idSucursal AND p.estatus = 1
-       AND (p.codigoInterno = p_codigoInterno OR p.codigoBarra = p_codigoBarra)
+       AND (p.codigoInterno = NULLIF(p_codigoInterno, '') OR p.codigoBarra = NULLIF(p_codigoBarra, ''))
      ORDER BY p.codigoInterno = p_codigoInterno DESC
      LIMIT 1;
 

@@ -102,7 +102,7 @@ BEGIN
    ORDER BY p.fecha, p.idPedido;
 END$$
 
--- 5: productos de la sucursal con precio y existencia; familia opcional; orden 0 código, 1 descripción,
+-- 5: productos de la sucursal con precio y existencia (la del producto que la guarda); familia opcional; orden 0 código, 1 descripción,
 -- 2 existencia (de mayor a menor).
 CREATE OR REPLACE PROCEDURE reporteListaProductos(
   IN p_op INT, IN p_fechaInicio DATE, IN p_fechaFin DATE, IN p_usuario VARCHAR(100), IN p_idSucursal INT,
@@ -110,11 +110,12 @@ CREATE OR REPLACE PROCEDURE reporteListaProductos(
   IN p_idFormaPago INT)
 BEGIN
   SELECT p.codigoInterno AS `Código`, p.codigoBarra AS `Código de barras`, p.descripcion AS `Descripción`,
-         IFNULL(l.descripcion, '') AS Familia, p.precioVenta AS Precio, p.existencia AS Existencia
+         IFNULL(l.descripcion, '') AS Familia, p.precioVenta AS Precio, IFNULL(r.existencia, p.existencia) AS Existencia
     FROM productos p LEFT JOIN lineas l ON l.idLinea = p.idLinea
+    LEFT JOIN productos r ON r.idProducto = p.productoReferencia AND r.idSucursal = p.idSucursal
    WHERE p.idSucursal = p_idSucursal AND p.estatus = 1 AND (p_idLinea <= 0 OR p.idLinea = p_idLinea)
    ORDER BY CASE WHEN p_ordenamiento = 1 THEN p.descripcion ELSE '' END,
-            CASE WHEN p_ordenamiento = 2 THEN -p.existencia ELSE 0 END,
+            CASE WHEN p_ordenamiento = 2 THEN -IFNULL(r.existencia, p.existencia) ELSE 0 END,
             p.codigoInterno;
 END$$
 

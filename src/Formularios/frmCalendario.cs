@@ -50,7 +50,7 @@ namespace SelbeFen.Formularios
                     DateTime fecha = DateTime.ParseExact(dr["fecha"].ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                     int cada = int.Parse(dr["parametro"].ToString());
                     int dias = (dia.Date - fecha).Days;
-                    if (cada > 0 ? dias % cada == 0 : dias == 0)
+                    if (dias >= 0 && (cada > 0 ? dias % cada == 0 : dias == 0))
                         dgvProgramados.Rows.Add(dr["clave"], dr["descripcion"], dr["fecha"], cada);
                 }
             }

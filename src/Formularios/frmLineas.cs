@@ -25,6 +25,7 @@ namespace SelbeFen.Formularios
 
         protected override int Guardar(int id)
         {
+            if (!Validar(txtDescripcion)) return 1;
             oLinea.idLinea = id;
             oLinea.descripcion = txtDescripcion.Text.Trim();
             return oLinea.GuardarLineas();

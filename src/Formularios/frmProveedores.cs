@@ -44,6 +44,7 @@ namespace SelbeFen.Formularios
 
         protected override int Guardar(int id)
         {
+            if (!Validar(txtDescripcion)) return 1;
             oProveedor.idProveedor = id;
             oProveedor.descripcion = txtDescripcion.Text.Trim();
             oProveedor.nemonico = txtNemonico.Text.Trim();

@@ -10,6 +10,7 @@ namespace SelbeFen.Formularios
             InitializeComponent();
             operacion = 9;
             columnaTotal = "Monto";
+            filtroTotal = "Estatus <> 'CANCELADO'";
         }
     }
 }
