@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Prepara la máquina, compila y corre las pruebas; la última línea es "N passed, N failed".
 source "$(dirname "$0")/preparar.sh"
+bash db/start.sh 3307   # la sucursal 2 de las pruebas de envíos, con su propia base
 dotnet build tests/SelbeFen.Tests.csproj -c Release -v q -nologo
 crear_impresoras tests/bin/Release/net48
 rm -rf TestResults

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -128,6 +129,22 @@ namespace SelbeFen.Tests
                 new MySqlDataAdapter(comando).Fill(tabla);
             }
             return tabla;
+        }
+
+        /// <summary>
+        /// Corre la acción como la sucursal 2: su propia base ferreteria3 en otro servidor (db/start.sh 3307, que arranca
+        /// scripts/test.sh) y el mismo central. Cambia conexion1 y sucursal en la configuración que Mono ya cargó.
+        /// </summary>
+        public static void ComoSucursal2(Action accion)
+        {
+            object sistema = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var ajustes = ((Configuration)sistema.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .GetValue(sistema)).AppSettings.Settings;
+            string conexion = ajustes["conexion1"].Value, sucursal = ajustes["sucursal"].Value;
+            ajustes["conexion1"].Value = conexion.Replace("Port=3306", "Port=3307");
+            ajustes["sucursal"].Value = "2";
+            try { accion(); }
+            finally { ajustes["conexion1"].Value = conexion; ajustes["sucursal"].Value = sucursal; }
         }
 
         /// <summary>Código único para los registros que crea cada prueba.</summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace SelbeFen.Tests
 {
     /// <summary>
-    /// Envíos entre sucursales (la sucursal 1 de App.config envía, la 2 recibe), cambios de otras sucursales y
+    /// Envíos entre sucursales (la sucursal 1 de App.config envía, la 2 recibe en su propia base), cambios de otras sucursales y
     /// notificaciones del servidor central.
     /// </summary>
     public class EnviosTests
@@ -29,10 +29,10 @@ namespace SelbeFen.Tests
             return Convert.ToDecimal(Ayuda.Valor("select existencia from productos where idSucursal=@p0 and codigoInterno=@p1", sucursal, codigo));
         }
 
-        /// <summary>Nota (pedido) de la sucursal 1 con un renglón de precio 10, como la guarda la ventana de la nota; regresa el folio.</summary>
+        /// <summary>Nota (pedido) de la sucursal 1 con un renglón de precio 10 y su total con IVA, como la guarda la ventana de la nota; regresa el folio.</summary>
         static int Nota(int idProducto, int cantidad)
         {
-            int pedido = Convert.ToInt32(Ayuda.Valor("insert into pedidos (idSucursal,tipoNota) values (1,1); select last_insert_id();"));
+            int pedido = Convert.ToInt32(Ayuda.Valor("insert into pedidos (idSucursal,tipoNota,monto) values (1,1,@p0); select last_insert_id();", cantidad * 11.6));
             Ayuda.Valor("insert into productospedido (idPedido,idProducto,precio,cantidad,idSucursal) values (@p0,@p1,10,@p2,1)", pedido, idProducto, cantidad);
             return pedido;
         }
@@ -74,7 +74,7 @@ namespace SelbeFen.Tests
             string codigo = Ayuda.Unico("ENV"), telefono = Ayuda.Unico("57");
             Ayuda.Valor("insert into clientes (descripcion,telefono,direccion,idSucursal) values ('Cliente de envío',@p0,'Calle 1',1)", telefono);
             Producto(1, codigo, 10);
-            Producto(2, codigo, 10);
+            Ayuda.ComoSucursal2(() => Producto(2, codigo, 50));
             int pedido = 0;
             string[] porEnviar = null;
 
@@ -108,12 +108,14 @@ namespace SelbeFen.Tests
                 .Select("idPedido=" + pedido)[0];
             Assert.Equal("1", recibido["recibido"].ToString());
             Assert.Equal("1", recibido["estatusEnvio"].ToString());
+            // Lo que leen las listas y el reporte de recibidos: el total de la nota (con IVA), todo por cobrar.
+            Assert.Equal(new[] { 30m, 30m }, new[] { recibido["importe"], recibido["montoRestante"] }.Select(Convert.ToDecimal));
             DataTable productos = Ayuda.Central("call accionesEnvios('3',@p0,'','1','','2','','','','','','','','1','','','','','','','','','0','','','','')", pedido);
             Assert.Equal(new[] { codigo + "|3.000|8.62|" + codigo }, productos.Rows.Cast<DataRow>()
                 .Select(r => string.Join("|", r["codigoInterno"], r["cantidad"], r["precio"], r["descripcion"])));
 
             string[] recibidos = null;
-            Ayuda.EnSta(() =>
+            Ayuda.ComoSucursal2(() => Ayuda.EnSta(() =>
             {
                 var ventana = new frmEnviar();
                 ventana.origen = 0;
@@ -126,17 +128,24 @@ namespace SelbeFen.Tests
                 Ayuda.Control<TextBox>(ventana, "txtObservacionEntrega").Text = "Llegó completo";
                 ventana.btnAceptar.PerformClick();
                 Ayuda.Esperar(300);
-            });
+            }));
 
             Assert.Equal(new[] { codigo + "|3.000" }, recibidos);
             Assert.Contains("El pedido se recibió correctamente.", Ayuda.Mensajes);
-            Assert.Equal(7m, Existencia(2, codigo));
+            decimal existencia2 = 0;
+            object impresiones = null;
+            Ayuda.ComoSucursal2(() =>
+            {
+                existencia2 = Existencia(2, codigo);
+                impresiones = Ayuda.Valor("select numeroImpresion from informacionpedido where idPedido=@p0 and idSucursalOrigen=1 and idSucursalDestino=2", pedido);
+            });
+            Assert.Equal(47m, existencia2);
             Assert.Equal(10m, Existencia(1, codigo));
             DataRow central = EnvioCentral(pedido);
             Assert.Equal("4", central["estatusEnvio"].ToString());
             Assert.Equal("Llegó completo", central["observacionEntrega"].ToString());
             Assert.Equal("1", central["vecesImpreso"].ToString());
-            Assert.Equal("1", Ayuda.Valor("select numeroImpresion from informacionpedido where idPedido=@p0 and idSucursalOrigen=1 and idSucursalDestino=2", pedido).ToString());
+            Assert.Equal("1", impresiones.ToString());
             string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "impresoras", "REMISION");
             Assert.Contains(Directory.GetFiles(carpeta), archivo => File.ReadAllText(archivo).Contains(codigo));
         }
@@ -182,13 +191,24 @@ namespace SelbeFen.Tests
             DataRow central = EnvioCentral(pedido);
             Assert.Equal("2", central["idSucursalDestino"].ToString());
             Assert.Equal("encargado2", central["recibe"].ToString());
-            Assert.Equal(40m, Convert.ToDecimal(central["total"]));
+            Assert.Equal(46.4m, Convert.ToDecimal(central["total"]));
             Assert.Equal("3", central["estatusEnvio"].ToString());
             Assert.Equal("Juan", central["chofer"].ToString());
             Assert.Equal(1L, Convert.ToInt64(Ayuda.Valor("select count(*) from envios where idPedido=@p0 and idSucursalOrigen=1", pedido)));
             // La mercancía la surte la sucursal 2: la de la nota regresa a la existencia de la 1, una sola vez.
             Assert.Equal(10m, Existencia(1, codigo));
             Assert.Equal("0", Ayuda.Valor("select descargado from pedidos where idPedido=@p0 and idSucursal=1", pedido).ToString());
+
+            // La sucursal 2 no tiene el producto: no toma nada de su existencia y el envío no queda recibido.
+            Ayuda.ComoSucursal2(() => Ayuda.EnSta(() =>
+            {
+                var recibido = new frmEnviar();
+                recibido.origen = 0;
+                recibido.Inicializar(pedido.ToString(), "", "", "", 3, Globales.Usuario, 1, 900, 2, "1", 3);
+                recibido.btnAceptar.PerformClick();
+            }));
+            Assert.Equal(new[] { "No se pudo tomar de la existencia la mercancía del pedido " + pedido + "." }, Ayuda.Mensajes);
+            Assert.Equal("3", EnvioCentral(pedido)["estatusEnvio"].ToString());
         }
 
         /// <summary>Encola en el central una acción de la sucursal 2, con ´ en lugar de comillas; regresa su id.</summary>

@@ -41,7 +41,8 @@ END$$
 DELIMITER ;
 
 -- Envíos de notas entre sucursales. Una fila por nota enviada (origen, op 0); la sucursal destino marca aquí
--- que ya tomó la mercancía de su existencia (op 101). Los renglones son los de la nota (productospedido).
+-- que ya tomó la mercancía de su existencia (op 101). Los renglones son los de la nota: productospedido en el
+-- origen, los que publica el central en el destino.
 -- Estatus del envío (colores de la ventana principal): 1 enviado, 2 cancelado, 3 en camino, 4 recibido.
 CREATE TABLE IF NOT EXISTS envios (
   idPedido             INT           NOT NULL,
@@ -79,11 +80,13 @@ DELIMITER $$
 -- Envio.cs, lado sucursal: 0 GuardarEnvio, 20 ValidaEnvioExistente (1 = la nota ya se envió),
 -- 100 RegresarInvetarioPedidoEnvio: la nota la surte el destino, así que si el origen ya había sacado su
 -- mercancía (pedidos.descargado, como el frente) la regresa; 101 DescargarInventarioPedidoRecibido: el destino
--- toma de su existencia los productos de la nota (por codigoInterno, en el producto que guarda la existencia).
--- Respuesta: 0 bien, 2 no se hizo (nota desconocida, envío ya registrado o mercancía ya tomada).
+-- toma de su existencia los renglones del envío que le dio el central (op 3), que llegan como datos en el lugar
+-- de pDescripcion, "codigoInterno|cantidad;…" (por codigoInterno, en el producto que guarda la existencia).
+-- Respuesta: 0 bien, 2 no se hizo (nota desconocida, envío ya registrado, mercancía ya tomada o ningún
+-- renglón con producto en el destino).
 CREATE OR REPLACE PROCEDURE accionesEnvios(
   IN pOpcion INT, IN pIdPedido INT, IN pIdUsuarioOrigen INT, IN pIdSucursalOrigen INT, IN pIdUsuarioDestino INT,
-  IN pIdSucursalDestino INT, IN pDescripcion VARCHAR(255), IN pEnvia VARCHAR(100), IN pRecibe VARCHAR(100),
+  IN pIdSucursalDestino INT, IN pDescripcion TEXT, IN pEnvia VARCHAR(100), IN pRecibe VARCHAR(100),
   IN pCliente VARCHAR(150), IN pEntrega VARCHAR(255), IN pTotal DOUBLE, IN pPagado INT, IN pTipo INT,
   IN pFechaInicial DATE, IN pFechaFinal DATE, IN pChofer VARCHAR(100), IN pChecador VARCHAR(100),
   IN pHoraSalida VARCHAR(20), IN pObservacionSalida VARCHAR(255), IN pHoraEntrega VARCHAR(20),
@@ -112,18 +115,21 @@ BEGIN
     SELECT 0 AS estatus;
   ELSEIF pOpcion = 101 AND NOT EXISTS (SELECT 1 FROM envios WHERE idPedido = pIdPedido
                                          AND idSucursalOrigen = pIdSucursalOrigen AND inventarioDescargado = 1) THEN
+    CALL separarLineas(pDescripcion, '|');
     UPDATE productos r
-      JOIN (SELECT IF(d.productoReferencia > 0, d.productoReferencia, d.idProducto) AS idReferencia, SUM(l.cantidad) AS cantidad
-              FROM productospedido l
-              JOIN productos o ON o.idProducto = l.idProducto AND o.idSucursal = l.idSucursal
-              JOIN productos d ON d.codigoInterno = o.codigoInterno AND d.idSucursal = pIdSucursalDestino
-             WHERE l.idPedido = pIdPedido AND l.idSucursal = pIdSucursalOrigen
+      JOIN (SELECT IF(d.productoReferencia > 0, d.productoReferencia, d.idProducto) AS idReferencia, SUM(l.c2) AS cantidad
+              FROM tmpLineas l
+              JOIN productos d ON d.codigoInterno = l.c1 AND d.idSucursal = pIdSucursalDestino
              GROUP BY 1) x ON r.idProducto = x.idReferencia AND r.idSucursal = pIdSucursalDestino
        SET r.existencia = r.existencia - x.cantidad;
-    INSERT INTO envios (idPedido, idSucursalOrigen, idSucursalDestino, inventarioDescargado)
-    VALUES (pIdPedido, pIdSucursalOrigen, pIdSucursalDestino, 1)
-    ON DUPLICATE KEY UPDATE inventarioDescargado = 1;
-    SELECT 0 AS estatus;
+    IF ROW_COUNT() = 0 THEN
+      SELECT 2 AS estatus;
+    ELSE
+      INSERT INTO envios (idPedido, idSucursalOrigen, idSucursalDestino, inventarioDescargado)
+      VALUES (pIdPedido, pIdSucursalOrigen, pIdSucursalDestino, 1)
+      ON DUPLICATE KEY UPDATE inventarioDescargado = 1;
+      SELECT 0 AS estatus;
+    END IF;
   ELSE
     SELECT 2 AS estatus;
   END IF;

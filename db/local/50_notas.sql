@@ -185,7 +185,7 @@ BEGIN
            pe.esFrente + 0 AS esFrente, pe.tipoNota,
            IFNULL(l.cantidad, 0) AS cantidad, IFNULL(p.codigoInterno, '') AS codigoInterno,
            IFNULL(p.codigoBarra, '') AS codigoBarra, IFNULL(p.descripcion, '') AS producto, IFNULL(l.precio, 0) AS precio,
-           IFNULL(l.idProducto, 0) AS idProducto, IFNULL(p.precioVenta, 0) AS precioVenta
+           IFNULL(l.idProducto, 0) AS idProducto, IFNULL(p.precioVenta, 0) AS precioVenta, pe.monto
       FROM pedidos pe
       LEFT JOIN clientes c ON c.idCliente = pe.idCliente
       LEFT JOIN colonias co ON co.idColonia = c.idColonia

@@ -253,12 +253,13 @@ namespace SelbeFen.Clases
 
         /// <summary>
         /// Option 101 books stock for a received order, using the order plus its origin and
-        /// destination branches.
+        /// destination branches. The shipped lines travel as data in the descripcion slot,
+        /// "codigoInterno|cantidad;" each, because the destination's database does not hold the note.
         /// </summary>
-        public int DescargarInventarioPedidoRecibido()
+        public int DescargarInventarioPedidoRecibido(string renglones)
         {
             string[] parametros ={"101",this.idPedido.ToString(),"",this.idSucursalOrigen.ToString(),
-                                  "",this.idSucursalDestino.ToString(),"","","","","","","","","","",
+                                  "",this.idSucursalDestino.ToString(),renglones,"","","","","","","","","",
                                 "","","","","",
                                 "","","","","",""};
             Globales.oQuery.Limpiar();

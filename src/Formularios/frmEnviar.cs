@@ -101,6 +101,8 @@ namespace SelbeFen.Formularios
             oPedido.idPedido = oEnvio.idPedido;
             if ((oEnvio.tipo == (int)Pedido.TipoEmision.PEDIDO ? oPedido.BuscarPedido() : oPedido.BuscarCredito()) != 0)
                 return;
+            // El total del envío es el de la nota (con IVA), no la suma de los renglones.
+            oEnvio.total = double.Parse(Globales.oQuery.Resultado.Rows[0]["monto"].ToString());
             foreach (DataRow fila in Globales.oQuery.Resultado.Rows)
             {
                 double cantidad = double.Parse(fila["cantidad"].ToString()), precio = double.Parse(fila["precio"].ToString());
@@ -143,7 +145,10 @@ namespace SelbeFen.Formularios
                 return;
             }
             oEnvio.ObservacionEntrega = txtObservacionEntrega.Text.Trim();
-            if (oEnvio.DescargarInventarioPedidoRecibido() != 0)
+            // La base del destino no tiene la nota: los renglones son los que dio el central (op 3).
+            string renglones = string.Concat(productos.Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture,
+                "{0}|{1};", r["codigoInterno"], r["cantidad"])));
+            if (oEnvio.DescargarInventarioPedidoRecibido(renglones) != 0)
             {
                 MessageBox.Show("No se pudo tomar de la existencia la mercancía del pedido " + oEnvio.idPedido + ".", this.Text);
                 return;
@@ -183,7 +188,8 @@ namespace SelbeFen.Formularios
             oEnvio.idUsuarioDestino = int.Parse(cmbUsuario.SelectedValue.ToString());
             oEnvio.envia = Globales.nombreUsuario;
             oEnvio.recibe = cmbUsuario.Text;
-            oEnvio.total = productos.Columns.Contains("importe") ? productos.Rows.Cast<DataRow>().Sum(r => double.Parse(r["importe"].ToString())) : 0;
+            // Se envía por cobrar (pagado 0): todo el total queda por cobrar.
+            oEnvio.montoRestante = oEnvio.total;
             Globales.TipoNota = oEnvio.tipo;  // GuardarEnvio y GuardarEnvioInternet toman de aquí el tipo de la nota
             if (oEnvio.ValidaEnvioExistente() != 0)
             {
