@@ -102,8 +102,8 @@ BEGIN
    ORDER BY p.fecha, p.idPedido;
 END$$
 
--- 5: productos de la sucursal con precio y existencia (la del producto que la guarda); familia opcional; orden 0 código, 1 descripción,
--- 2 existencia (de mayor a menor).
+-- 5: productos de la sucursal con precio y existencia (la del producto que la guarda); familia opcional;
+-- orden 0 código, 1 descripción, 2 existencia (de mayor a menor).
 CREATE OR REPLACE PROCEDURE reporteListaProductos(
   IN p_op INT, IN p_fechaInicio DATE, IN p_fechaFin DATE, IN p_usuario VARCHAR(100), IN p_idSucursal INT,
   IN p_idPedido INT, IN p_codigoBarra VARCHAR(50), IN p_ordenamiento INT, IN p_idLinea INT, IN p_soloPagados INT,
