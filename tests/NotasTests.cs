@@ -106,15 +106,15 @@ namespace SelbeFen.Tests
             Ayuda.EnSta(() =>
             {
                 var ventana = new frmPresupuesto();
-                CapturarNota(ventana, telefono, codigo, "3", "button3");
+                CapturarNota(ventana, telefono, codigo, "3.333", "button3");
                 folio = Ayuda.Control<TextBox>(ventana, "txtTicket").Text;
                 Ayuda.Control<Button>(ventana, "button6").PerformClick();
                 Ayuda.Control<Button>(ventana, "btnPdf").PerformClick();
                 ventana.Close();
             });
             Assert.Contains("Presupuesto guardado correctamente.", Ayuda.Mensajes);
-            Assert.Equal(348m, Ayuda.Valor("select monto from presupuestos where idPresupuesto=@p0", folio));
-            Assert.Equal(3m, Ayuda.Valor("select cantidad from productospresupuesto where idPresupuesto=@p0", folio));
+            Assert.Equal(386.63m, Ayuda.Valor("select monto from presupuestos where idPresupuesto=@p0", folio));
+            Assert.Equal(3.333m, Ayuda.Valor("select cantidad from productospresupuesto where idPresupuesto=@p0", folio));
             Assert.Equal(1, Ayuda.Valor("select impreso from presupuestos where idPresupuesto=@p0", folio));
             string impreso = File.ReadAllText(Impresos("PRESUPUESTO").Last());
             Assert.Equal(impresos + 1, Impresos("PRESUPUESTO").Length);
@@ -122,7 +122,9 @@ namespace SelbeFen.Tests
             Assert.Contains(int.Parse(folio).ToString("000000"), impreso);
             Assert.Contains((string)Ayuda.Valor("select direccionEmpresa from sucursal where idSucursal=1"), impreso);
             string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CotizacionesZendeBex", "Cotizacion" + folio + ".pdf");
-            Assert.True(File.Exists(pdf));
+            // 333.30 más IVA da 386.628: la letra lleva los centavos que imprime la hoja.
+            Assert.Contains("OCHENTA Y SEIS PESOS 63/100 M.N'", impreso);
+            Assert.Contains("OCHENTA Y SEIS PESOS 63/100 M.N'", File.ReadAllText(pdf));
             File.Delete(pdf);
 
             Ayuda.EnSta(() =>
@@ -133,7 +135,7 @@ namespace SelbeFen.Tests
                 Enter(ventana, "txtBuscarTicket", folio);
                 var productos = Ayuda.Control<DataGridView>(ventana, "productos");
                 Assert.Equal(1, productos.Rows.Count);
-                Assert.Equal("348.00", Ayuda.Control<TextBox>(ventana, "txtTotal").Text);
+                Assert.Equal("386.63", Ayuda.Control<TextBox>(ventana, "txtTotal").Text);
                 Assert.StartsWith("CLIENTE", Ayuda.Control<TextBox>(ventana, "txtCliente").Text);
                 // El presupuesto cargado queda bloqueado hasta que se confirma el teléfono del cliente.
                 Enter(ventana, "txtNumero", telefono);

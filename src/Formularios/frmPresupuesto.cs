@@ -951,10 +951,10 @@ namespace SelbeFen.Formularios
 
             // The formula fields receive string literals, hence the single quotes. The report's
             // subTotal field gets the pre-VAT sum, while the "total" column and importeConLetra
-            // get the VAT-inclusive amount.
+            // get the VAT-inclusive amount, importeConLetra to the two decimals the sheet prints.
             impresionCotizacion.DataDefinition.FormulaFields["subTotal"].Text = "'" + importeTotal.ToString("N") + "'";
             impresionCotizacion.DataDefinition.FormulaFields["iva"].Text = "'" + importeIva.ToString("N") + "'";
-            impresionCotizacion.DataDefinition.FormulaFields["importeConLetra"].Text = "'" + Globales.Convertir(subTotal.ToString(), true) + "'";
+            impresionCotizacion.DataDefinition.FormulaFields["importeConLetra"].Text = "'" + Globales.Convertir(subTotal.ToString("F2"), true) + "'";
 
             if (opcion == 0)
             {
@@ -1114,7 +1114,7 @@ namespace SelbeFen.Formularios
 
             impresionCotizacionMTY.DataDefinition.FormulaFields["subTotal"].Text = "'" + importeTotal.ToString("N") + "'";
             impresionCotizacionMTY.DataDefinition.FormulaFields["iva"].Text = "'" + importeIva.ToString("N") + "'";
-            impresionCotizacionMTY.DataDefinition.FormulaFields["importeConLetra"].Text = "'" + Globales.Convertir(subTotal.ToString(), true) + "'";
+            impresionCotizacionMTY.DataDefinition.FormulaFields["importeConLetra"].Text = "'" + Globales.Convertir(subTotal.ToString("F2"), true) + "'";
 
             if (opcion == 0)
             {
