@@ -128,6 +128,14 @@ namespace SelbeFen.Tests
             Assert.Equal("Ana", Ayuda.Central("select contacto from proveedores where idProveedor=@p0 and idSucursal=1", id).Rows[0][0]);
             Assert.Equal(1, Numero(Ayuda.Central("select count(*) from accionesejecutar where tipoAccion=3 and accion like @p0", "%" + nemonico + "%").Rows[0][0]));
             Assert.Equal(1, Numero(Ayuda.Central("select count(*) from accionesejecutar where tipoAccion=4 and accion like @p0", "%Ana%" + nemonico + "%").Rows[0][0]));
+            // La lista de la búsqueda sigue completa después de leer uno de sus proveedores.
+            Globales.Accion = 2;
+            Assert.Equal(0, new Proveedor { descripcion = nombre + " B", nemonico = nemonico + "B" }.GuardarProveedor());
+            var proveedor = new Proveedor { descripcion = nombre };
+            Assert.Equal(0, proveedor.buscarProveedores());
+            proveedor.idProveedor = Numero(id);
+            Assert.Equal(0, proveedor.ObtenerProveedor());
+            Assert.Equal(2, proveedor.tablaProveedores.Rows.Count);
         }
 
         [Fact]

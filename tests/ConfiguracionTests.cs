@@ -62,25 +62,33 @@ namespace SelbeFen.Tests
         {
             Ayuda.Sesion();
             string nombre = Ayuda.Unico("SUC ");
-            Ayuda.EnSta(() =>
+            Ayuda.Valor("update parametros set activo=1 where idParametro=12");
+            try
             {
-                var v = Ayuda.Abrir<frmSucursales>();
-                Clic(v, "btnNuevo");
-                Clic(v, "btnGrabar");
-                Texto(v, "txtDescripcion", nombre);
-                Texto(v, "txtTelefono", "8181000001");
-                Clic(v, "btnGrabar");
-                Assert.Contains(nombre, Lista(v));
-                Seleccionar(v, nombre);
-                Assert.Equal("8181000001", Ayuda.Control<TextBox>(v, "txtTelefono").Text);
-                Clic(v, "btnEditar");
-                Texto(v, "txtTelefono", "8181000002");
-                Clic(v, "btnGrabar");
-                Assert.Equal("8181000002", Ayuda.Valor("select telefono from sucursal where descripcion=@p0", nombre));
-                Seleccionar(v, nombre);
-                Clic(v, "btnBorrar");
-                Assert.DoesNotContain(nombre, Lista(v));
-            });
+                Ayuda.EnSta(() =>
+                {
+                    var v = Ayuda.Abrir<frmSucursales>();
+                    Clic(v, "btnNuevo");
+                    Clic(v, "btnGrabar");
+                    Texto(v, "txtDescripcion", nombre);
+                    Texto(v, "txtTelefono", "8181000001");
+                    Texto(v, "txtFax", "8181000009");
+                    Clic(v, "btnGrabar");
+                    Assert.Contains(nombre, Lista(v));
+                    Seleccionar(v, nombre);
+                    Assert.Equal("8181000001", Ayuda.Control<TextBox>(v, "txtTelefono").Text);
+                    Clic(v, "btnEditar");
+                    Texto(v, "txtTelefono", "8181000002");
+                    Clic(v, "btnGrabar");
+                    Assert.Equal("8181000002", Ayuda.Valor("select telefono from sucursal where descripcion=@p0", nombre));
+                    Seleccionar(v, nombre);
+                    Clic(v, "btnBorrar");
+                    Assert.DoesNotContain(nombre, Lista(v));
+                });
+            }
+            finally { Ayuda.Valor("update parametros set activo=0 where idParametro=12"); }
+            // Con el parámetro 12 la sucursal nueva se copia al central con su fax.
+            Assert.Equal("8181000009", Ayuda.Central("select fax from sucursal where descripcion=@p0", nombre).Rows[0][0]);
             Assert.Equal(new[] { "Favor de capturar los datos marcados.", "¿Confirma que desea eliminar " + nombre + "?" }, Ayuda.Mensajes);
             Assert.Equal(0, Convert.ToInt32(Ayuda.Valor("select estatus from sucursal where descripcion=@p0", nombre)));
         }

@@ -124,6 +124,7 @@ namespace SelbeFen.Tests
                     int.Parse(recibido["idSucursalDestino"].ToString()), recibido["tipo"].ToString(), 1);
                 Ayuda.Esperar(300);
                 recibidos = Renglones(Ayuda.Control<DataGridView>(ventana, "dgvProductos"));
+                Globales.oQuery.Limpiar();  // el contador y el estatus leen sólo la respuesta del central
                 ventana.btnVisualizar.PerformClick();
                 Ayuda.Control<TextBox>(ventana, "txtObservacionEntrega").Text = "Llegó completo";
                 ventana.btnAceptar.PerformClick();
@@ -181,6 +182,7 @@ namespace SelbeFen.Tests
                 enviado.Inicializar(pedido.ToString(), "", "", "", 3, Globales.Usuario, 1, 900, 2, "1", 1);
                 Ayuda.Control<TextBox>(enviado, "txtChofer").Text = "Juan";
                 Ayuda.Control<TextBox>(enviado, "txtChecador").Text = "Pedro";
+                Globales.oQuery.Limpiar();
                 Ayuda.Control<Button>(enviado, "btnSalida").PerformClick();
                 Ayuda.Esperar(200);
             });
@@ -230,26 +232,39 @@ namespace SelbeFen.Tests
             string codigo = Ayuda.Unico("CAM");
             int alta = Encolar(1, "('idProductoNuevo','" + codigo + "','" + codigo + "','Martillo " + codigo + "',120,16,0,0,0,80,'2026-01-01','',0,'A',0,1,'sucursalProductoNuevo',1,'@@@productoReferenciadoCodigoInterno=0@@@@',1,'000-000-0000')");
             int cambio = Encolar(2, "update productos set descripcion='Martillo curvo " + codigo + "',precioVenta=130,productoReferencia='" + codigo + "' where codigoInterno='" + codigo + "';");
+            // Acciones que fallan en esta sucursal (un valor de menos, una columna que no existe): no se dan por aplicadas.
+            int[] fallidas =
+            {
+                Encolar(1, "('idProductoNuevo','" + codigo + "B','" + codigo + "B','Serrucho " + codigo + "',120,16,0,0,0,80,'2026-01-01','',0,'A',0,1,'sucursalProductoNuevo',1,'@@@productoReferenciadoCodigoInterno=0@@@@',1)"),
+                Encolar(2, "update productos set descripcion='Martillo " + codigo + "',precioVenta=140,sinColumna=1,productoReferencia='" + codigo + "' where codigoInterno='" + codigo + "';")
+            };
             string[] realizados = null;
 
-            Ayuda.EnSta(() =>
+            try
             {
-                var ventana = new frmCambiosSucursales();
-                ventana.Show();
-                Ayuda.Control<Button>(ventana, "btnActualizaProductos").PerformClick();
-                // La búsqueda corre en otro hilo; al terminar vuelve a habilitar Salir.
-                var salir = Ayuda.Control<Button>(ventana, "btnSalir");
-                for (int i = 0; i < 200 && !salir.Enabled; i++) Ayuda.Esperar(100);
-                Ayuda.Esperar(300);
-            }, f =>
-            {
-                realizados = Ayuda.Control<ListView>(f, "lstDatos").Items.Cast<ListViewItem>()
-                    .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
-                f.Close();
-            }, si: "¿Desea ejecutarlos");
+                Ayuda.EnSta(() =>
+                {
+                    var ventana = new frmCambiosSucursales();
+                    ventana.Show();
+                    Ayuda.Control<Button>(ventana, "btnActualizaProductos").PerformClick();
+                    // La búsqueda corre en otro hilo; al terminar vuelve a habilitar Salir.
+                    var salir = Ayuda.Control<Button>(ventana, "btnSalir");
+                    for (int i = 0; i < 200 && !salir.Enabled; i++) Ayuda.Esperar(100);
+                    Ayuda.Esperar(300);
+                }, f =>
+                {
+                    realizados = Ayuda.Control<ListView>(f, "lstDatos").Items.Cast<ListViewItem>()
+                        .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+                    f.Close();
+                }, si: "¿Desea ejecutarlos");
+                Assert.All(fallidas, a => Assert.False(Registrada(a)));
+            }
+            finally { Ayuda.Central("delete from accionesejecutar where idAccion in (@p0,@p1)", fallidas[0], fallidas[1]); }
 
             Assert.Contains(alta + "|Martillo " + codigo + "|Alta|Completo|El Producto se insertó correctamente", realizados);
             Assert.Contains(cambio + "|Martillo curvo " + codigo + "|Modificar|Exito|El cambio de realizó correctamente", realizados);
+            Assert.Contains(fallidas[0] + "|Serrucho " + codigo + "|Alta|Error|Ocurrio un error al ejecutar registrar el producto de la Sucursal ", realizados);
+            Assert.Contains(fallidas[1] + "|Martillo " + codigo + "|Modificar|Error|Ocurrio un error al ejecutar la actualización del producto: Martillo " + codigo, realizados);
             Assert.Equal("Martillo curvo " + codigo, Ayuda.Valor("select descripcion from productos where codigoInterno=@p0 and idSucursal=1", codigo));
             Assert.Equal(130m, Convert.ToDecimal(Ayuda.Valor("select precioVenta from productos where codigoInterno=@p0", codigo)));
             Assert.Equal(Ayuda.Valor("select idProducto from productos where codigoInterno=@p0", codigo),
@@ -288,6 +303,20 @@ namespace SelbeFen.Tests
             Assert.Equal(55m, Convert.ToDecimal(Ayuda.Valor("select flete from colonias where nemonico=@p0 and idSucursal=1", clave)));
             Assert.Equal("8112", Ayuda.Valor("select celular from clientes where telefono=@p0 and idSucursal=1", clave));
             Assert.All(acciones, a => Assert.True(Registrada(a)));
+
+            // Un cambio que falla en esta sucursal no se da por aplicado.
+            int fallida = Encolar(4, "update proveedores set sinColumna=1 where nemonico='" + clave + "';");
+            try
+            {
+                Ayuda.EnSta(() =>
+                {
+                    var ventana = new frmCambiosSucursales();
+                    ventana.Show();
+                    Ayuda.Control<Button>(ventana, "btnActualizaProveedores").PerformClick();
+                }, si: "¿Desea ejecutarlos");
+                Assert.False(Registrada(fallida));
+            }
+            finally { Ayuda.Central("delete from accionesejecutar where idAccion=@p0", fallida); }
         }
 
         [Fact]

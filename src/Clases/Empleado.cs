@@ -92,8 +92,8 @@ namespace SelbeFen.Clases {
 
         /// <summary>
         /// Runs only for operation "2" (insert). Parametros[5] supplies the branch and idEmpleado
-        /// is the id the local database assigned. Any exception from the online call is caught by
-        /// GuardarEmpleado's catch and reported as 1, even though the local save already succeeded.
+        /// is the id the local database assigned. GuardarEmpleado shows an exception from the online
+        /// call and still returns 0, because the local save already succeeded.
         /// </summary>
         public void GuardarEmpleadoInternet(String[] Parametros, String idEmpleado) {
             String sentencia = "";
@@ -130,7 +130,8 @@ namespace SelbeFen.Clases {
                     // The online copy is made only for new employees, and only when parameter 6 is
                     // enabled. The first result cell is taken as the new id.
                     if (valores[0]=="2" && Modulos.Globales.estatusParametro(6))
-                        GuardarEmpleadoInternet(valores, Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                        try { GuardarEmpleadoInternet(valores, Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString()); }
+                        catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message, "Empleados"); }
                     return 0;
                 }
                 else

@@ -56,9 +56,8 @@ namespace SelbeFen.Clases
 
                 if (Modulos.Globales.oQuery.EjecutarAccion("accionesProveedores", parametros) == 0 && Modulos.Globales.oQuery.Registros > 0)
                 {
-                    // This keeps a reference to the shared result table, not a copy, so the next
-                    // Limpiar on oQuery empties it too.
-                    this.tablaProveedores = Modulos.Globales.oQuery.Resultado;
+                    // A copy, so the next Limpiar on oQuery does not empty it too.
+                    this.tablaProveedores = Modulos.Globales.oQuery.Resultado.Copy();
                     return 0;
                 }
             }

@@ -64,7 +64,7 @@ namespace SelbeFen.Clases
             if (Parametros[0] == "1")
             {
                 Consulta = string.Format("insert into sucursal(descripcion,telefono,direccion,propietario,email,fax,estatus)" +
-                                            "values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}');", Escapar(descripcion), Escapar(telefono), Escapar(direccion), Escapar(propietario), Escapar(email), false, 1);
+                                            "values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}');", Escapar(descripcion), Escapar(telefono), Escapar(direccion), Escapar(propietario), Escapar(email), Escapar(fax), 1);
                 Globales.oQueryInternet.EjecutarSelect(Consulta);
                     
             }

@@ -101,7 +101,7 @@ namespace SelbeFen.Clases {
 
         /// <summary>
         /// Operation "10". On success the first cell of the result is the new folio; it is stored
-        /// in idTraspaso and returned.
+        /// in idTraspaso and returned. Failure returns 0.
         /// </summary>
         public int ObtenerFolio() {
             String[] valores = new String[19];
@@ -129,22 +129,21 @@ namespace SelbeFen.Clases {
             try {
                 if (SelbeFen.Modulos.Globales.oQuery.EjecutarAccion("accionesTraspasos", valores) == 0 && SelbeFen.Modulos.Globales.oQuery.Registros > 0) {
                     int a = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
-                    // A folio of 0 comes back as 1, which is the same value as every failure path.
-                    // So a return of 1 cannot tell a real folio 1 apart from failure; callers can
-                    // only trust values greater than 1.
+                    // A folio of 0 comes back as 0, like every failure path, so callers trust
+                    // values greater than 0.
                     switch (a) {
                         case 0:
-                            return 1;
+                            return 0;
                         default:
                             break;
                     }
                     this.idTraspaso = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
                     return this.idTraspaso;
                 }
-                return 1;
+                return 0;
             }
             catch {
-                return 1;
+                return 0;
             }
         }
 

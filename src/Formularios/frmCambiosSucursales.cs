@@ -41,13 +41,16 @@ namespace SelbeFen.Formularios
             delegados.llamadaActualizaProductos = this.busquedaProductos;
             delegados.asyncrona = delegados.llamadaActualizaProductos.BeginInvoke(res =>
             {
+                string falla = "";
+                try { delegados.llamadaActualizaProductos.EndInvoke(res); }
+                catch (Exception ex) { falla = ex.Message; }
                 delegados.modificarControles(Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, imgCargar, null, false, null);
                 delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizaProductos, null, true, null);
                 delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizaProveedores, null, true, null);
                 delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizaClientes, null, true, null);
                 delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizaColonias, null, true, null);
                 delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnSalir, null, true, null);
-                delegados.modificarControles(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, "", null, lblMensaje, null, true, null);
+                delegados.modificarControles(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, falla, null, lblMensaje, null, true, null);
             }, null);
         }
 
@@ -141,7 +144,7 @@ namespace SelbeFen.Formularios
                                 idSucursalcomplemento = String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 falla = "Ocurrio un error al ejecutar registrar el producto de la Sucursal ";
                                 Globales.oQuery.Limpiar();
-                                Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec);
+                                if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec) != 0) throw new Exception(falla);
                                 falla = "Ocurrio un error al ejecutar registrar el movimiento de la Sucursal de la inserción del producto";
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
                                 Globales.oQueryInternetAccionesSucursales.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec + inserccionAccionSucursal + idSucursalcomplemento);
@@ -208,7 +211,7 @@ namespace SelbeFen.Formularios
                                     falla = "Ocurrio un error al ejecutar la actualización del producto";
                                 }
                                 Globales.oQuery.Limpiar();
-                                Globales.oQuery.EjecutarSelect(cadenaExec);
+                                if (Globales.oQuery.EjecutarSelect(cadenaExec) != 0) throw new Exception(falla);
                                 falla = "Ocurrio un error al ejecutar registrar el movimiento de la Sucursal de la actualizacion del producto " + relato;
                                 idSucursalcomplemento = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
@@ -309,7 +312,7 @@ namespace SelbeFen.Formularios
                         try
                         {
                             Globales.oQuery.Limpiar();
-                            Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + " " + cadenaActualizacion);
+                            if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + " " + cadenaActualizacion) != 0) throw new Exception();
                             Globales.oQueryInternet.Limpiar();
                             Globales.oQueryInternet.EjecutarSelect(stringQueryUnicoSucursal + " " + inserccionAccionSucursal);
                         }
@@ -361,7 +364,7 @@ namespace SelbeFen.Formularios
                                 cadenaExec = cadenaExec.Replace("idColoniaNueva", idColoniaNuevo.ToString()) + ";";
                                 idSucursalcomplemento1 = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 Globales.oQuery.Limpiar();
-                                Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec);
+                                if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec) != 0) throw new Exception();
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
                                 Globales.oQueryInternetAccionesSucursales.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec + idSucursalcomplemento1);
                             }
@@ -385,7 +388,7 @@ namespace SelbeFen.Formularios
                                 cadenaExec = dato["accion"].ToString().Replace("´", "'") + " ";
                                 idSucursalcomplemento1 = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 Globales.oQuery.Limpiar();
-                                Globales.oQuery.EjecutarSelect(cadenaExec);
+                                if (Globales.oQuery.EjecutarSelect(cadenaExec) != 0) throw new Exception();
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
                                 Globales.oQueryInternetAccionesSucursales.EjecutarSelect(cadenaExec + idSucursalcomplemento1);
                             }
@@ -405,7 +408,7 @@ namespace SelbeFen.Formularios
                 Cursor.Current = Cursors.Default;
                 return;
             }
-            MessageBox.Show("Intento de actualización terminado correctamente.", this.Text);
+            MessageBox.Show(hayError ? "Intento de actualización terminado." : "Intento de actualización terminado correctamente.", this.Text);
             Cursor.Current = Cursors.Default;
 
 
@@ -477,7 +480,7 @@ namespace SelbeFen.Formularios
                         try
                         {
                             Globales.oQuery.Limpiar();
-                            Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + " " + cadenaActualizacion);
+                            if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + " " + cadenaActualizacion) != 0) throw new Exception();
                             Globales.oQueryInternet.Limpiar();
                             Globales.oQueryInternet.EjecutarSelect(stringQueryUnicoSucursal + " " + inserccionAccionSucursal);
                         }
