@@ -284,6 +284,28 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void UnConteoQueAlCargarCaeDespuesDeLaSemanaSeMarcaAlAvanzarEnAmbosCalendarios()
+        {
+            Ayuda.Sesion();
+            string zona = Ayuda.Unico("Z");
+            Producto(1, zona);
+            // Cada 14 días desde 19 días antes del lunes de esta semana: el siguiente conteo es el miércoles de la próxima.
+            DateTime lunes = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+            Assert.Equal(0, new CalendarioConteo { opcion = 1, clave = zona, fecha = lunes.AddDays(-19).ToString("yyyy-MM-dd"), parametro = 14 }.GuardarCalendario());
+            string miercoles = lunes.AddDays(9).ToString("yyyy-MM-dd");
+            foreach (Func<Form> abrir in new Func<Form>[] { () => Ayuda.Abrir<frmCalendarioConteo>(), () => Ayuda.Abrir<frmCalendarioCompras>() })
+                Ayuda.EnSta(() =>
+                {
+                    var ventana = abrir();
+                    var calendario = Ayuda.Control<DataGridView>(ventana, "calendario");
+                    var fila = calendario.Rows.Cast<DataGridViewRow>().Single(r => (string)r.HeaderCell.Tag == zona);
+                    Ayuda.Control<Button>(ventana, "btnSiguiente").PerformClick();
+                    int columna = calendario.Columns.Cast<DataGridViewColumn>().Single(c => (string)c.Tag == miercoles).Index;
+                    Assert.Equal("a", fila.Cells[columna].Value);
+                });
+        }
+
+        [Fact]
         public void UnConteoSeProgramaYSuHojaSeExporta()
         {
             Ayuda.Sesion();

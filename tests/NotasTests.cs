@@ -108,11 +108,15 @@ namespace SelbeFen.Tests
                 var ventana = new frmPresupuesto();
                 CapturarNota(ventana, telefono, codigo, "3.333", "button3");
                 folio = Ayuda.Control<TextBox>(ventana, "txtTicket").Text;
+                // Enter en Entrega vuelve a grabar: ya no hay renglones nuevos.
+                Enter(ventana, "txtEntrega", "Mañana");
                 Ayuda.Control<Button>(ventana, "button6").PerformClick();
                 Ayuda.Control<Button>(ventana, "btnPdf").PerformClick();
                 ventana.Close();
             });
             Assert.Contains("Presupuesto guardado correctamente.", Ayuda.Mensajes);
+            Assert.Contains("No se detectaron cambios para guardar", Ayuda.Mensajes);
+            Assert.Equal(1L, Ayuda.Valor("select count(*) from productospresupuesto where idPresupuesto=@p0", folio));
             Assert.Equal(386.63m, Ayuda.Valor("select monto from presupuestos where idPresupuesto=@p0", folio));
             Assert.Equal(3.333m, Ayuda.Valor("select cantidad from productospresupuesto where idPresupuesto=@p0", folio));
             Assert.Equal(1, Ayuda.Valor("select impreso from presupuestos where idPresupuesto=@p0", folio));

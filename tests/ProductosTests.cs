@@ -102,6 +102,11 @@ namespace SelbeFen.Tests
                 Assert.Equal(descripcion, Ayuda.Control<ComboBox>(f, "cboReferencia").Text);
 
                 Boton(f, "toolStripButton2");
+                // Un punto solo, que el filtro de teclas deja escribir, queda en cero al salir de la caja.
+                var compra = Ayuda.Control<TextBox>(f, "txtPrecioCompra");
+                compra.Text = ".";
+                Invocar(f, "txtPrecioCompra_Leave", EventArgs.Empty);
+                Assert.Equal("0.00", compra.Text);
                 Ayuda.Control<TextBox>(f, "txtPrecioVenta").Text = "30.00";
                 Boton(f, "toolStripButton3");
                 Assert.Empty(Ayuda.Mensajes);

@@ -84,7 +84,7 @@ namespace SelbeFen.Clases
         }
         /// <summary>
         /// Requests a new order number (action 10). On success it stores the number in idPedido and
-        /// returns it, so success here is a folio, not 0. Failure returns 1.
+        /// returns it, so success here is a folio, not 0. Failure returns 0.
         /// </summary>
         public int ObtenerFolio()
         {
@@ -116,14 +116,14 @@ namespace SelbeFen.Clases
                 {
                     int folio = int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString());
                     // The procedure reports that no folio could be issued by returning 0. That
-                    // case is turned into the failure code, and idPedido is left unchanged.
-                    if (folio == 0) return 1;
+                    // case is the failure code, and idPedido is left unchanged.
+                    if (folio == 0) return 0;
                     idPedido = int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString());    
                     return idPedido;
                 }
             }
-            catch { return 1; }
-            return 1;
+            catch { return 0; }
+            return 0;
         }
         /// <summary>
         /// Saves the order (action 11).

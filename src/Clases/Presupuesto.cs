@@ -96,8 +96,8 @@ namespace SelbeFen.Clases {
         }
 
         /// <summary>
-        /// Operation "10". The folio is stored in idPresupuesto. A folio of 0 is reported as 1, the
-        /// same value used for failure.
+        /// Operation "10". The folio is stored in idPresupuesto and returned. A folio of 0 and any
+        /// failure return 0.
         /// </summary>
         public int ObtenerFolio() {
             String[] valores = new String[18];
@@ -124,21 +124,21 @@ namespace SelbeFen.Clases {
             try {
                 if (SelbeFen.Modulos.Globales.oQuery.EjecutarAccion("accionesPresupuestos", valores) == 0 && SelbeFen.Modulos.Globales.oQuery.Registros > 0) {
                     // The first cell is parsed as an int; non-numeric text throws and is returned
-                    // as 1.
+                    // as 0.
                     int a = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
                     switch (a) {
                         case 0:
-                            return 1;
+                            return 0;
                         default:
                             break;
                     }
                     this.idPresupuesto = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
                     return this.idPresupuesto;
                 }
-                return 1;
+                return 0;
             }
             catch {
-                return 1;
+                return 0;
             }
         }
 

@@ -14,6 +14,7 @@ namespace SelbeFen.Formularios
         private Clases.CalendarioConteo oCalendarioConteo = new Clases.CalendarioConteo();
         private List<DateTime> todosLosDias = new List<DateTime>();
         private List<string> nombreColumnas = new List<string>();
+        private static readonly Font fuenteMarca = new Font("Webdings", 42, FontStyle.Regular);
         private string[] fechaActualConteo;
         private Clases.Reporte oReporte = new Clases.Reporte();
         private int diasIniciales = 0;
@@ -137,6 +138,9 @@ namespace SelbeFen.Formularios
                         else 
                         { 
                             if(!cargaInicial) fechaEncontrada = fechaActual; 
+                            // A date rolled past the first week is kept as the count one interval
+                            // before it, so moving forward lands on it.
+                            else fechaActualConteo[f.Index] = new DateTime(int.Parse(fechaEncontrada.Substring(0, 4)), int.Parse(fechaEncontrada.Substring(5, 2)), int.Parse(fechaEncontrada.Substring(8, 2))).AddDays(-diasParanetro).ToString("yyyy-MM-dd");
                         }
 
                         // Entries in fechaActualConteo start null. A row that has not been marked
@@ -197,7 +201,7 @@ namespace SelbeFen.Formularios
                 else
                     c.DefaultCellStyle.BackColor = Color.White;
                 c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                c.DefaultCellStyle.Font = new Font("Webdings", 42, FontStyle.Regular);
+                c.DefaultCellStyle.Font = fuenteMarca;
                 todosLosDias.Add(fecha);
                 nombreColumnas.Add(fecha.ToString("yyyy-MM-dd"));
                 diaParam++;

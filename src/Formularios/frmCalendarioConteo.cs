@@ -13,6 +13,7 @@ namespace SelbeFen.Formularios
         Clases.CalendarioConteo oCalendarioConteo = new Clases.CalendarioConteo();
         List<DateTime> todosLosDias = new List<DateTime>();
         List<string> nombreColumnas = new List<string>();
+        static readonly Font fuenteMarca = new Font("Webdings", 42f);
         /// <summary>
         /// Date currently marked for each row, indexed by row index, as "yyyy-MM-dd". It is only
         /// sized once the rows exist, so it must follow cargarEncabezadosFila.
@@ -144,6 +145,10 @@ namespace SelbeFen.Formularios
                         {
                             if (!cargaInicial)
                                 fecha = fechaAnterior;
+                            // A date rolled past the first week is kept as the count one interval
+                            // before it, so moving forward lands on it.
+                            else
+                                fechaActualConteo[row.Index] = new DateTime(int.Parse(fecha.Substring(0, 4)), int.Parse(fecha.Substring(5, 2)), int.Parse(fecha.Substring(8, 2))).AddDays(-parametro).ToString("yyyy-MM-dd");
                         }
                         if (fecha == null)
                             fecha = string.Format("{0}-{1}-{2}", row.Tag.ToString().Substring(0, 4), row.Tag.ToString().Substring(5, 2), row.Tag.ToString().Substring(8, 2));
@@ -212,7 +217,7 @@ namespace SelbeFen.Formularios
                 columna.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 // Cells hold the single character "a", which is drawn in this font as the
                 // scheduled-day mark.
-                columna.DefaultCellStyle.Font = new Font("Webdings", 42f);
+                columna.DefaultCellStyle.Font = fuenteMarca;
                 todosLosDias.Add(dia);
                 nombreColumnas.Add(dia.ToString("yyyy-MM-dd"));
                 i++;
@@ -401,7 +406,7 @@ namespace SelbeFen.Formularios
                 return;
             } else
             {
-                if (calendario.SelectedCells[0].Value == null)
+                if (calendario.SelectedCells[0].Value == null || calendario.SelectedCells[0].Value.ToString().Length == 0)
                 {
                     MessageBox.Show("La zona seleccionada no contiene una fecha programada de conteo.\nFavor de validar", this.Text);
                 } else

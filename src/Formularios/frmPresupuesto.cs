@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Collections.Generic;
+using System.Linq;
 
 using SelbeFen.Clases;
 using CrystalDecisions.Shared;
@@ -354,7 +355,8 @@ namespace SelbeFen.Formularios
                     // only rows that are not "1", and CellEndEdit writes edits back only for "1"
                     // rows.
                     productos.Rows[productos.Rows.Count - 1].Cells[7].Value = "-1";
-                    productos.Rows[productos.Rows.Count - 1].Cells[1].Selected = true;
+                    calcularTotales();
+                    productos.CurrentCell = productos.Rows[productos.Rows.Count - 1].Cells[1];
                     // The new row starts at quantity 1 with that cell in edit mode, so the count
                     // can be typed right after the scan.
                     productos.BeginEdit(true);
@@ -551,6 +553,7 @@ namespace SelbeFen.Formularios
                     MessageBox.Show("No se detectaron cambios para guardar", this.Text);
                 }else if (oPresupuesto.GuardarPedido() == 0)
                 {
+                    foreach (DataGridViewRow fila in productos.Rows) fila.Cells[7].Value = "1";
                     txtTicket.Text = oPresupuesto.idPresupuesto.ToString();
                     txtCodigo.Enabled = false;
                     button3.Enabled = false;
@@ -594,6 +597,7 @@ namespace SelbeFen.Formularios
 
                 if (oPresupuesto.GuardarPedido() == 0)
                 {
+                    foreach (DataGridViewRow fila in productos.Rows) fila.Cells[7].Value = "1";
                     txtTicket.Text = oPresupuesto.idPresupuesto.ToString();
                     txtCodigo.Enabled = false;
                     button3.Enabled = false;
@@ -978,6 +982,8 @@ namespace SelbeFen.Formularios
 
                 impresionCotizacion.PrintOptions.ApplyPageMargins(margins);
                 impresionCotizacion.PrintToPrinter(settings, page2, false);
+                impresionCotizacion.Dispose();
+                impresionCotizacion = null;
             }
             else
             {
@@ -1134,6 +1140,8 @@ namespace SelbeFen.Formularios
 
                 impresionCotizacionMTY.PrintOptions.ApplyPageMargins(margins);
                 impresionCotizacionMTY.PrintToPrinter(settings, page2, false);
+                impresionCotizacionMTY.Dispose();
+                impresionCotizacionMTY = null;
             }
             else
             {
@@ -1355,7 +1363,7 @@ namespace SelbeFen.Formularios
             int regRecorridos = 0;
             try
             {
-                foreach (DataGridViewRow item in productos.Rows)
+                foreach (DataGridViewRow item in productos.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     if (double.Parse(item.Cells[1].Value.ToString()) == 0)
                     {

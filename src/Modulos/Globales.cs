@@ -136,11 +136,11 @@ namespace SelbeFen.Modulos
 
         public static void resetValor(TextBox text)
         {
-            // Blank text is checked first, so double.Parse never sees an empty string. "N2" adds
-            // group separators for the current culture; 1234.5 becomes "1,234.50" where comma
-            // grouping is used.
+            // Blank or unparsable text, such as a lone ".", becomes "0.00". "N2" adds group
+            // separators for the current culture; 1234.5 becomes "1,234.50" where comma grouping
+            // is used.
             double numero = 0.0;
-            if (text.Text.Trim().Length == 0 || double.Parse(text.Text) == 0.0)
+            if (text.Text.Trim().Length == 0 || (Double.TryParse(text.Text.Trim(), out numero) && numero == 0.0))
                 text.Text = "0.00";
             else if (Double.TryParse(text.Text.Trim(), out numero))
                 text.Text = numero.ToString("N2");
@@ -418,8 +418,8 @@ namespace SelbeFen.Modulos
             // loaded into K and L on the data rows.
             for (int i = 2; i <= rows + 1; i++)
             {
-                worksheet.Cells["K" + i.ToString()].FormulaR1C1 = "IF(D"+i.ToString()+"=I"+i.ToString()+",0,1)";
-                worksheet.Cells["L" + i.ToString()].FormulaR1C1 = "IF(E" + i.ToString() + "=J" + i.ToString() + ",0,1)";
+                worksheet.Cells["K" + i.ToString()].Formula = "IF(D"+i.ToString()+"=I"+i.ToString()+",0,1)";
+                worksheet.Cells["L" + i.ToString()].Formula = "IF(E" + i.ToString() + "=J" + i.ToString() + ",0,1)";
             }
 
             //Centrar el Encabezado
@@ -905,7 +905,7 @@ namespace SelbeFen.Modulos
                                     "treinta ", "cuarenta ", "cincuenta ", "sesenta ",
                                     "setenta ", "ochenta ", "noventa "};
         private static string[] CENTENAS = {"", "ciento ", "doscientos ",
-                                    "trecientos ", "cuatrocientos ", "quinientos ", "seiscientos ",
+                                    "trescientos ", "cuatrocientos ", "quinientos ", "seiscientos ",
                                     "setecientos ", "ochocientos ", "novecientos "};
 
 
@@ -1009,7 +1009,8 @@ namespace SelbeFen.Modulos
                 }
                 else
                 {
-                    return DECENAS[int.Parse(num.Substring(0, 1)) + 8] + "y " + u;
+                    // 21 to 29 are one word: "veintiun", "veintidos" ...
+                    return (num.Substring(0, 1) == "2" ? "veinti" : DECENAS[int.Parse(num.Substring(0, 1)) + 8] + "y ") + u;
                 }
             }
             else
@@ -1044,7 +1045,7 @@ namespace SelbeFen.Modulos
 
         /// <summary>
         /// The last three digits are the hundreds and the rest are the thousands. "12345" gives
-        /// "doce mil trecientos cuarenta y cinco ".
+        /// "doce mil trescientos cuarenta y cinco ".
         /// </summary>
         private static string getMiles(String numero)
         {// 999 999
