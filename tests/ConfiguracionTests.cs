@@ -296,6 +296,10 @@ namespace SelbeFen.Tests
             Assert.True(Globales.cargarImpresoras());
             foreach (string tipo in tipos)
                 Assert.Equal(tipo.ToUpper(), Globales.listaImpresoras["impresora" + tipo]);
+            // Una impresora de red se guarda y se recuerda con su nombre tal cual.
+            Globales.establecerImpresora("impresoraRed", @"\\servidor\caja");
+            Assert.Equal(@"\\servidor\caja", Globales.listaImpresoras["impresoraRed"]);
+            Assert.Equal(@"\\servidor\caja", Ayuda.Valor("select nombreImpresora from configuracionImpresoras where tipoImpresora='impresoraRed' and nombreEquipo=@p0", Environment.MachineName));
         }
     }
 }

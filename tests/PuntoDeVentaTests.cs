@@ -57,9 +57,11 @@ namespace SelbeFen.Tests
             Ayuda.Esperar(100);
         }
 
+        /// <summary>Entra a la caja del código, como el usuario (termina la edición de la cantidad), y escanea.</summary>
         static void Escanear(frmPuntoDeVenta v, string codigo)
         {
             var txtCodigo = Ayuda.Control<TextBox>(v, "txtCodigo");
+            txtCodigo.Focus();
             txtCodigo.Text = codigo;
             Tecla(txtCodigo, Keys.Enter);
         }
@@ -130,8 +132,8 @@ namespace SelbeFen.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(martillo.codigoBarra, grid.Rows[0].Cells[0].Tag);
 
-                // Cantidad del segundo renglón: se edita la celda como el usuario.
-                grid.CurrentCell = grid.Rows[1].Cells[1];
+                // Cantidad del segundo renglón: el escaneo deja abierta su celda y el usuario la escribe.
+                Assert.Equal(grid.Rows[1].Cells[1], grid.CurrentCell);
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "3";
                 grid.EndEdit();
@@ -175,6 +177,7 @@ namespace SelbeFen.Tests
             }, f => Autorizar(f, "no le quedó"));
             Assert.True(devolucion > 0);
             Assert.Equal(1, Convert.ToInt32(Venta("estatus", devolucion, 2)));
+            Assert.Equal(50.0, Convert.ToDouble(Venta("monto", devolucion, 2)));
             Assert.Equal(6.0, Existencia(sierra));
             Assert.Contains("DEVOLUCION #: " + devolucion.ToString("000000"), TicketNuevo(antes));
         }
@@ -306,6 +309,19 @@ namespace SelbeFen.Tests
                 Clic(v, "button1");
                 Assert.Equal("Favor de especificar quien atendió.", Texto(v, "lblMensaje"));
                 Assert.Equal("0", Texto(v, "lblTicket"));
+
+                // Una impresora de tickets que no está instalada, o ninguna (sucursal 2), se avisa.
+                string aviso = "No se encontró impresora para los Tickets. Favor de Verificar.";
+                Globales.listaImpresoras["impresoraTicket"] = "NOEXISTE";
+                Clic(v, "button5");
+                Assert.Equal(aviso, Texto(v, "lblMensaje"));
+                Ayuda.ComoSucursal2(() =>
+                {
+                    Clic(v, "button6");
+                    Globales.listaImpresoras.Remove("impresoraTicket");
+                    Clic(v, "button6");
+                });
+                Assert.Equal(aviso, Texto(v, "lblMensaje"));
 
                 BuscarTicket(v, 999999);
                 Assert.Equal("No encontrado", Texto(v, "lblEstatusTicket"));

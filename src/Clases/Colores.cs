@@ -41,12 +41,11 @@ namespace SelbeFen.Clases
 
         public int cambiarColorElemento(Query oQuery) {
             String[] parametros = new String[3] { opcion, ((int)elemento).ToString(), color };
-            // Saving also empties the shared colour map, so callers must reload or patch any
-            // entries they still need.
-            colorElementos.Clear();
+            // A save updates only this element's entry in the shared colour map.
             oQuery.Limpiar();
             if (oQuery.EjecutarAccion("accionesColorFondo", parametros) == 0 && oQuery.Registros > 0)
             {
+                colorElementos[((int)elemento).ToString()] = color;
                 return 0;
             }
             return 1;
@@ -68,11 +67,10 @@ namespace SelbeFen.Clases
                     this.elemento = elemento;
                     // Stored as "R,G,B", for example "255,128,0".
                     this.color = String.Format("{0},{1},{2}",cd.Color.R, cd.Color.G, cd.Color.B);
-                    cambiarColorElemento(oQuery);
-                    if (elemento.Equals(ColorElemento.PANEL_TICKETS))
+                    if (cambiarColorElemento(oQuery) != 0)
                     {
-                        // Key "6" is written back by hand because the save above emptied the map.
-                        colorElementos[6.ToString()] = color;
+                        MessageBox.Show("No se pudo guardar el color.", "Colores");
+                        return;
                     }
                     foreach (Control c in objetos)
                     {

@@ -42,6 +42,11 @@ namespace SelbeFen.Formularios
                     }
                 }
             
+            if (x == null)
+            {
+                Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
+                return;
+            }
 
             System.Drawing.Image imagen = Properties.Resources.logo;
             // The logo is drawn before any text so the blank lines printed next push the header
@@ -135,6 +140,11 @@ namespace SelbeFen.Formularios
                     x = impresoras[_i];
                     break;
                 }
+            }
+            if (x == null)
+            {
+                Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
+                return;
             }
 
             x.FontName = "Verdana";
@@ -327,11 +337,10 @@ namespace SelbeFen.Formularios
 
         private void impresionHuinala()
         {
-            string impresora = Globales.listaImpresoras["impresoraTicket"];
-            // The test is greater than zero, so a printer name that starts with "Emergencia"
-            // (index 0) still takes the Epson path; only names containing it after the first
-            // character use the emergency layout.
-            if(impresora.IndexOf("Emergencia")>0)
+            // Without a ticket printer the Epson layout shows the missing-printer message.
+            string impresora = Globales.listaImpresoras.ContainsKey("impresoraTicket") ? Globales.listaImpresoras["impresoraTicket"] : "";
+            // A printer name containing "Emergencia" anywhere uses the emergency layout.
+            if(impresora.IndexOf("Emergencia")>=0)
                 impresionNuevaHuinalaEmergencia();
             else
             {
@@ -365,6 +374,11 @@ namespace SelbeFen.Formularios
                     x = impresoras[_i];
                     break;
                 }
+            }
+            if (x == null)
+            {
+                Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
+                return;
             }
 
             x.FontName = "Verdana";

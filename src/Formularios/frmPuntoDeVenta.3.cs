@@ -46,8 +46,9 @@ namespace SelbeFen.Formularios
                         delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioDestino"].ToString(), null, this.lstPedidos, null, false, null);
                         delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalDestino"].ToString(), null, this.lstPedidos, null, false, null);
                         delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["tipo"].ToString(), null, this.lstPedidos, null, false, null);
-                        // estatusEnvio is a form field, not a local, so after the loop it holds
-                        // the status of the last row read, whichever list that row went to.
+                        // Sub-item 7, past the visible columns, keeps the row's status for the
+                        // double-click.
+                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["estatusEnvio"].ToString(), null, this.lstPedidos, null, false, null);
                         estatusEnvio = int.Parse(ren["estatusEnvio"].ToString());
                         // cRec is the index the new row just took in lstPedidos, so the colour
                         // lands on that row. Statuses other than 1 to 4 leave the row uncoloured.
@@ -96,6 +97,7 @@ namespace SelbeFen.Formularios
                         delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioDestino"].ToString(), null, this.lstEnvios, null, false, null);
                         delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalDestino"].ToString(), null, this.lstEnvios, null, false, null);
                         delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["tipo"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["estatusEnvio"].ToString(), null, this.lstEnvios, null, false, null);
                         estatusEnvio = int.Parse(ren["estatusEnvio"].ToString());
                         // cEnv is the index of the row just added to lstEnvios, kept apart from
                         // cRec because each list numbers its rows from zero.
@@ -120,15 +122,14 @@ namespace SelbeFen.Formularios
                 enviar = new frmEnviar();
                 enviar.origen = 0;
 
-                // The status passed here is the estatusEnvio field left by the last row of the
-                // last search, not the status of the selected row. Sub-items 2 to 5 must hold
-                // whole numbers or int.Parse throws.
+                // The status passed here is the selected row's, kept in sub-item 7. Sub-items 2
+                // to 5 must hold whole numbers or int.Parse throws.
                 enviar.Inicializar(
                     lstPedidos.SelectedItems[0].Text,
                     "",
                     "",
                     "",
-                    3, int.Parse(lstPedidos.SelectedItems[0].SubItems[2].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[3].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[4].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[5].Text), lstPedidos.SelectedItems[0].SubItems[6].Text, estatusEnvio);
+                    3, int.Parse(lstPedidos.SelectedItems[0].SubItems[2].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[3].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[4].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[5].Text), lstPedidos.SelectedItems[0].SubItems[6].Text, int.Parse(lstPedidos.SelectedItems[0].SubItems[7].Text));
 
             }
             Cursor.Current = Cursors.Default;
@@ -136,9 +137,10 @@ namespace SelbeFen.Formularios
         private void buscaPedidosEnviadosRecibidos()
         {            
             imgCargar.Visible = true;
-            // The button stays disabled until the callback runs, so a second search cannot start
-            // while one is running and clear the lists underneath it.
+            // The buttons stay disabled until the callback runs, so a second search cannot start
+            // and the report cannot read the lists while one is running and clearing them.
             btnActualizar.Enabled = false;
+            btnImprimirReporte.Enabled = false;
             // Headers are reset on the UI thread before the search so old counts are not shown
             // while it runs.
             lblEnvios.Text = "Envío de Pedidos [0]";
@@ -150,10 +152,26 @@ namespace SelbeFen.Formularios
             // spinner after the search.
             delegados.asyncrona = delegados.llamadaBuscaRecepcionPedidos.BeginInvoke(delegate(IAsyncResult res)
             {
+                terminarBusqueda(res);
                 delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizar, null, true, null);
+                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnImprimirReporte, null, true, null);
                 delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, imgCargar, null, false, null);
-            }, null);
+            }, delegados.llamadaBuscaRecepcionPedidos);
 
+        }
+
+        /// <summary>
+        /// Ends a background search started with its delegate as the state, on the worker thread,
+        /// and shows the search's exception, if any, in lblMensaje.
+        /// </summary>
+        private void terminarBusqueda(IAsyncResult res)
+        {
+            try { ((Delegados.LlamadaBuscaRecepcionPedidos)res.AsyncState).EndInvoke(res); }
+            catch (Exception ex)
+            {
+                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ASIGNAR_TEXTO, ex.Message, null, lblMensaje, null, true, null);
+                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, lblMensaje, null, true, null);
+            }
         }
 
         private void btnActualizar_Click(object sender, EventArgs e)
@@ -171,14 +189,13 @@ namespace SelbeFen.Formularios
                 enviar.origen = 1;
                 enviar.btnAceptar.Visible = false;
                 enviar.btnVisualizar.Visible = false;
-                // Like the received list, this passes the estatusEnvio field from the last row
-                // loaded, not the status of the selected shipment.
+                // Like the received list, this passes the selected shipment's own status.
                 enviar.Inicializar(
                     lstEnvios.SelectedItems[0].Text,
                     "",
                     "",
                     "",
-                    3, int.Parse(lstEnvios.SelectedItems[0].SubItems[2].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[3].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[4].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[5].Text), lstEnvios.SelectedItems[0].SubItems[6].Text, estatusEnvio);
+                    3, int.Parse(lstEnvios.SelectedItems[0].SubItems[2].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[3].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[4].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[5].Text), lstEnvios.SelectedItems[0].SubItems[6].Text, int.Parse(lstEnvios.SelectedItems[0].SubItems[7].Text));
             }
             Cursor.Current = Cursors.Default;
         }

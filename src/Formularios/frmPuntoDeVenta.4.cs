@@ -559,8 +559,9 @@ namespace SelbeFen.Formularios
             // or not.
             delegados.asyncrona = delegados.llamadaBuscaRecepcionPedidos.BeginInvoke(delegate(IAsyncResult res)
             {
+                terminarBusqueda(res);
                 delegados.modificarControles(Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, imgCargar, null, false, null);
-            }, null);
+            }, delegados.llamadaBuscaRecepcionPedidos);
             
 
         }
@@ -573,13 +574,13 @@ namespace SelbeFen.Formularios
         {
             if (oNotificacion.ObtenerNotificaciones() == 0)
             {
-                lblNotificaciones.Text = "Notificaciones (" + Globales.listaNotificaciones.Count() + ")";
+                statusStrip1.Invoke(new Action(() => lblNotificaciones.Text = "Notificaciones (" + Globales.listaNotificaciones.Count() + ")"));
                 delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(255, 128, 128), (int)Globales.EstatusBarraEstado.NOTIFICACIONES);
                 
             }
             else
             {
-                lblNotificaciones.Text = "Notificaciones (0)";
+                statusStrip1.Invoke(new Action(() => lblNotificaciones.Text = "Notificaciones (0)"));
                 delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(0, 192, 0), (int)Globales.EstatusBarraEstado.NOTIFICACIONES);
 
             }

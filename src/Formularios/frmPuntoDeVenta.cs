@@ -308,6 +308,7 @@ namespace SelbeFen.Formularios
             InstalledFontCollection ifc = new InstalledFontCollection();
 
             FontFamily[] fFamilies = ifc.Families;
+            ifc.Dispose();
 
             // Each status-bar shortcut is enabled by a permission code in the user's permission
             // string. Contains does a plain substring match.
@@ -522,8 +523,9 @@ namespace SelbeFen.Formularios
                     productos.Rows[productos.Rows.Count - 1].Cells[4].Value = "0";
                     productos.Rows[productos.Rows.Count - 1].Cells[5].Value = oProductos.precioVenta.ToString("N");
                     productos.Rows[productos.Rows.Count - 1].Cells[6].Value = oProductos.idProducto.ToString();
+                    calcularTotales();
 
-                    productos.Rows[productos.Rows.Count - 1].Cells[1].Selected = true;
+                    productos.CurrentCell = productos.Rows[productos.Rows.Count - 1].Cells[1];
 
                     // Products without stock are still added. The message only warns and points at
                     // the new row.
@@ -547,8 +549,9 @@ namespace SelbeFen.Formularios
                     
                 }
             }
-            catch {
-                
+            catch (Exception ex) {
+                error = 1;
+                Modulos.Globales.establecerMensaje(lblMensaje, ex.Message, txtCodigo);
             }
         }
 

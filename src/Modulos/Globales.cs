@@ -642,14 +642,8 @@ namespace SelbeFen.Modulos
         public static void establecerImpresora(string tipoImpresora, string nombreImpresora)
         {
             // Each backslash is doubled so that the MySQL string literal, under its default
-            // backslash escaping, stores the name as typed: \\srv\p is sent as \\\\srv\\p. '#' is
-            // used as a temporary marker, so a '#' already in the name also ends up as two
-            // backslashes.
-            nombreImpresora = nombreImpresora.Replace("\\\\", "##");
-            nombreImpresora = nombreImpresora.Replace("\\", "#");
-            nombreImpresora = nombreImpresora.Replace("##", "\\\\\\\\");
-            nombreImpresora = nombreImpresora.Replace("#", "\\\\");
-            string nombreImpresoraSql = nombreImpresora.Replace("'", "''");
+            // backslash escaping, stores the name as typed: \\srv\p is sent as \\\\srv\\p.
+            string nombreImpresoraSql = nombreImpresora.Replace("\\", "\\\\").Replace("'", "''");
             string tipoImpresoraSql = MySqlHelper.EscapeString(tipoImpresora);
             oQuery.Limpiar();
             // A failed lookup is treated like a missing row, so an error here leads to an insert.
@@ -668,8 +662,8 @@ namespace SelbeFen.Modulos
                 oQuery.EjecutarSelect(string.Format("update configuracionImpresoras set nombreImpresora='{0}' where nombreEquipo='{1}' and tipoImpresora='{2}' and idSucursal='{3}';", 
                     nombreImpresoraSql, Environment.MachineName, tipoImpresoraSql, ConfigurationManager.AppSettings["sucursal"].ToString()));
             }
-            // The cache gets the doubled-backslash form, not the text the table stores. Remove
-            // followed by Add overwrites the entry for this key.
+            // The cache gets the name as typed, the text the table stores. Remove followed by Add
+            // overwrites the entry for this key.
             if (listaImpresoras.ContainsKey(tipoImpresora))
             {
                 listaImpresoras.Remove(tipoImpresora);
