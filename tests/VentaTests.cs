@@ -53,7 +53,7 @@ namespace SelbeFen.Tests
             Assert.Equal(99.5, Existencia(clavo));
             Assert.Equal(1, Convert.ToInt32(Columna("estatus", primera)));
 
-            // Cancelación (frmPuntoDeVenta.2.cs: operación 12, motivo en cadenaInsert, quien autoriza).
+            // Cancelación (frmPuntoDeVenta.Impresion.cs: operación 12, motivo en cadenaInsert, quien autoriza).
             primera.Operacion = 12;
             primera.cadenaInsert = "el cliente se arrepintió";
             primera.idUsuario = Globales.Usuario;
@@ -65,7 +65,7 @@ namespace SelbeFen.Tests
             Assert.Equal(100.0, Existencia(clavo));
             Assert.Equal(1, primera.CancelarVenta());
 
-            // Pago (frmPuntoDeVenta.3.cs: operación 24 con la fecha del ticket); un ticket cancelado no se paga.
+            // Pago (frmPuntoDeVenta.Envios.cs: operación 24 con la fecha del ticket); un ticket cancelado no se paga.
             segunda.cadenaInsert = "";
             segunda.fechaInicio = DateTime.Now.ToString("yyyy-MM-dd");
             segunda.Operacion = 24;

@@ -45,7 +45,7 @@ namespace SelbeFen.Formularios
             this.nuevaVentaToolStripMenuItem = menu("nuevaVentaToolStripMenuItem", "&Nueva venta", "0", this.nuevaVentaToolStripMenuItem_Click);
             this.cancelarToolStripMenuItem = menu("cancelarToolStripMenuItem", "&Cancelar venta", "0", this.cancelarToolStripMenuItem_Click);
             this.nuevoPedidoToolStripMenuItem = menu("nuevoPedidoToolStripMenuItem", "Nuevo &pedido", "11", this.nuevoPedidoToolStripMenuItem_Click);
-            this.nuevaFacturaToolStripMenuItem = menu("nuevaFacturaToolStripMenuItem", "Nuevo c&rédito", "12", this.nuevaFacturaToolStripMenuItem_Click);
+            this.nuevoCreditoToolStripMenuItem = menu("nuevoCreditoToolStripMenuItem", "Nuevo c&rédito", "12", this.nuevoCreditoToolStripMenuItem_Click);
             this.nuevoMayoreoToolStripMenuItem = menu("nuevoMayoreoToolStripMenuItem", "Nuevo &mayoreo", "0", this.nuevoMayoreoToolStripMenuItem_Click);
             this.nuevaNotaSinEnvioToolStripMenuItem = menu("nuevaNotaSinEnvioToolStripMenuItem", "Nueva nota sin &envío", "0", this.nuevaNotaSinEnvioToolStripMenuItem_Click);
             this.nuevaNotaInternaToolStripMenuItem = menu("nuevaNotaInternaToolStripMenuItem", "Nueva nota &interna", "0", this.nuevaNotaInternaToolStripMenuItem_Click);
@@ -55,7 +55,7 @@ namespace SelbeFen.Formularios
             this.salirToolStripMenuItem = menu("salirToolStripMenuItem", "Sa&lir", "0", this.salirToolStripMenuItem_Click);
             this.archivoToolStripMenuItem = menu("archivoToolStripMenuItem", "&Archivo", "0", null,
                 this.nuevaVentaToolStripMenuItem, this.cancelarToolStripMenuItem, this.toolStripMenuItem2,
-                this.nuevoPedidoToolStripMenuItem, this.nuevaFacturaToolStripMenuItem, this.nuevoMayoreoToolStripMenuItem,
+                this.nuevoPedidoToolStripMenuItem, this.nuevoCreditoToolStripMenuItem, this.nuevoMayoreoToolStripMenuItem,
                 this.nuevaNotaSinEnvioToolStripMenuItem, this.nuevaNotaInternaToolStripMenuItem, this.nuevoPresupuestoToolStripMenuItem,
                 this.cargarPedidoToolStripMenuItem, this.verificaPrecioToolStripMenuItem, this.toolStripMenuItem3, this.salirToolStripMenuItem);
 
@@ -63,28 +63,28 @@ namespace SelbeFen.Formularios
             this.productosToolStripMenuItem = menu("productosToolStripMenuItem", "&Productos", "22", this.productosToolStripMenuItem_Click);
             this.lineasToolStripMenuItem = menu("lineasToolStripMenuItem", "&Líneas", "23", this.lineasToolStripMenuItem_Click);
             this.marcasToolStripMenuItem = menu("marcasToolStripMenuItem", "&Marcas", "24", this.marcasToolStripMenuItem_Click);
-            this.provedoresToolStripMenuItem = menu("provedoresToolStripMenuItem", "P&roveedores", "25", this.provedoresToolStripMenuItem_Click);
-            this.usuariosToolStripMenuItem = menu("usuariosToolStripMenuItem", "&Empleados", "0", this.usuariosToolStripMenuItem_Click);
-            this.usuariosToolStripMenuItem1 = menu("usuariosToolStripMenuItem1", "&Usuarios", "0", this.usuariosToolStripMenuItem1_Click);
+            this.proveedoresToolStripMenuItem = menu("proveedoresToolStripMenuItem", "P&roveedores", "25", this.proveedoresToolStripMenuItem_Click);
+            this.empleadosToolStripMenuItem = menu("empleadosToolStripMenuItem", "&Empleados", "0", this.empleadosToolStripMenuItem_Click);
+            this.usuariosToolStripMenuItem = menu("usuariosToolStripMenuItem", "&Usuarios", "0", this.usuariosToolStripMenuItem_Click);
             this.municipiosToolStripMenuItem = menu("municipiosToolStripMenuItem", "M&unicipios", "0", this.municipiosToolStripMenuItem_Click);
             this.coloniasToolStripMenuItem = menu("coloniasToolStripMenuItem", "C&olonias", "0", this.coloniasToolStripMenuItem_Click);
             this.sucursalesToolStripMenuItem = menu("sucursalesToolStripMenuItem", "&Sucursales", "0", this.sucursalesToolStripMenuItem_Click);
-            this.egresosToolStripMenuItem = menu("egresosToolStripMenuItem", "&Gastos", "0", this.egresosToolStripMenuItem_Click);
+            this.gastosToolStripMenuItem = menu("gastosToolStripMenuItem", "&Gastos", "0", this.gastosToolStripMenuItem_Click);
             this.configurarImpresorasToolStripMenuItem = menu("configurarImpresorasToolStripMenuItem", "Configurar &impresoras", "0", this.configurarImpresorasToolStripMenuItem_Click);
             this.configurarMensajesToolStripMenuItem = menu("configurarMensajesToolStripMenuItem", "&Datos de la empresa", "0", this.configurarMensajesToolStripMenuItem_Click);
             this.parametrosGeneralesToolStripMenuItem = menu("parametrosGeneralesToolStripMenuItem", "P&arámetros generales", "0", this.parametrosGeneralesToolStripMenuItem_Click);
             this.obtenerCambiosDeSucursalesToolStripMenuItem = menu("obtenerCambiosDeSucursalesToolStripMenuItem", "O&btener cambios de sucursales", "0", this.obtenerCambiosDeSucursalesToolStripMenuItem_Click);
             this.catalogosToolStripMenuItem = menu("catalogosToolStripMenuItem", "&Catálogos", "0", null,
                 this.clientesToolStripMenuItem, this.productosToolStripMenuItem, this.lineasToolStripMenuItem, this.marcasToolStripMenuItem,
-                this.provedoresToolStripMenuItem, this.usuariosToolStripMenuItem, this.usuariosToolStripMenuItem1, this.municipiosToolStripMenuItem,
-                this.coloniasToolStripMenuItem, this.sucursalesToolStripMenuItem, this.egresosToolStripMenuItem, this.toolStripMenuItem4,
+                this.proveedoresToolStripMenuItem, this.empleadosToolStripMenuItem, this.usuariosToolStripMenuItem, this.municipiosToolStripMenuItem,
+                this.coloniasToolStripMenuItem, this.sucursalesToolStripMenuItem, this.gastosToolStripMenuItem, this.toolStripMenuItem4,
                 this.configurarImpresorasToolStripMenuItem, this.configurarMensajesToolStripMenuItem, this.parametrosGeneralesToolStripMenuItem,
                 this.obtenerCambiosDeSucursalesToolStripMenuItem);
 
             this.pagosYLiquidacionesToolStripMenuItem = menu("pagosYLiquidacionesToolStripMenuItem", "&Pagos y liquidaciones", "0", this.pagosYLiquidacionesToolStripMenuItem_Click);
-            this.egresosToolStripMenuItem1 = menu("egresosToolStripMenuItem1", "&Egresos", "0", this.egresosToolStripMenuItem1_Click);
+            this.egresosToolStripMenuItem = menu("egresosToolStripMenuItem", "&Egresos", "0", this.egresosToolStripMenuItem_Click);
             this.financieroToolStripMenuItem = menu("financieroToolStripMenuItem", "&Financiero", "0", null,
-                this.pagosYLiquidacionesToolStripMenuItem, this.egresosToolStripMenuItem1);
+                this.pagosYLiquidacionesToolStripMenuItem, this.egresosToolStripMenuItem);
 
             this.movimientosDeAlmacenToolStripMenuItem = menu("movimientosDeAlmacenToolStripMenuItem", "&Movimientos de almacén", "0", this.movimientosDeAlmacenToolStripMenuItem_Click);
             this.recalculoDeInventariosToolStripMenuItem = menu("recalculoDeInventariosToolStripMenuItem", "&Recálculo de inventarios", "0", this.recalculoDeInventariosToolStripMenuItem_Click);
@@ -137,21 +137,21 @@ namespace SelbeFen.Formularios
                 this.inventarioToolStripMenuItem, this.reportesToolStripMenuItem, this.facturacionToolStripMenuItem, this.ayudaToolStripMenuItem });
 
             // Menú contextual del número de ticket (lblTicket_MouseDoubleClick).
-            this.obtenerFormatoDeConteoToolStripMenuItem = menu("obtenerFormatoDeConteoToolStripMenuItem", "Marcar como venta &atípica", "0", this.obtenerFormatoDeConteoToolStripMenuItem_Click);
+            this.marcarVentaAtipicaToolStripMenuItem = menu("marcarVentaAtipicaToolStripMenuItem", "Marcar como venta &atípica", "0", this.marcarVentaAtipicaToolStripMenuItem_Click);
             this.subMenuAtipica = new ContextMenuStrip(this.components);
             this.subMenuAtipica.Name = "subMenuAtipica";
-            this.subMenuAtipica.Items.Add(this.obtenerFormatoDeConteoToolStripMenuItem);
+            this.subMenuAtipica.Items.Add(this.marcarVentaAtipicaToolStripMenuItem);
 
             // Barra de estado: lblNotificaciones debe quedar en el índice 7 (Globales.EstatusBarraEstado.NOTIFICACIONES).
-            this.toolStripStatusLabel1 = etiquetaBarra("toolStripStatusLabel1", "Verificar precio", this.toolStripStatusLabel2_Click);
-            this.toolPedido = etiquetaBarra("toolPedido", "Pedido", this.toolStripStatusLabel3_Click);
-            this.toolCredito = etiquetaBarra("toolCredito", "Crédito", this.toolStripStatusLabel4_Click);
-            this.toolClientes = etiquetaBarra("toolClientes", "Clientes", this.toolStripStatusLabel7_Click);
-            this.toolProductos = etiquetaBarra("toolProductos", "Productos", this.toolStripStatusLabel5_Click);
-            this.toolProveedores = etiquetaBarra("toolProveedores", "Proveedores", this.toolStripStatusLabel8_Click);
+            this.toolStripStatusLabel1 = etiquetaBarra("toolStripStatusLabel1", "Verificar precio", this.toolStripStatusLabel1_Click);
+            this.toolPedido = etiquetaBarra("toolPedido", "Pedido", this.toolPedido_Click);
+            this.toolCredito = etiquetaBarra("toolCredito", "Crédito", this.toolCredito_Click);
+            this.toolClientes = etiquetaBarra("toolClientes", "Clientes", this.toolClientes_Click);
+            this.toolProductos = etiquetaBarra("toolProductos", "Productos", this.toolProductos_Click);
+            this.toolProveedores = etiquetaBarra("toolProveedores", "Proveedores", this.toolProveedores_Click);
             this.lblNombreUsuario = etiquetaBarra("lblNombreUsuario", "Usuario:", this.lblNombreUsuario_Click);
             this.lblNombreUsuario.Spring = true;
-            this.lblNotificaciones = etiquetaBarra("lblNotificaciones", "Notificaciones (0)", this.toolStripStatusLabel2_Click_1);
+            this.lblNotificaciones = etiquetaBarra("lblNotificaciones", "Notificaciones (0)", this.lblNotificaciones_Click);
             this.statusStrip1 = new StatusStrip();
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Items.AddRange(new ToolStripItem[] {
@@ -301,11 +301,11 @@ namespace SelbeFen.Formularios
             this.button7 = new Button { Name = "button7", Text = "Cancelar &ticket", Location = new Point(710, 46), Size = new Size(110, 30), Enabled = false, TabIndex = 16 };
             this.button7.Click += this.button7_Click;
             this.btnPagar = new Button { Name = "btnPagar", Text = "&Pagar", Location = new Point(594, 82), Size = new Size(110, 30), Enabled = false, TabIndex = 17 };
-            this.btnPagar.Click += this.button8_Click;
+            this.btnPagar.Click += this.btnPagar_Click;
             this.btnTransformar = new Button { Name = "btnTransformar", Text = "Trans&formar", Location = new Point(710, 82), Size = new Size(110, 30), TabIndex = 18 };
             this.btnTransformar.Click += this.btnTransformar_Click;
             this.button5 = new Button { Name = "button5", Text = "Prueba de impresión", Location = new Point(826, 46), Size = new Size(140, 30), TabIndex = 19 };
-            this.button5.Click += this.button5_Click_1;
+            this.button5.Click += this.button5_Click;
             this.button3 = new Button { Name = "button3", Text = "&Salir", Location = new Point(826, 82), Size = new Size(140, 30), TabIndex = 20 };
             this.button3.Click += this.button3_Click;
             // btnAcciones_Click está vacío: el botón se crea oculto.
@@ -328,7 +328,7 @@ namespace SelbeFen.Formularios
             this.timerPedidos = new Timer(this.components) { Interval = 60000 };
             this.timerPedidos.Tick += this.timerPedidos_Tick;
             this.timNotificaciones = new Timer(this.components) { Interval = 60000, Enabled = true };
-            this.timNotificaciones.Tick += this.timerNotificaciones;
+            this.timNotificaciones.Tick += this.timNotificaciones_Tick;
 
             // frmPuntoDeVenta: el menú queda directamente en la ventana (Seguridad.ActivarControles lo busca ahí).
             this.ClientSize = new Size(1280, 760);

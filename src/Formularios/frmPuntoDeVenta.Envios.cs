@@ -259,34 +259,34 @@ namespace SelbeFen.Formularios
             info.ShowDialog();
         }
 
-        private void toolStripStatusLabel5_Click(object sender, EventArgs e)
+        private void toolProductos_Click(object sender, EventArgs e)
         {
             // These status-bar shortcuts reuse the menu handlers, passing null because those
             // handlers do not use the sender or event arguments.
             productosToolStripMenuItem_Click(null, null);
         }
 
-        private void toolStripStatusLabel8_Click(object sender, EventArgs e)
+        private void toolProveedores_Click(object sender, EventArgs e)
         {
-            provedoresToolStripMenuItem_Click(null, null);
+            proveedoresToolStripMenuItem_Click(null, null);
         }
 
-        private void toolStripStatusLabel7_Click(object sender, EventArgs e)
+        private void toolClientes_Click(object sender, EventArgs e)
         {
             clientesToolStripMenuItem_Click(null, null);
         }
 
-        private void toolStripStatusLabel4_Click(object sender, EventArgs e)
+        private void toolCredito_Click(object sender, EventArgs e)
         {
-            nuevaFacturaToolStripMenuItem_Click(null, null);
+            nuevoCreditoToolStripMenuItem_Click(null, null);
         }
 
-        private void toolStripStatusLabel3_Click(object sender, EventArgs e)
+        private void toolPedido_Click(object sender, EventArgs e)
         {
             nuevoPedidoToolStripMenuItem_Click(null, null);
         }
 
-        private void toolStripStatusLabel2_Click(object sender, EventArgs e)
+        private void toolStripStatusLabel1_Click(object sender, EventArgs e)
         {
             verificaPrecioToolStripMenuItem_Click(null, null);
         }
@@ -324,9 +324,9 @@ namespace SelbeFen.Formularios
             // TipoOrden is set to 0 before the purchase-order window opens. An instance already
             // open is only brought forward and is not rebuilt.
             Globales.TipoOrden = 0;
-            abreOden();
+            abrirOrdenCompra();
         }
-        private void abreOden()
+        private void abrirOrdenCompra()
         {
             Cursor.Current = Cursors.WaitCursor;
 
@@ -354,7 +354,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.Default;
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void btnPagar_Click(object sender, EventArgs e)
         {
             Globales.ocultarMensaje(lblMensaje);
             frmPagar pagar = new frmPagar();
@@ -565,7 +565,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.Default;
         }
 
-        private void obtenerFormatoDeConteoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void marcarVentaAtipicaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             autenticar = new frmAuntenticar();
             string observ = "";

@@ -222,10 +222,10 @@ namespace SelbeFen.Formularios
         private void ordenDeTraspasoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The transfer window opens filtered to pending transfers through this global value,
-            // so it must be set before abreOden.
+            // so it must be set before abrirOrdenCompra.
             Globales.TipoOrden = (int)Globales.TipoOrdenTraspaso.PENDIENTES;
 
-            this.abreOden();
+            this.abrirOrdenCompra();
         }
 
         #region TICKETS
@@ -529,7 +529,7 @@ namespace SelbeFen.Formularios
 
 
 
-        private void toolStripStatusLabel2_Click_1(object sender, EventArgs e)
+        private void lblNotificaciones_Click(object sender, EventArgs e)
         {
 
             // The window opens only when there is at least one notification; otherwise the click
@@ -542,7 +542,7 @@ namespace SelbeFen.Formularios
                 
         }
 
-        private void timerNotificaciones(object sender, EventArgs e)
+        private void timNotificaciones_Tick(object sender, EventArgs e)
         {
             buscarNotificaciones();
         }
@@ -586,7 +586,7 @@ namespace SelbeFen.Formularios
             }
         }
 
-        private void button5_Click_1(object sender, EventArgs e)
+        private void button5_Click(object sender, EventArgs e)
         {
             this.impresionNueva2();
         }

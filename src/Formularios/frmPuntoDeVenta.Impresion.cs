@@ -243,7 +243,7 @@ namespace SelbeFen.Formularios
 
         }
 
-        private void nuevaFacturaToolStripMenuItem_Click(object sender, EventArgs e)
+        private void nuevoCreditoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // TipoNota 2 selects the credit note type; the same window is opened with TipoNota 3
             // for wholesale, so this value must be set before it is shown.
@@ -797,7 +797,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.Default;
         }
 
-        private void egresosToolStripMenuItem_Click(object sender, EventArgs e)
+        private void gastosToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
 
@@ -826,7 +826,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.Default;
         }
 
-        private void egresosToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void egresosToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
 

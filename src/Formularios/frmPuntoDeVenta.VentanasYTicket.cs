@@ -51,18 +51,17 @@ namespace SelbeFen.Formularios
             abrirVentana(() => marcas = new frmMarcas());
         }
 
-        private void provedoresToolStripMenuItem_Click(object sender, EventArgs e)
+        private void proveedoresToolStripMenuItem_Click(object sender, EventArgs e)
         {
             abrirVentana(() => proveedores = new frmProveedores());
         }
 
-        /// <summary>El primero de los dos elementos "usuarios" del menú es Empleados.</summary>
-        private void usuariosToolStripMenuItem_Click(object sender, EventArgs e)
+        private void empleadosToolStripMenuItem_Click(object sender, EventArgs e)
         {
             abrirVentana(() => empleados = new frmEmpleados());
         }
 
-        private void usuariosToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void usuariosToolStripMenuItem_Click(object sender, EventArgs e)
         {
             abrirVentana(() => usuarios = new frmUsuarios());
         }

@@ -112,7 +112,7 @@ namespace SelbeFen.Formularios
         private ToolStripMenuItem cancelarToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem2;
         private ToolStripMenuItem nuevoPedidoToolStripMenuItem;
-        private ToolStripMenuItem nuevaFacturaToolStripMenuItem;
+        private ToolStripMenuItem nuevoCreditoToolStripMenuItem;
         private ToolStripMenuItem nuevoPresupuestoToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem3;
         private ToolStripMenuItem salirToolStripMenuItem;
@@ -121,8 +121,8 @@ namespace SelbeFen.Formularios
         private ToolStripMenuItem productosToolStripMenuItem;
         private ToolStripMenuItem lineasToolStripMenuItem;
         private ToolStripMenuItem marcasToolStripMenuItem;
-        private ToolStripMenuItem provedoresToolStripMenuItem;
-        private ToolStripMenuItem usuariosToolStripMenuItem;
+        private ToolStripMenuItem proveedoresToolStripMenuItem;
+        private ToolStripMenuItem empleadosToolStripMenuItem;
         private ToolStripMenuItem financieroToolStripMenuItem;
         private ToolStripMenuItem pagosYLiquidacionesToolStripMenuItem;
         private ToolStripMenuItem inventarioToolStripMenuItem;
@@ -178,7 +178,7 @@ namespace SelbeFen.Formularios
         private DataGridViewTextBoxColumn Column5;
         private DataGridViewTextBoxColumn Column6;
         private DataGridViewTextBoxColumn Column7;
-        private ToolStripMenuItem usuariosToolStripMenuItem1;
+        private ToolStripMenuItem usuariosToolStripMenuItem;
         private ToolStripMenuItem municipiosToolStripMenuItem;
         private ToolStripMenuItem coloniasToolStripMenuItem;
         private ToolStripMenuItem configurarImpresorasToolStripMenuItem;
@@ -193,8 +193,8 @@ namespace SelbeFen.Formularios
         private CheckBox devolver;
         private ToolStripMenuItem nuevaNotaInternaToolStripMenuItem;
         private ToolStripMenuItem cancelacionesDevolucionesToolStripMenuItem;
+        private ToolStripMenuItem gastosToolStripMenuItem;
         private ToolStripMenuItem egresosToolStripMenuItem;
-        private ToolStripMenuItem egresosToolStripMenuItem1;
         private ToolStripMenuItem nuevaNotaSinEnvioToolStripMenuItem;
         private ToolStripMenuItem configurarMensajesToolStripMenuItem;
         private ToolStripMenuItem cargarPedidoToolStripMenuItem;
@@ -238,7 +238,7 @@ namespace SelbeFen.Formularios
         private ToolStripMenuItem ordenDeCompraToolStripMenuItem1;
         private ToolStripMenuItem calendarioDeConteoToolStripMenuItem;
         private ContextMenuStrip subMenuAtipica;
-        private ToolStripMenuItem obtenerFormatoDeConteoToolStripMenuItem;
+        private ToolStripMenuItem marcarVentaAtipicaToolStripMenuItem;
         private ToolStripMenuItem clasificarProductosAYBToolStripMenuItem;
         private ToolStripMenuItem calendarioDeComprasToolStripMenuItem1;
         private ToolStripMenuItem otrosToolStripMenuItem;
