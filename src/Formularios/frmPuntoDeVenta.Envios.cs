@@ -570,10 +570,10 @@ namespace SelbeFen.Formularios
             autenticar = new frmAuntenticar();
             string observ = "";
             // Marking a sale as atypical needs a successful authentication first. It fills
-            // idUsuarioCancela and the observation that are saved with the mark.
-            if (autenticar.Inicializar(ref this.idUsuarioCancela, ref observ, 0) == 0)
+            // idUsuarioAutoriza and the observation that are saved with the mark.
+            if (autenticar.Inicializar(ref this.idUsuarioAutoriza, ref observ, 0) == 0)
             {
-                Venta.marcarVentaAtipica(1, lblTicket.Text, txtFecha.Value.ToString("yyyy-MM-dd"), observ, idUsuarioCancela, lblEstatusTicket, lblEstatusTicket.Text);
+                Venta.marcarVentaAtipica(1, lblTicket.Text, txtFecha.Value.ToString("yyyy-MM-dd"), observ, idUsuarioAutoriza, lblEstatusTicket, lblEstatusTicket.Text);
             }
             else autenticar = null;
         }
@@ -681,7 +681,7 @@ namespace SelbeFen.Formularios
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            impresionVentaDiariaPdf();
+            impresionReporteRecibidos();
             
             Cursor.Current = Cursors.Default;
 

@@ -28,10 +28,10 @@ namespace SelbeFen.Formularios
         /// Funcion que genera el reporte de pedidos enviados pagados dentro del
         /// rango de fechas seleccionado y lo envia a la impresora
         /// </summary>
-        private void impresionVentaDiariaPdf()
+        private void impresionReporteRecibidos()
         {
             Boolean existeInformacion = false;
-            oReporteVentaDiaria = new reporteRecibidos();
+            oReporteRecibidos = new reporteRecibidos();
 
             DataSet ds = new DataSet();
             DataTable resultados = new DataTable();
@@ -93,16 +93,16 @@ namespace SelbeFen.Formularios
             // printed, so callers can tell "no data" from a printed report.
             if (existeInformacion == false)
             {
-                oReporteVentaDiaria = null;
+                oReporteRecibidos = null;
                 return;
             }
             ds.Tables.Add(resultados);
             // Each value is wrapped in single quotes so Crystal reads it as a string literal. "N"
             // uses the current culture, e.g. 1234.5 becomes "1,234.50" under en-US.
-            oReporteVentaDiaria.DataDefinition.FormulaFields["totalPorCobrar"].Text = "'" + totalPorPagar.ToString("N") + "'"; ;
-            oReporteVentaDiaria.DataDefinition.FormulaFields["totalPagado"].Text = "'" + totalPagado.ToString("N") + "'"; ;
-            oReporteVentaDiaria.DataDefinition.FormulaFields["totalPedidos"].Text = "'" + totalPedidos.ToString("N") + "'"; ;
-            oReporteVentaDiaria.DataDefinition.FormulaFields["totalReporte"].Text = "''";
+            oReporteRecibidos.DataDefinition.FormulaFields["totalPorCobrar"].Text = "'" + totalPorPagar.ToString("N") + "'"; ;
+            oReporteRecibidos.DataDefinition.FormulaFields["totalPagado"].Text = "'" + totalPagado.ToString("N") + "'"; ;
+            oReporteRecibidos.DataDefinition.FormulaFields["totalPedidos"].Text = "'" + totalPedidos.ToString("N") + "'"; ;
+            oReporteRecibidos.DataDefinition.FormulaFields["totalReporte"].Text = "''";
 
             String rangoFechas = "";
             // Equal dates print a single date; otherwise both ends are shown. Only the date part
@@ -112,10 +112,10 @@ namespace SelbeFen.Formularios
             else
                 rangoFechas = "Rango del reporte: " + txtFechaInicial.Value.ToShortDateString() + " - " + txtFechaFinal.Value.ToShortDateString();
 
-            oReporteVentaDiaria.DataDefinition.FormulaFields["rangoFechas"].Text = "'" + rangoFechas + "'";
+            oReporteRecibidos.DataDefinition.FormulaFields["rangoFechas"].Text = "'" + rangoFechas + "'";
 
 
-            oReporteVentaDiaria.SetDataSource(ds);
+            oReporteRecibidos.SetDataSource(ds);
                 PrintLayoutSettings plsnewSettings = new PrintLayoutSettings();
                 PrinterSettings pscurrentPrinterSettings = new PrinterSettings();
                 // The report goes to whichever printer is registered under "impresoraPresupuesto",
@@ -132,8 +132,8 @@ namespace SelbeFen.Formularios
                 CrystalDecisions.Shared.PageMargins margins =
                     new CrystalDecisions.Shared.PageMargins(1, 0, 1, 1);
 
-                oReporteVentaDiaria.PrintOptions.ApplyPageMargins(margins);
-                oReporteVentaDiaria.PrintToPrinter(pscurrentPrinterSettings, psnewPageSettings, false);
+                oReporteRecibidos.PrintOptions.ApplyPageMargins(margins);
+                oReporteRecibidos.PrintToPrinter(pscurrentPrinterSettings, psnewPageSettings, false);
         }
 
 
@@ -588,7 +588,7 @@ namespace SelbeFen.Formularios
 
         private void button5_Click(object sender, EventArgs e)
         {
-            this.impresionNueva2();
+            this.impresionTicket();
         }
 
         private void lblNombreUsuario_Click(object sender, EventArgs e)

@@ -21,9 +21,9 @@ namespace SelbeFen.Formularios
         /// header lines from the configuration, products, total and footer. The ticket printer must
         /// be registered under "impresoraTicket" in Globales.listaImpresoras.
         /// </summary>
-        private void impresionNueva2()
+        private void impresionTicket()
         {
-            Printer x = null;
+            Printer impresora = null;
             PrinterCollection impresoras = GlobalModule.Printers;
             if (!Globales.listaImpresoras.ContainsKey("impresoraTicket"))
             {
@@ -33,16 +33,16 @@ namespace SelbeFen.Formularios
             
                 //el usuario indico la impresora, buscamos entre las impresoras la coincidente
 
-                for (int _i = 0; _i < impresoras.Count; _i++)
+                for (int i = 0; i < impresoras.Count; i++)
                 {
-                    if (impresoras[_i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
+                    if (impresoras[i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
                     {
-                        x = impresoras[_i];
+                        impresora = impresoras[i];
                         break;
                     }
                 }
             
-            if (x == null)
+            if (impresora == null)
             {
                 Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
                 return;
@@ -51,68 +51,68 @@ namespace SelbeFen.Formularios
             System.Drawing.Image imagen = Properties.Resources.logo;
             // The logo is drawn before any text so the blank lines printed next push the header
             // below it.
-            x.PaintPicture(imagen, 400, 50, 10000, 4000, 0, 0, float.NaN, float.NaN);
+            impresora.PaintPicture(imagen, 400, 50, 10000, 4000, 0, 0, float.NaN, float.NaN);
 
-            x.Print("\n", "\n", "\n", "\n", "\n", "\n");
+            impresora.Print("\n", "\n", "\n", "\n", "\n", "\n");
 
-            x.FontName = "Verdana";
-            x.FontSize = 7;
-            x.FontBold = true;
-            x.Print("       " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson1"].ToString());
-            x.FontBold = false;
+            impresora.FontName = "Verdana";
+            impresora.FontSize = 7;
+            impresora.FontBold = true;
+            impresora.Print("       " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson1"].ToString());
+            impresora.FontBold = false;
 
-            x.Print(System.Configuration.ConfigurationManager.AppSettings["lineaEpson2"].ToString());
-            x.Print("                " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson3"].ToString());
-            x.Print("            " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson4"].ToString());
-            x.Print("             " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson5"].ToString());
-            x.Print("                " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson6"].ToString());
-            x.Print("            " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson7"].ToString());
-            x.Print("                  " + lblFecha.Text + "       " + lblHora.Text);
+            impresora.Print(System.Configuration.ConfigurationManager.AppSettings["lineaEpson2"].ToString());
+            impresora.Print("                " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson3"].ToString());
+            impresora.Print("            " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson4"].ToString());
+            impresora.Print("             " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson5"].ToString());
+            impresora.Print("                " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson6"].ToString());
+            impresora.Print("            " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson7"].ToString());
+            impresora.Print("                  " + lblFecha.Text + "       " + lblHora.Text);
 
-            x.FontSize = 4;
-            x.Print("___________________________________________________________________________________");
-            x.FontSize = 6;
+            impresora.FontSize = 4;
+            impresora.Print("___________________________________________________________________________________");
+            impresora.FontSize = 6;
 
-            x.FontBold = true;
+            impresora.FontBold = true;
             // The ticket number is parsed as an int and padded to six digits, e.g. "42" prints as
             // "000042"; a non-numeric label throws here before anything after it is printed.
-            x.Print((!(devolver.Checked)?"                                TICKET #: " : "                       DEVOLUCION #: ")+ int.Parse(lblTicket.Text).ToString("000000"));
-            x.FontBold = false;
+            impresora.Print((!(devolver.Checked)?"                                TICKET #: " : "                       DEVOLUCION #: ")+ int.Parse(lblTicket.Text).ToString("000000"));
+            impresora.FontBold = false;
 
             foreach (DataGridViewRow row in productos.Rows)
             {
-                x.FontSize = 6;
-                x.Print(row.Cells[0].Value.ToString());
-                x.Print(row.Cells[2].Value.ToString());
+                impresora.FontSize = 6;
+                impresora.Print(row.Cells[0].Value.ToString());
+                impresora.Print(row.Cells[2].Value.ToString());
                 // Quantities of exactly 0.5 or 0.6 are printed as "1/2"; any other quantity is
                 // printed as stored in the cell. The same rule appears in every receipt layout, so
                 // a change here belongs in all of them.
-                x.Print((double.Parse(row.Cells[1].Value.ToString()) == 0.5 || double.Parse(row.Cells[1].Value.ToString()) == 0.6 ? "1/2" : row.Cells[1].Value.ToString()), row.Cells[3].Value.ToString(), row.Cells[5].Value.ToString());
+                impresora.Print((double.Parse(row.Cells[1].Value.ToString()) == 0.5 || double.Parse(row.Cells[1].Value.ToString()) == 0.6 ? "1/2" : row.Cells[1].Value.ToString()), row.Cells[3].Value.ToString(), row.Cells[5].Value.ToString());
             }
 
-            x.FontSize = 9;
-            x.FontBold = true;
-            x.Print("", "TOTAL: ", txtTotal.Text);
-            x.FontBold = false;
+            impresora.FontSize = 9;
+            impresora.FontBold = true;
+            impresora.Print("", "TOTAL: ", txtTotal.Text);
+            impresora.FontBold = false;
 
-            x.FontSize = 4;
-            x.Print("___________________________________________________________________________________");
-            x.FontSize = 5;
-            x.Print("                                     LO ATENDIÓ:", txtAtiende.Text);
+            impresora.FontSize = 4;
+            impresora.Print("___________________________________________________________________________________");
+            impresora.FontSize = 5;
+            impresora.Print("                                     LO ATENDIÓ:", txtAtiende.Text);
 
-            x.FontSize = 4;
-            x.Print("___________________________________________________________________________________");
+            impresora.FontSize = 4;
+            impresora.Print("___________________________________________________________________________________");
 
-            x.FontSize = 5;
-            x.FontBold = true;
-            x.Print("                                    \"Tenemos tu herramienta\"");
-            x.Print("                                      Gracias por tu compra \n\n");
-            x.FontBold = false;
+            impresora.FontSize = 5;
+            impresora.FontBold = true;
+            impresora.Print("                                    \"Tenemos tu herramienta\"");
+            impresora.Print("                                      Gracias por tu compra \n\n");
+            impresora.FontBold = false;
 
-            x.Print("", "WhatsApp: 00 0000 0000", "", "http://tienda.example");
-            x.Write("__");
+            impresora.Print("", "WhatsApp: 00 0000 0000", "", "http://tienda.example");
+            impresora.Write("__");
 
-            x.EndDoc();
+            impresora.EndDoc();
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace SelbeFen.Formularios
         private void impresionEpson()
         {
             string texto = "";
-            Printer x = null;
+            Printer impresora = null;
 
             PrinterCollection impresoras = GlobalModule.Printers;
 
@@ -133,21 +133,21 @@ namespace SelbeFen.Formularios
             }
             //el usuario indico la impresora, buscamos entre las impresoras la coincidente
 
-            for (int _i = 0; _i < impresoras.Count; _i++)
+            for (int i = 0; i < impresoras.Count; i++)
             {
-                if (impresoras[_i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
+                if (impresoras[i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
                 {
-                    x = impresoras[_i];
+                    impresora = impresoras[i];
                     break;
                 }
             }
-            if (x == null)
+            if (impresora == null)
             {
                 Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
                 return;
             }
 
-            x.FontName = "Verdana";
+            impresora.FontName = "Verdana";
 
             texto = texto +System.Configuration.ConfigurationManager.AppSettings["lineaEpson1"].ToString()+"\n";
 
@@ -322,7 +322,7 @@ namespace SelbeFen.Formularios
             if (ConfigurationManager.AppSettings["sucursal"].ToString() == "1" ||
                 ConfigurationManager.AppSettings["sucursal"].ToString() == "4")
             {
-                impresionNueva2();
+                impresionTicket();
             }
 
             if (ConfigurationManager.AppSettings["sucursal"].ToString() == "2")
@@ -356,7 +356,7 @@ namespace SelbeFen.Formularios
         private void impresionNuevaHuinalaTicketEpson()
         {
             string texto = "";
-            Printer x = null;
+            Printer impresora = null;
 
             PrinterCollection impresoras = GlobalModule.Printers;
 
@@ -367,22 +367,22 @@ namespace SelbeFen.Formularios
             }
             //el usuario indico la impresora, buscamos entre las impresoras la coincidente
 
-            for (int _i = 0; _i < impresoras.Count; _i++)
+            for (int i = 0; i < impresoras.Count; i++)
             {
-                if (impresoras[_i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
+                if (impresoras[i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
                 {
-                    x = impresoras[_i];
+                    impresora = impresoras[i];
                     break;
                 }
             }
-            if (x == null)
+            if (impresora == null)
             {
                 Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
                 return;
             }
 
-            x.FontName = "Verdana";
-            x.FontSize = 5;
+            impresora.FontName = "Verdana";
+            impresora.FontSize = 5;
             
             texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson1"].ToString() + "\n";
 
@@ -392,37 +392,37 @@ namespace SelbeFen.Formularios
             texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson5"].ToString() + "\n";
             texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson6"].ToString() + "\n";
             texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson7"].ToString() + "\n";
-            x.FontSize = 7;
+            impresora.FontSize = 7;
             texto += fechaTicket == "" ? "     " + lblFecha.Text + "       " + lblHora.Text :
                                       "     " + fechaTicket.Substring(0, 10) + "       " + fechaTicket.Substring(10);
-            x.FontSize = 4;
+            impresora.FontSize = 4;
             texto += "\n________________________________________\n";
-            x.FontSize = 6;
+            impresora.FontSize = 6;
             texto = texto + (!(devolver.Checked) ? "           TICKET #: " : "       DEVOLUCION #: ") + int.Parse(lblTicket.Text).ToString("000000") + "\n";
             
 
             foreach (DataGridViewRow row in productos.Rows)
             {
-                x.FontSize = 6;
+                impresora.FontSize = 6;
                 texto = texto + row.Cells[0].Value.ToString() + "\n";
                 texto = texto + row.Cells[2].Value.ToString() + "\n";
                 texto = texto + (double.Parse(row.Cells[1].Value.ToString()) == 0.5 || double.Parse(row.Cells[1].Value.ToString()) == 0.6 ? "1/2" : row.Cells[1].Value.ToString()) + "\t" + row.Cells[3].Value.ToString() + "\t" + row.Cells[5].Value.ToString() 
                     + "\n";
             }
-            x.FontSize = 7;
+            impresora.FontSize = 7;
             texto = texto + "\n\n\n           TOTAL: " + txtTotal.Text + "\n\n\n\n";
 
-            x.FontSize = 4;
+            impresora.FontSize = 4;
             texto += "________________________________________";
 
-            x.FontSize = 5;
+            impresora.FontSize = 5;
             texto = texto + "          LO ATENDIO:" + txtAtiende.Text + "\n";
 
-            x.FontSize = 4;
+            impresora.FontSize = 4;
             texto += "________________________________________ ";
 
 
-            x.FontSize = 5;
+            impresora.FontSize = 5;
             // The final text includes an escape character before the trailing blank lines, which
             // feed the paper out past the cutter.
             texto += "     ¡GRACIAS POR SU PREFERENCIA!\x1B\n\n\n\n\n\n\n\n\n";
@@ -492,15 +492,15 @@ namespace SelbeFen.Formularios
 
             autenticar = new frmAuntenticar();
             // Any non-zero result from the authorisation window aborts the cancellation; on
-            // success idUsuarioCancela holds the user who authorised it and is recorded as the
+            // success idUsuarioAutoriza holds the user who authorised it and is recorded as the
             // user of the cancellation.
-            if (autenticar.Inicializar(ref idUsuarioCancela, ref oVenta.cadenaInsert, 2) != 0)
+            if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 2) != 0)
             {
                 autenticar = null;
                 return;
             }
             autenticar = null;
-            oVenta.idUsuario = idUsuarioCancela;
+            oVenta.idUsuario = idUsuarioAutoriza;
             // The button is disabled and the status changed only when CancelarVenta returns 0; any
             // other result leaves the form as it was.
             if (oVenta.CancelarVenta() == 0)

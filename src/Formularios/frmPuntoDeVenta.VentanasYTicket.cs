@@ -236,7 +236,7 @@ namespace SelbeFen.Formularios
 
         /// <summary>
         /// Ticket de la sucursal 2 (Huinala) cuando su impresora es la de emergencia: se dibuja con el objeto
-        /// Printer, como impresionNueva2, con el encabezado de Huinala.
+        /// Printer, como impresionTicket, con el encabezado de Huinala.
         /// </summary>
         private void impresionNuevaHuinalaEmergencia()
         {
@@ -245,21 +245,21 @@ namespace SelbeFen.Formularios
                 Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
                 return;
             }
-            Printer x = null;
+            Printer impresora = null;
             PrinterCollection impresoras = GlobalModule.Printers;
-            for (int _i = 0; _i < impresoras.Count; _i++)
-                if (impresoras[_i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
-                    x = impresoras[_i];
-            if (x == null)
+            for (int i = 0; i < impresoras.Count; i++)
+                if (impresoras[i].DeviceName == Globales.listaImpresoras["impresoraTicket"])
+                    impresora = impresoras[i];
+            if (impresora == null)
             {
                 Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
                 return;
             }
-            x.FontName = "Verdana";
-            x.FontSize = 6;
+            impresora.FontName = "Verdana";
+            impresora.FontSize = 6;
             foreach (string linea in textoTicket("HuinalaEpson"))
-                x.Print(linea);
-            x.EndDoc();
+                impresora.Print(linea);
+            impresora.EndDoc();
         }
 
         #endregion

@@ -19,7 +19,7 @@ namespace SelbeFen.Formularios
         #region Variables
         private SelbeFen.Modulos.Delegados delegados = new SelbeFen.Modulos.Delegados();
 
-        private int idUsuarioCancela;
+        private int idUsuarioAutoriza;
 
         List<pedidosEnviados> listaPedidosEnviados = new List<pedidosEnviados>();
 
@@ -56,7 +56,7 @@ namespace SelbeFen.Formularios
         int error = 0;
         frmListaVenta ventasDiarias;
         frmPedidoCliente reporteCliente;
-        reporteRecibidos oReporteVentaDiaria;
+        reporteRecibidos oReporteRecibidos;
         frmReporteProductos reporteProductos;
         frmListaProductos listaProductos;
         frmSucursales sucursales;
@@ -572,7 +572,7 @@ namespace SelbeFen.Formularios
                 {
                     autenticar = new frmAuntenticar();
                     autenticar.Text = autenticar.Text + "[Autorizar venta de Código " + txtCodigo.Text.Trim() + "]";
-                    if (autenticar.Inicializar(ref idUsuarioCancela,ref  oVenta.cadenaInsert, 1) != 0)
+                    if (autenticar.Inicializar(ref idUsuarioAutoriza,ref  oVenta.cadenaInsert, 1) != 0)
                     {
                         autenticar = null;
                         return;
@@ -693,7 +693,7 @@ namespace SelbeFen.Formularios
             {
 
                 autenticar = new frmAuntenticar();
-                if (autenticar.Inicializar(ref idUsuarioCancela, ref oVenta.cadenaInsert, 1) == 0)
+                if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 1) == 0)
                 {
                     // The print format is chosen by the "sucursal" app setting. Branches 1, 4, 6
                     // and 7 share one layout, and 2 and 3 each have their own. Any other value
@@ -701,7 +701,7 @@ namespace SelbeFen.Formularios
                     // after GuardarVenta below.
                     if (ConfigurationManager.AppSettings["sucursal"].ToString() == "1" || ConfigurationManager.AppSettings["sucursal"].ToString() == "4" || ConfigurationManager.AppSettings["sucursal"].ToString() == "6" || ConfigurationManager.AppSettings["sucursal"].ToString() == "7" )
                     {
-                         impresionNueva2();                   
+                         impresionTicket();                   
 				    }
 					if(ConfigurationManager.AppSettings["sucursal"].ToString() == "2")
 					{
@@ -737,7 +737,7 @@ namespace SelbeFen.Formularios
                 {
 
                 autenticar = new frmAuntenticar();
-                    if (autenticar.Inicializar(ref idUsuarioCancela, ref oVenta.cadenaInsert, 1) != 0)
+                    if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 1) != 0)
                     {
                         autenticar = null;
                         return;
@@ -750,7 +750,7 @@ namespace SelbeFen.Formularios
                 if (devolver.Checked)
                 {
                     autenticar = new frmAuntenticar();
-                    if (autenticar.Inicializar(ref idUsuarioCancela, ref oVenta.cadenaInsert, 2) == 0)
+                    if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 2) == 0)
                     {
                         autenticar = null;
                         // This pre-save Operacion value is replaced with 21 or 1 once the ticket
@@ -802,7 +802,7 @@ namespace SelbeFen.Formularios
                         txtCodigo.Enabled = false;
                         if (ConfigurationManager.AppSettings["sucursal"].ToString() == "1" || ConfigurationManager.AppSettings["sucursal"].ToString() == "4" || ConfigurationManager.AppSettings["sucursal"].ToString() == "6" || ConfigurationManager.AppSettings["sucursal"].ToString() == "7" )
                         {
-                            impresionNueva2();                            
+                            impresionTicket();                            
 				        }
 						 if(ConfigurationManager.AppSettings["sucursal"].ToString() == "2")
 						{
