@@ -20,8 +20,8 @@ namespace SelbeFen.Formularios
 
             // The lists are cleared through the delegates because this method runs on a pool
             // thread through BeginInvoke, not on the UI thread.
-            delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.LIMPIAR_LIST_VIEW, "", null, this.lstPedidos, null, false, null);
-            delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.LIMPIAR_LIST_VIEW, "", null, this.lstEnvios, null, false, null);
+            delegados.modificarControles(Globales.OpcionesModificarControles.LIMPIAR_LIST_VIEW, "", null, this.lstPedidos, null, false, null);
+            delegados.modificarControles(Globales.OpcionesModificarControles.LIMPIAR_LIST_VIEW, "", null, this.lstEnvios, null, false, null);
             // Dates are sent as yyyy-MM-dd so the query text does not depend on the regional date
             // format.
             oEnvio.fechaInicial = this.txtFechaInicial.Value.ToString("yyyy-MM-dd");
@@ -39,23 +39,23 @@ namespace SelbeFen.Formularios
                    // report; every other value goes to the sent list and is left out of the
                    // report.
                    if(ren["recibido"].ToString() == "1"){
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_ITEM_LIST_VIEW, ren["idPedido"].ToString(), null, this.lstPedidos, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["descripcion"].ToString(), null, this.lstPedidos, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioOrigen"].ToString(), null, this.lstPedidos, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalOrigen"].ToString(), null, this.lstPedidos, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioDestino"].ToString(), null, this.lstPedidos, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalDestino"].ToString(), null, this.lstPedidos, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["tipo"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_ITEM_LIST_VIEW, ren["idPedido"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["descripcion"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioOrigen"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalOrigen"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioDestino"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalDestino"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["tipo"].ToString(), null, this.lstPedidos, null, false, null);
                         // Sub-item 7, past the visible columns, keeps the row's status for the
                         // double-click.
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["estatusEnvio"].ToString(), null, this.lstPedidos, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["estatusEnvio"].ToString(), null, this.lstPedidos, null, false, null);
                         estatusEnvio = int.Parse(ren["estatusEnvio"].ToString());
                         // cRec is the index the new row just took in lstPedidos, so the colour
                         // lands on that row. Statuses other than 1 to 4 leave the row uncoloured.
-                        if( estatusEnvio == 1) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.SkyBlue, cRec, 0);
-                        if (estatusEnvio == 2) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.Red, cRec, 0);
-                        if (estatusEnvio == 3) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.Yellow, cRec, 0);
-                        if (estatusEnvio == 4) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.Green, cRec, 0);
+                        if( estatusEnvio == 1) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.SkyBlue, cRec, 0);
+                        if (estatusEnvio == 2) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.Red, cRec, 0);
+                        if (estatusEnvio == 3) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.Yellow, cRec, 0);
+                        if (estatusEnvio == 4) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstPedidos, Color.Green, cRec, 0);
 
                         pedidosEnviados item = new pedidosEnviados();
                         item.fecha = ren["fecha"].ToString();
@@ -90,29 +90,29 @@ namespace SelbeFen.Formularios
                         cRec++;
                     }
                     else{
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_ITEM_LIST_VIEW, ren["idPedido"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["descripcion"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioOrigen"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalOrigen"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioDestino"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalDestino"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["tipo"].ToString(), null, this.lstEnvios, null, false, null);
-                        delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["estatusEnvio"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_ITEM_LIST_VIEW, ren["idPedido"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["descripcion"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioOrigen"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalOrigen"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idUsuarioDestino"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["idSucursalDestino"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["tipo"].ToString(), null, this.lstEnvios, null, false, null);
+                        delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_SUBITEM_LIST_VIEW, ren["estatusEnvio"].ToString(), null, this.lstEnvios, null, false, null);
                         estatusEnvio = int.Parse(ren["estatusEnvio"].ToString());
                         // cEnv is the index of the row just added to lstEnvios, kept apart from
                         // cRec because each list numbers its rows from zero.
-                        if (estatusEnvio == 1) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.SkyBlue, cEnv, 0);
-                        if (estatusEnvio == 2) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.Red, cEnv, 0);
-                        if (estatusEnvio == 3) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.Yellow, cEnv, 0);
-                        if (estatusEnvio == 4) delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.Green, cEnv, 0);
+                        if (estatusEnvio == 1) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.SkyBlue, cEnv, 0);
+                        if (estatusEnvio == 2) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.Red, cEnv, 0);
+                        if (estatusEnvio == 3) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.Yellow, cEnv, 0);
+                        if (estatusEnvio == 4) delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_FILA_LIST_VIEW, this.lstEnvios, Color.Green, cEnv, 0);
                         cEnv++;
                     }
                 }
             }
             // Headers are set last so the counts match the rows actually added; on a failed query
             // they show [0].
-            delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ASIGNAR_TEXTO, "Recepción de Pedidos" + " [" + cRec.ToString() + "]", null, this.lblRecibidos, null, false, null);
-            delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ASIGNAR_TEXTO, "Envío de Pedidos" + " [" + cEnv.ToString() + "]", null, this.lblEnvios, null, false, null);
+            delegados.modificarControles(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, "Recepción de Pedidos" + " [" + cRec.ToString() + "]", null, this.lblRecibidos, null, false, null);
+            delegados.modificarControles(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, "Envío de Pedidos" + " [" + cEnv.ToString() + "]", null, this.lblEnvios, null, false, null);
         }
         private void lstPedidos_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -153,9 +153,9 @@ namespace SelbeFen.Formularios
             delegados.asyncrona = delegados.llamadaBuscaRecepcionPedidos.BeginInvoke(delegate(IAsyncResult res)
             {
                 terminarBusqueda(res);
-                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizar, null, true, null);
-                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnImprimirReporte, null, true, null);
-                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, imgCargar, null, false, null);
+                delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizar, null, true, null);
+                delegados.modificarControles(Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnImprimirReporte, null, true, null);
+                delegados.modificarControles(Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, imgCargar, null, false, null);
             }, delegados.llamadaBuscaRecepcionPedidos);
 
         }
@@ -169,8 +169,8 @@ namespace SelbeFen.Formularios
             try { ((Delegados.LlamadaBuscaRecepcionPedidos)res.AsyncState).EndInvoke(res); }
             catch (Exception ex)
             {
-                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ASIGNAR_TEXTO, ex.Message, null, lblMensaje, null, true, null);
-                delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, lblMensaje, null, true, null);
+                delegados.modificarControles(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, ex.Message, null, lblMensaje, null, true, null);
+                delegados.modificarControles(Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, lblMensaje, null, true, null);
             }
         }
 
@@ -367,8 +367,7 @@ namespace SelbeFen.Formularios
             }
             else
             {
-                int opc = pagar.pagar(1, double.Parse(txtTotal.Text), int.Parse(lblTicket.Text), txtFecha.Text, lblEstatusTicket.Text, false);
-                if(opc == 0)
+                if (pagar.pagar(1, double.Parse(txtTotal.Text), int.Parse(lblTicket.Text), txtFecha.Text, lblEstatusTicket.Text, false) == 0)
                 {
                     oVenta.cadenaInsert = "";
                     // txtFecha.Text must parse as a date in the current culture, or DateTime.Parse
@@ -397,7 +396,7 @@ namespace SelbeFen.Formularios
                     lblEstatusTicket.Text = "Impreso";
                     // The pay button is enabled only for users whose permission string contains
                     // "666777".
-                    btnPagar.Enabled = Globales.permisosUsuario.Contains("666777") ? true : false;
+                    btnPagar.Enabled = Globales.permisosUsuario.Contains("666777");
                     btnPagar.Text = "&Pagar";
                     break;
                 case 2:
@@ -409,7 +408,7 @@ namespace SelbeFen.Formularios
                     lblEstatusTicket.BackColor = Color.Green;
                     lblEstatusTicket.Text = "Pagado";
                     btnPagar.Text = "Ver Pagos";
-                    btnPagar.Enabled = Globales.permisosUsuario.Contains("666777") ? true : false;
+                    btnPagar.Enabled = Globales.permisosUsuario.Contains("666777");
                     break;
                 case 10:
                     lblEstatusTicket.BackColor = Color.DarkRed;
@@ -584,7 +583,7 @@ namespace SelbeFen.Formularios
             // "ATIPICA". IndexOf > 0 misses the word if it is the very first character of the
             // label.
             if (int.Parse(lblTicket.Text.Trim()) == 0 || lblEstatusTicket.Text.IndexOf("ATIPICA") > 0) return;
-            subMenuAtipica.Show(new Point(Cursor.Position.X, Cursor.Position.Y));
+            subMenuAtipica.Show(Cursor.Position);
         }
 
         private void clasificarProductosAYBToolStripMenuItem_Click(object sender, EventArgs e)

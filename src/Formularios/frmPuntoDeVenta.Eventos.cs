@@ -91,7 +91,7 @@ namespace SelbeFen.Formularios
             }
             // When no order falls in the range, the report object is set to null and nothing is
             // printed, so callers can tell "no data" from a printed report.
-            if (existeInformacion == false)
+            if (!existeInformacion)
             {
                 oReporteRecibidos = null;
                 return;
@@ -99,9 +99,9 @@ namespace SelbeFen.Formularios
             ds.Tables.Add(resultados);
             // Each value is wrapped in single quotes so Crystal reads it as a string literal. "N"
             // uses the current culture, e.g. 1234.5 becomes "1,234.50" under en-US.
-            oReporteRecibidos.DataDefinition.FormulaFields["totalPorCobrar"].Text = "'" + totalPorPagar.ToString("N") + "'"; ;
-            oReporteRecibidos.DataDefinition.FormulaFields["totalPagado"].Text = "'" + totalPagado.ToString("N") + "'"; ;
-            oReporteRecibidos.DataDefinition.FormulaFields["totalPedidos"].Text = "'" + totalPedidos.ToString("N") + "'"; ;
+            oReporteRecibidos.DataDefinition.FormulaFields["totalPorCobrar"].Text = "'" + totalPorPagar.ToString("N") + "'";
+            oReporteRecibidos.DataDefinition.FormulaFields["totalPagado"].Text = "'" + totalPagado.ToString("N") + "'";
+            oReporteRecibidos.DataDefinition.FormulaFields["totalPedidos"].Text = "'" + totalPedidos.ToString("N") + "'";
             oReporteRecibidos.DataDefinition.FormulaFields["totalReporte"].Text = "''";
 
             String rangoFechas = "";
@@ -116,12 +116,10 @@ namespace SelbeFen.Formularios
 
 
             oReporteRecibidos.SetDataSource(ds);
-                PrintLayoutSettings plsnewSettings = new PrintLayoutSettings();
                 PrinterSettings pscurrentPrinterSettings = new PrinterSettings();
                 // The report goes to whichever printer is registered under "impresoraPresupuesto",
                 // not to the system default.
                 pscurrentPrinterSettings.PrinterName = Globales.listaImpresoras["impresoraPresupuesto"];
-                PageSettings psdefaultPageSettings = new PageSettings(pscurrentPrinterSettings);
                 PageSettings psnewPageSettings = new PageSettings(pscurrentPrinterSettings);
                 psnewPageSettings.Margins.Left = 1;
                 psnewPageSettings.Margins.Top = 0;
@@ -129,8 +127,7 @@ namespace SelbeFen.Formularios
                 psnewPageSettings.Margins.Bottom = 1;
                 // These are the same numbers as the page margins above, but Crystal PageMargins
                 // are in twips and System.Drawing margins are in hundredths of an inch.
-                CrystalDecisions.Shared.PageMargins margins =
-                    new CrystalDecisions.Shared.PageMargins(1, 0, 1, 1);
+                PageMargins margins = new PageMargins(1, 0, 1, 1);
 
                 oReporteRecibidos.PrintOptions.ApplyPageMargins(margins);
                 oReporteRecibidos.PrintToPrinter(pscurrentPrinterSettings, psnewPageSettings, false);
@@ -240,11 +237,8 @@ namespace SelbeFen.Formularios
                 return;
             }
 
-            Globales.TransformarProductosTicket ventana;
-            frmTransformarTicket oTransformar = new frmTransformarTicket();
-            ventana = oTransformar.inicializar();
             // Any choice other than the three windows, such as closing the selector, does nothing.
-            switch(ventana)
+            switch (new frmTransformarTicket().inicializar())
             { 
                 case Globales.TransformarProductosTicket.VENTANA_PEDIDOS :
                     this.abrirVentanaPedidos(true);
@@ -534,7 +528,7 @@ namespace SelbeFen.Formularios
 
             // The window opens only when there is at least one notification; otherwise the click
             // does nothing.
-            if (Globales.listaNotificaciones.Count() > 0)
+            if (Globales.listaNotificaciones.Count > 0)
             {
                 frmNotificaciones ventana = new frmNotificaciones();
                 ventana.inicializar(Globales.listaNotificaciones);
@@ -574,7 +568,7 @@ namespace SelbeFen.Formularios
         {
             if (oNotificacion.ObtenerNotificaciones() == 0)
             {
-                statusStrip1.Invoke(new Action(() => lblNotificaciones.Text = "Notificaciones (" + Globales.listaNotificaciones.Count() + ")"));
+                statusStrip1.Invoke(new Action(() => lblNotificaciones.Text = "Notificaciones (" + Globales.listaNotificaciones.Count + ")"));
                 delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(255, 128, 128), (int)Globales.EstatusBarraEstado.NOTIFICACIONES);
                 
             }

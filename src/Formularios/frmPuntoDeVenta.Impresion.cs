@@ -48,25 +48,24 @@ namespace SelbeFen.Formularios
                 return;
             }
 
-            System.Drawing.Image imagen = Properties.Resources.logo;
             // The logo is drawn before any text so the blank lines printed next push the header
             // below it.
-            impresora.PaintPicture(imagen, 400, 50, 10000, 4000, 0, 0, float.NaN, float.NaN);
+            impresora.PaintPicture(Properties.Resources.logo, 400, 50, 10000, 4000, 0, 0, float.NaN, float.NaN);
 
             impresora.Print("\n", "\n", "\n", "\n", "\n", "\n");
 
             impresora.FontName = "Verdana";
             impresora.FontSize = 7;
             impresora.FontBold = true;
-            impresora.Print("       " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson1"].ToString());
+            impresora.Print("       " + ConfigurationManager.AppSettings["lineaEpson1"].ToString());
             impresora.FontBold = false;
 
-            impresora.Print(System.Configuration.ConfigurationManager.AppSettings["lineaEpson2"].ToString());
-            impresora.Print("                " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson3"].ToString());
-            impresora.Print("            " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson4"].ToString());
-            impresora.Print("             " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson5"].ToString());
-            impresora.Print("                " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson6"].ToString());
-            impresora.Print("            " + System.Configuration.ConfigurationManager.AppSettings["lineaEpson7"].ToString());
+            impresora.Print(ConfigurationManager.AppSettings["lineaEpson2"].ToString());
+            impresora.Print("                " + ConfigurationManager.AppSettings["lineaEpson3"].ToString());
+            impresora.Print("            " + ConfigurationManager.AppSettings["lineaEpson4"].ToString());
+            impresora.Print("             " + ConfigurationManager.AppSettings["lineaEpson5"].ToString());
+            impresora.Print("                " + ConfigurationManager.AppSettings["lineaEpson6"].ToString());
+            impresora.Print("            " + ConfigurationManager.AppSettings["lineaEpson7"].ToString());
             impresora.Print("                  " + lblFecha.Text + "       " + lblHora.Text);
 
             impresora.FontSize = 4;
@@ -149,14 +148,14 @@ namespace SelbeFen.Formularios
 
             impresora.FontName = "Verdana";
 
-            texto = texto +System.Configuration.ConfigurationManager.AppSettings["lineaEpson1"].ToString()+"\n";
+            texto = texto +ConfigurationManager.AppSettings["lineaEpson1"].ToString()+"\n";
 
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["lineaEpson2"].ToString()+"\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["lineaEpson3"].ToString()+"\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["lineaEpson4"].ToString()+"\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["lineaEpson5"].ToString()+"\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["lineaEpson6"].ToString()+"\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["lineaEpson7"].ToString()+"\n";
+            texto = texto + ConfigurationManager.AppSettings["lineaEpson2"].ToString()+"\n";
+            texto = texto + ConfigurationManager.AppSettings["lineaEpson3"].ToString()+"\n";
+            texto = texto + ConfigurationManager.AppSettings["lineaEpson4"].ToString()+"\n";
+            texto = texto + ConfigurationManager.AppSettings["lineaEpson5"].ToString()+"\n";
+            texto = texto + ConfigurationManager.AppSettings["lineaEpson6"].ToString()+"\n";
+            texto = texto + ConfigurationManager.AppSettings["lineaEpson7"].ToString()+"\n";
             // When fechaTicket is filled (a reprinted ticket) its first ten characters are taken
             // as the date and the rest as the time; an empty value falls back to the date and time
             // labels on screen. A non-empty value shorter than ten characters throws.
@@ -224,8 +223,6 @@ namespace SelbeFen.Formularios
 
         private void productos_Leave(object sender, EventArgs e)
         {
-
-            int i = 0;
             // The rows are copied into a list first so that rows can be removed from the grid
             // while looping; removing them straight from Rows during a foreach would invalidate
             // the enumeration.
@@ -237,7 +234,6 @@ namespace SelbeFen.Formularios
                 {
                     this.productos.Rows.Remove(r);
                 }
-                i++;
             }
             calcularTotales();
 
@@ -384,14 +380,14 @@ namespace SelbeFen.Formularios
             impresora.FontName = "Verdana";
             impresora.FontSize = 5;
             
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson1"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson1"].ToString() + "\n";
 
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson2"].ToString() + "\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson3"].ToString() + "\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson4"].ToString() + "\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson5"].ToString() + "\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson6"].ToString() + "\n";
-            texto = texto + System.Configuration.ConfigurationManager.AppSettings["HuinalaEpson7"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson2"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson3"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson4"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson5"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson6"].ToString() + "\n";
+            texto = texto + ConfigurationManager.AppSettings["HuinalaEpson7"].ToString() + "\n";
             impresora.FontSize = 7;
             texto += fechaTicket == "" ? "     " + lblFecha.Text + "       " + lblHora.Text :
                                       "     " + fechaTicket.Substring(0, 10) + "       " + fechaTicket.Substring(10);

@@ -6,8 +6,7 @@ using System.Linq;
 using SelbeFen.Clases;
 using System.Configuration;
 using System.Drawing.Printing;
-using System.Diagnostics;using System.Drawing;
-using System.Drawing.Text;
+using System.Drawing;
 
 
 
@@ -304,11 +303,6 @@ namespace SelbeFen.Formularios
             lblHora.Text = DateTime.Now.ToString("h:mm:ss tt");
             lblFecha.Text = DateTime.Now.ToShortDateString();
             txtCodigo.Focus();
-
-            InstalledFontCollection ifc = new InstalledFontCollection();
-
-            FontFamily[] fFamilies = ifc.Families;
-            ifc.Dispose();
 
             // Each status-bar shortcut is enabled by a permission code in the user's permission
             // string. Contains does a plain substring match.
@@ -733,7 +727,7 @@ namespace SelbeFen.Formularios
                 // Every row gets column 0 filled in buscarProducto, so ToString is safe here. If
                 // any line holds code 987654, the whole sale needs an authorization before it can
                 // be saved.
-                if (productos.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[0].Value.ToString() == "987654").ToArray().Count() > 0)
+                if (productos.Rows.Cast<DataGridViewRow>().Any(x => x.Cells[0].Value.ToString() == "987654"))
                 {
 
                 autenticar = new frmAuntenticar();
@@ -785,8 +779,7 @@ namespace SelbeFen.Formularios
                     // The insert string is built from the new ticket id, so it can only be built
                     // after ObtenerTicket. It replaces whatever the authorization dialogs wrote
                     // into cadenaInsert.
-                    string cadena = obtenerCadena(oVenta.idTicket);
-                    oVenta.cadenaInsert = cadena;
+                    oVenta.cadenaInsert = obtenerCadena(oVenta.idTicket);
 
                     if (devolver.Checked)
                         oVenta.Operacion = 21; //DESIGNADO PARA DEVOLUCIONES
