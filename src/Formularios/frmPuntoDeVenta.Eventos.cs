@@ -257,8 +257,8 @@ namespace SelbeFen.Formularios
 
         private void abrirVentanaNotasSinEnvio(Boolean esTransformacion)
         {
-            // TipoNota 4 and esRecepcion 0 are set globally before the window is found or created.
-            Globales.TipoNota = 4;
+            // TipoNota NOTASIN and esRecepcion 0 are set globally before the window is found or created.
+            Globales.TipoNota = (int)Pedido.TipoEmision.NOTASIN;
             Globales.esRecepcion = 0;
             Cursor.Current = Cursors.WaitCursor;
             frmNotaSinEnvio ventana = null;
@@ -297,9 +297,9 @@ namespace SelbeFen.Formularios
 
         private void abrirVentanaCreditos(Boolean esTransformacion)
         {
-            // TipoNota 2 marks a credit. It is global state, like in the other abrirVentana
+            // TipoNota CREDITO marks a credit. It is global state, like in the other abrirVentana
             // methods.
-            Globales.TipoNota = 2;
+            Globales.TipoNota = (int)Pedido.TipoEmision.CREDITO;
             Globales.esRecepcion = 0;
             Cursor.Current = Cursors.WaitCursor;
             frmCredito ventana = null;
@@ -335,9 +335,9 @@ namespace SelbeFen.Formularios
         private void abrirVentanaPedidos(Boolean esTransformacion)
         {
             Cursor.Current = Cursors.WaitCursor;
-            // TipoNota 1 marks an order. Unlike the other two, the title of an existing window is
+            // TipoNota PEDIDO marks an order. Unlike the other two, the title of an existing window is
             // left as it is.
-            Globales.TipoNota = 1;
+            Globales.TipoNota = (int)Pedido.TipoEmision.PEDIDO;
             Globales.esRecepcion = 0;
             frmPedido ventana = null;
             foreach (Form ownedPedido in this.OwnedForms)

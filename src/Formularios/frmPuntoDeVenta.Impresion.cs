@@ -241,9 +241,9 @@ namespace SelbeFen.Formularios
 
         private void nuevoCreditoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // TipoNota 2 selects the credit note type; the same window is opened with TipoNota 3
+            // TipoNota CREDITO selects the credit note type; the same window is opened with MAYOREO
             // for wholesale, so this value must be set before it is shown.
-            Globales.TipoNota = 2;
+            Globales.TipoNota = (int)Pedido.TipoEmision.CREDITO;
 
             Globales.esRecepcion = 0;
 
@@ -853,7 +853,7 @@ namespace SelbeFen.Formularios
 
         private void nuevoMayoreoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Globales.TipoNota = 3;
+            Globales.TipoNota = (int)Pedido.TipoEmision.MAYOREO;
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -887,7 +887,7 @@ namespace SelbeFen.Formularios
 
         private void nuevaNotaSinEnvioToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Globales.TipoNota = 4;
+            Globales.TipoNota = (int)Pedido.TipoEmision.NOTASIN;
 
             Globales.esRecepcion = 0;
 
@@ -980,9 +980,9 @@ namespace SelbeFen.Formularios
 
         private void timerPedidos_Tick(object sender, EventArgs e)
         {
-            // Orders are only polled when parameter 14 is enabled, so the timer can run without
+            // Orders are only polled when the ACTUALIZACION_AUTOMATICA parameter is enabled, so the timer can run without
             // querying anything.
-            if (Globales.estatusParametro(14))
+            if (Globales.estatusParametro((int)Globales.Parametros.ACTUALIZACION_AUTOMATICA))
                 buscaPedidosEnviadosRecibidos();
         }
 

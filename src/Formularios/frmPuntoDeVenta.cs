@@ -433,7 +433,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.WaitCursor;
             // This sets the shared note type and reception flag before the order window reads
             // them. They also change when the window is already open.
-            Modulos.Globales.TipoNota = 1;
+            Modulos.Globales.TipoNota = (int)Pedido.TipoEmision.PEDIDO;
             Modulos.Globales.esRecepcion = 0;
 
             frmPedido frm = null;
