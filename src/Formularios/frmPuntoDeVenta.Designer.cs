@@ -6,7 +6,6 @@ namespace SelbeFen.Formularios
 {
     partial class frmPuntoDeVenta
     {
-        // Elementos con manejador en los archivos parciales que frmPuntoDeVenta.cs no declara.
         private ToolStripMenuItem verificaPrecioToolStripMenuItem;
         private ToolStripMenuItem nuevoMayoreoToolStripMenuItem;
         private ToolStripMenuItem facturasYProductosToolStripMenuItem;

@@ -14,7 +14,7 @@ namespace SelbeFen.Formularios
     public partial class frmPuntoDeVenta : Form, interfaces
     {
 
-        #region "Impresion"
+        #region Impresion
 
         /// <summary>
         /// Prints the receipt as a drawn page through the VB6-compatible Printer object: logo,
@@ -254,7 +254,7 @@ namespace SelbeFen.Formularios
             // Only one credit window is kept as an owned form: an existing one is restored and
             // retitled instead of opening a second. The same pattern is used by every menu handler
             // below.
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
                 if (f is frmCredito)
                 {
@@ -263,7 +263,7 @@ namespace SelbeFen.Formularios
                 }
             }
 
-            if ((creditos != null))
+            if (creditos != null)
             {
                 creditos.Show();
                 creditos.WindowState = FormWindowState.Normal;
@@ -287,7 +287,7 @@ namespace SelbeFen.Formularios
 
             frmPagos pagoFacturas = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
                 if (f is frmPagos)
                 {
@@ -296,7 +296,7 @@ namespace SelbeFen.Formularios
                 }
             }
 
-            if ((pagoFacturas != null))
+            if (pagoFacturas != null)
             {
                 pagoFacturas.Show();
                 pagoFacturas.WindowState = FormWindowState.Normal;
@@ -433,16 +433,16 @@ namespace SelbeFen.Formularios
 
             frmListaVenta ventasDiarias = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmListaVenta))
+                if (f is frmListaVenta)
                 {
                     ventasDiarias = (frmListaVenta)f;
                     break;
                 }
             }
 
-            if ((ventasDiarias != null))
+            if (ventasDiarias != null)
             {
                 ventasDiarias.Show();
                 ventasDiarias.WindowState = FormWindowState.Normal;
@@ -469,7 +469,7 @@ namespace SelbeFen.Formularios
                       
             // A ticket number of "0" means no saved ticket is loaded, which is also what the
             // return checkbox sets.
-            if ((lblTicket.Text.Trim() == "0"))
+            if (lblTicket.Text.Trim() == "0")
             {
                 Globales.establecerMensaje(lblMensaje, "Debe de especificar un ticket para cancelarlo.", txtTicket);
                 return;
@@ -514,16 +514,16 @@ namespace SelbeFen.Formularios
 
             frmPedidoCliente reporteCliente = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmPedidoCliente))
+                if (f is frmPedidoCliente)
                 {
                     reporteCliente = (frmPedidoCliente)f;
                     break;
                 }
             }
 
-            if ((reporteCliente != null))
+            if (reporteCliente != null)
             {
                 reporteCliente.Show();
                 reporteCliente.WindowState = FormWindowState.Normal;
@@ -544,16 +544,16 @@ namespace SelbeFen.Formularios
 
             frmReporteProductos reporteProductos = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmReporteProductos))
+                if (f is frmReporteProductos)
                 {
                     reporteProductos = (frmReporteProductos)f;
                     break;
                 }
             }
 
-            if ((reporteProductos != null))
+            if (reporteProductos != null)
             {
                 reporteProductos.Show();
                 reporteProductos.WindowState = FormWindowState.Normal;
@@ -573,16 +573,16 @@ namespace SelbeFen.Formularios
 
             frmListaProductos listaProductos = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmListaProductos))
+                if (f is frmListaProductos)
                 {
                     listaProductos = (frmListaProductos)f;
                     break;
                 }
             }
 
-            if ((listaProductos != null))
+            if (listaProductos != null)
             {
                 listaProductos.Show();
                 listaProductos.WindowState = FormWindowState.Normal;
@@ -602,16 +602,16 @@ namespace SelbeFen.Formularios
 
             frmSucursales sucursales = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmSucursales))
+                if (f is frmSucursales)
                 {
                     sucursales = (frmSucursales)f;
                     break;
                 }
             }
 
-            if ((sucursales != null))
+            if (sucursales != null)
             {
                 sucursales.Show();
                 sucursales.WindowState = FormWindowState.Normal;
@@ -631,16 +631,16 @@ namespace SelbeFen.Formularios
 
             frmProductosFactura productosFactura = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmProductosFactura))
+                if (f is frmProductosFactura)
                 {
                     productosFactura = (frmProductosFactura)f;
                     break;
                 }
             }
 
-            if ((productosFactura != null))
+            if (productosFactura != null)
             {
                 productosFactura.Show();
                 productosFactura.WindowState = FormWindowState.Normal;
@@ -660,16 +660,16 @@ namespace SelbeFen.Formularios
 
             frmListaMovimientos movimientos = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmListaMovimientos))
+                if (f is frmListaMovimientos)
                 {
                     movimientos = (frmListaMovimientos)f;
                     break;
                 }
             }
 
-            if ((movimientos != null))
+            if (movimientos != null)
             {
                 movimientos.Show();
                 movimientos.WindowState = FormWindowState.Normal;
@@ -685,7 +685,7 @@ namespace SelbeFen.Formularios
 
         private void devolver_CheckedChanged(object sender, EventArgs e)
         {
-            if ((this.devolver.Checked))
+            if (this.devolver.Checked)
             {
                 // A return starts from ticket "0", so saving it creates a new return number
                 // instead of reusing the ticket being viewed.
@@ -706,16 +706,16 @@ namespace SelbeFen.Formularios
 
             frmRecalculo recalculo = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmRecalculo))
+                if (f is frmRecalculo)
                 {
                     recalculo = (frmRecalculo)f;
                     break;
                 }
             }
 
-            if ((recalculo != null))
+            if (recalculo != null)
             {
                 recalculo.Show();
                 recalculo.WindowState = FormWindowState.Normal;
@@ -741,16 +741,16 @@ namespace SelbeFen.Formularios
 
             frmNotaInterna notaInterna = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmNotaInterna))
+                if (f is frmNotaInterna)
                 {
                     notaInterna = (frmNotaInterna)f;
                     break;
                 }
             }
 
-            if ((notaInterna != null))
+            if (notaInterna != null)
             {
                 notaInterna.Show();
                 notaInterna.WindowState = FormWindowState.Normal;
@@ -770,16 +770,16 @@ namespace SelbeFen.Formularios
 
             frmReporteCancelacionesDevoluciones reporteCancelaciones = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmReporteCancelacionesDevoluciones))
+                if (f is frmReporteCancelacionesDevoluciones)
                 {
                     reporteCancelaciones = (frmReporteCancelacionesDevoluciones)f;
                     break;
                 }
             }
 
-            if ((reporteCancelaciones != null))
+            if (reporteCancelaciones != null)
             {
                 reporteCancelaciones.Show();
                 reporteCancelaciones.WindowState = FormWindowState.Normal;
@@ -799,16 +799,16 @@ namespace SelbeFen.Formularios
 
             frmGastos catGastos = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmGastos))
+                if (f is frmGastos)
                 {
                     catGastos = (frmGastos)f;
                     break;
                 }
             }
 
-            if ((catGastos != null))
+            if (catGastos != null)
             {
                 catGastos.Show();
                 catGastos.WindowState = FormWindowState.Normal;
@@ -828,16 +828,16 @@ namespace SelbeFen.Formularios
 
             frmEgresos egresos = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmEgresos))
+                if (f is frmEgresos)
                 {
                     egresos = (frmEgresos)f;
                     break;
                 }
             }
 
-            if ((egresos != null))
+            if (egresos != null)
             {
                 egresos.Show();
                 egresos.WindowState = FormWindowState.Normal;
@@ -859,7 +859,7 @@ namespace SelbeFen.Formularios
 
             frmCredito creditos = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
                 if (f is frmCredito)
                 {
@@ -868,7 +868,7 @@ namespace SelbeFen.Formularios
                 }
             }
 
-            if ((creditos != null))
+            if (creditos != null)
             {
                 creditos.Show();
                 creditos.WindowState = FormWindowState.Normal;
@@ -895,7 +895,7 @@ namespace SelbeFen.Formularios
 
             frmNotaSinEnvio sinEnvio = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
                 if (f is frmNotaSinEnvio)
                 {
@@ -904,7 +904,7 @@ namespace SelbeFen.Formularios
                 }
             }
 
-            if ((sinEnvio != null))
+            if (sinEnvio != null)
             {
                 sinEnvio.Show();
                 sinEnvio.WindowState = FormWindowState.Normal;
@@ -926,16 +926,16 @@ namespace SelbeFen.Formularios
 
             frmDatosEmpresa datosEmpresa = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmDatosEmpresa))
+                if (f is frmDatosEmpresa)
                 {
                     datosEmpresa = (frmDatosEmpresa)f;
                     break;
                 }
             }
 
-            if ((datosEmpresa != null))
+            if (datosEmpresa != null)
             {
                 datosEmpresa.Show();
                 datosEmpresa.WindowState = FormWindowState.Normal;
@@ -955,16 +955,16 @@ namespace SelbeFen.Formularios
 
             frmCargarPedido cargarPedido = null;
 
-            foreach (Form f in (this.OwnedForms))
+            foreach (Form f in this.OwnedForms)
             {
-                if ((f is frmCargarPedido))
+                if (f is frmCargarPedido)
                 {
                     cargarPedido = (frmCargarPedido)f;
                     break;
                 }
             }
 
-            if ((cargarPedido != null))
+            if (cargarPedido != null)
             {
                 cargarPedido.Show();
                 cargarPedido.WindowState = FormWindowState.Normal;
