@@ -166,7 +166,7 @@ namespace SelbeFen.Tests
             Assert.Equal("Producto no encontrado", aviso[0]);
         }
 
-        class Receptor : interfaces
+        class Receptor : IReceptorBusqueda
         {
             public string codigo;
             public void establecerCodigoBuscado(string codigoBarra) { codigo = codigoBarra; }

@@ -18,7 +18,7 @@ namespace SelbeFen.Formularios
     /// </summary>
     public partial class frmClientes : Form
     {
-        public interfaces Opener { get; set; }
+        public IReceptorBusqueda Opener { get; set; }
         public bool permiteRegreso;
         public bool esRegistro;
 

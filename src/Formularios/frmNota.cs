@@ -19,7 +19,7 @@ namespace SelbeFen.Formularios
     /// 2 descripción, 3 precio sin IVA, 4 IVA (oculta), 5 importe (Tag = precio con IVA), 6 idProducto,
     /// 7 estado (oculta: "1" guardado, "-1" nuevo).
     /// </summary>
-    public partial class frmNota : Form, interfaces
+    public partial class frmNota : Form, IReceptorBusqueda
     {
         private Pedido oPedido = new Pedido();
         private Productos oProductos = new Productos();

@@ -20,7 +20,7 @@ namespace SelbeFen.Formularios
     /// Quote form: find a customer by phone, add products by code, then save, reload, cancel, print
     /// or export. Each grid row carries its stored state in the hidden estatus column.
     /// </summary>
-    public class frmPresupuesto : Form, interfaces
+    public class frmPresupuesto : Form, IReceptorBusqueda
     {
         private Clases.Presupuesto oPresupuesto = new Clases.Presupuesto();
         private Clases.Venta oVenta = new Clases.Venta();

@@ -83,7 +83,7 @@ namespace SelbeFen.Formularios
         private Button button2;
         private System.Windows.Forms.ComboBox cboFlujoProducto;
         private System.Windows.Forms.Label label23;
-        public SelbeFen.Modulos.interfaces Opener { get; set; }
+        public Modulos.IReceptorBusqueda Opener { get; set; }
         private System.Windows.Forms.ImageList imgClaseProductos;
 
         protected override void Dispose(bool disposing)

@@ -12,7 +12,7 @@ using System.Timers;
 using System.Drawing.Imaging;
 namespace SelbeFen.Formularios
 {
-    public partial class frmPuntoDeVenta : Form, Modulos.interfaces
+    public partial class frmPuntoDeVenta : Form, IReceptorBusqueda
     {
         private void buscarEnvios()
         {

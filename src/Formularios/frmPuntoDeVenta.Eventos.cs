@@ -18,7 +18,7 @@ using MySql.Data.MySqlClient;
 
 namespace SelbeFen.Formularios
 {
-    public partial class frmPuntoDeVenta : Form, interfaces
+    public partial class frmPuntoDeVenta : Form, IReceptorBusqueda
     {
         #region EVENTOS
 

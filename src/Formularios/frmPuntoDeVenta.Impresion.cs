@@ -11,7 +11,7 @@ using Microsoft.VisualBasic;
 using SelbeFen.Modulos;
 namespace SelbeFen.Formularios
 {
-    public partial class frmPuntoDeVenta : Form, interfaces
+    public partial class frmPuntoDeVenta : Form, IReceptorBusqueda
     {
 
         #region Impresion

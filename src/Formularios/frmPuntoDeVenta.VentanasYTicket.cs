@@ -13,7 +13,7 @@ using SelbeFen.Modulos;
 
 namespace SelbeFen.Formularios
 {
-    public partial class frmPuntoDeVenta : Form, interfaces
+    public partial class frmPuntoDeVenta : Form, IReceptorBusqueda
     {
         #region Ventanas del menú
 

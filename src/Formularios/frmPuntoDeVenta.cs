@@ -13,7 +13,7 @@ using System.Drawing;
 
 namespace SelbeFen.Formularios
 {
-    public partial class frmPuntoDeVenta : Form, SelbeFen.Modulos.interfaces
+    public partial class frmPuntoDeVenta : Form, Modulos.IReceptorBusqueda
     {
         #region Variables
         private SelbeFen.Modulos.Delegados delegados = new SelbeFen.Modulos.Delegados();

@@ -16,14 +16,4 @@ namespace SelbeFen.Listas
         public int flujoProducto;
 
     }
-
-    public class ListaCliente
-    {
-
-        public string idCliente;
-        public string descripcion;
-        public string telefono;
-        
-
-    }
 }

@@ -3,7 +3,7 @@ namespace SelbeFen.Modulos
     /// <summary>
     /// Ventanas que reciben el código o el teléfono que se eligió en los catálogos de productos y clientes.
     /// </summary>
-    public interface interfaces
+    public interface IReceptorBusqueda
     {
         void establecerCodigoBuscado(string codigoBarra);
         void establecerNumeroBuscado(string numeroTelefonico);

@@ -1,0 +1,12 @@
+namespace SelbeFen.Listas
+{
+    public class ListaCliente
+    {
+
+        public string idCliente;
+        public string descripcion;
+        public string telefono;
+        
+
+    }
+}
