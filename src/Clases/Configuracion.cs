@@ -14,13 +14,12 @@ namespace SelbeFen.Clases
         /// </summary>
         public static MySqlConnection conexion {
             
-            get { return cone(); }
+            get { return crearConexion(); }
         }
 
 
-        private static MySqlConnection cone() {
-            string appSetting = "";
-            appSetting = ConfigurationManager.AppSettings["conexion1"].ToString();
+        private static MySqlConnection crearConexion() {
+            string appSetting = ConfigurationManager.AppSettings["conexion1"].ToString();
             // A blank setting yields null instead of a connection; a missing key throws before
             // this check.
             if (appSetting.Trim().Length == 0) return null;
@@ -29,17 +28,16 @@ namespace SelbeFen.Clases
         public static MySqlConnection conexionInternet
         {
 
-            get { return coneInternet(); }
+            get { return crearConexionInternet(); }
         }
 
 
         /// <summary>
         /// Same rules as the local connection, but reads the "conexion2" setting.
         /// </summary>
-        private static MySqlConnection coneInternet()
+        private static MySqlConnection crearConexionInternet()
         {
-            string appSetting = "";
-            appSetting = ConfigurationManager.AppSettings["conexion2"].ToString();
+            string appSetting = ConfigurationManager.AppSettings["conexion2"].ToString();
             if (appSetting.Trim().Length == 0) return null;
             return new MySqlConnection(appSetting);
         }

@@ -207,7 +207,7 @@ namespace SelbeFen.Clases
         /// Option 100 returns stock for the order, sending only idPedido and the origin branch. The
         /// result follows the usual mapping: 0 is success, 1 becomes -1, and anything else is 1.
         /// </summary>
-        public int RegresarInvetarioPedidoEnvio()
+        public int RegresarInventarioPedidoEnvio()
         {
             string[] parametros ={"100",this.idPedido.ToString(),"",this.idSucursalOrigen.ToString(),"","","","","","","","","","",
                                 "","","","","",

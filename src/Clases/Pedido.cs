@@ -118,7 +118,7 @@ namespace SelbeFen.Clases
                     // The procedure reports that no folio could be issued by returning 0. That
                     // case is the failure code, and idPedido is left unchanged.
                     if (folio == 0) return 0;
-                    idPedido = int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString());    
+                    idPedido = folio;
                     return idPedido;
                 }
             }

@@ -125,14 +125,14 @@ namespace SelbeFen.Clases {
                 if (SelbeFen.Modulos.Globales.oQuery.EjecutarAccion("accionesPresupuestos", valores) == 0 && SelbeFen.Modulos.Globales.oQuery.Registros > 0) {
                     // The first cell is parsed as an int; non-numeric text throws and is returned
                     // as 0.
-                    int a = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
-                    switch (a) {
+                    int folio = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                    switch (folio) {
                         case 0:
                             return 0;
                         default:
                             break;
                     }
-                    this.idPresupuesto = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                    this.idPresupuesto = folio;
                     return this.idPresupuesto;
                 }
                 return 0;
@@ -169,8 +169,8 @@ namespace SelbeFen.Clases {
             SelbeFen.Modulos.Globales.oQuery.Limpiar();
             try {
                 if (SelbeFen.Modulos.Globales.oQuery.EjecutarAccion("accionesPresupuestos", valores) == 0 && SelbeFen.Modulos.Globales.oQuery.Registros > 0) {
-                    int a = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
-                    switch (a) {
+                    int resultado = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                    switch (resultado) {
                         case 0:
                             return 0;
                         default:

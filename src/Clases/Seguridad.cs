@@ -248,8 +248,7 @@ namespace SelbeFen.Clases
                 {
                     if (typeof(ToolStripMenuItem) == menu.DropDownItems[i].GetType())
                     {
-                        ToolStripMenuItem T = menu.DropDownItems[i] as ToolStripMenuItem;
-                        procesaMenus(T);
+                        procesaMenus(menu.DropDownItems[i] as ToolStripMenuItem);
                     }
                 }
             }
@@ -282,7 +281,7 @@ namespace SelbeFen.Clases
 
         }
         //Método público utilizado en los formularios donde se requiere una autorización para realizar un movimiento
-        public int Autorizaciones(ref int idUsuarioCancela, string usuario, string password)
+        public int Autorizaciones(ref int idUsuarioAutoriza, string usuario, string password)
         {            
             string[] Parametros = new string[4];
             Parametros[Constantes.Operacion] = "1";
@@ -297,7 +296,7 @@ namespace SelbeFen.Clases
                 switch (Globales.oQuery.Resultado.Rows[0][0].ToString())
                 {
                     case "0":   //Inicio de sesion con exito
-                        idUsuarioCancela = int.Parse(Globales.oQuery.Resultado.Rows[0][1].ToString());
+                        idUsuarioAutoriza = int.Parse(Globales.oQuery.Resultado.Rows[0][1].ToString());
                         return 0;                       
                     case "1":    //El usuario no existe o no coincide el Usuario y la Contraseña
                         MessageBox.Show("El Usuario especificado no se encontró.", "Seguridad");

@@ -128,16 +128,16 @@ namespace SelbeFen.Clases {
             SelbeFen.Modulos.Globales.oQuery.Limpiar();
             try {
                 if (SelbeFen.Modulos.Globales.oQuery.EjecutarAccion("accionesTraspasos", valores) == 0 && SelbeFen.Modulos.Globales.oQuery.Registros > 0) {
-                    int a = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                    int folio = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
                     // A folio of 0 comes back as 0, like every failure path, so callers trust
                     // values greater than 0.
-                    switch (a) {
+                    switch (folio) {
                         case 0:
                             return 0;
                         default:
                             break;
                     }
-                    this.idTraspaso = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                    this.idTraspaso = folio;
                     return this.idTraspaso;
                 }
                 return 0;
@@ -176,8 +176,8 @@ namespace SelbeFen.Clases {
             SelbeFen.Modulos.Globales.oQuery.Limpiar();
             try {
                 if (SelbeFen.Modulos.Globales.oQuery.EjecutarAccion("accionesTraspasos", valores) == 0 && SelbeFen.Modulos.Globales.oQuery.Registros > 0) {
-                    int a = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
-                    switch (a) {
+                    int resultado = int.Parse(SelbeFen.Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString());
+                    switch (resultado) {
                         case 0:
                             return 0;
                         default:

@@ -207,7 +207,7 @@ namespace SelbeFen.Formularios
             string renglones = string.Concat(productos.Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture,
                 "{0}|{1}|{2}|{3}\n", r["cantidad"], r["precio"], r["codigoInterno"], r["descripcion"])));
             string aviso = oEnvio.GuardarEnvioProductosInternet(renglones) == 0 ? "" : "\nNo se publicaron los productos en el servidor central.";
-            if (oEnvio.RegresarInvetarioPedidoEnvio() != 0) aviso += "\nNo se regresó mercancía a la existencia.";
+            if (oEnvio.RegresarInventarioPedidoEnvio() != 0) aviso += "\nNo se regresó mercancía a la existencia.";
             MessageBox.Show("El pedido se envió a la sucursal " + cmbSucursal.Text + "." + aviso, "Envío de Pedidos");
             this.Close();
         }

@@ -39,7 +39,7 @@ namespace SelbeFen.Modulos
         public CallBackLlamadaImprimePedidos callBackLlamadaImprimePedidos;
         public CallBackLlamadaModificaDataGrid callBackLlamadaModificaDataGrid;
         public CallBackLlamadaBuscaRecepcionPedidos callBackLlamadaBuscaRecepcionPedidos;
-        public CallBackLlamadaModificaBarraDeEstado callCallBackLlamadaModificaBarraDeEstado;
+        public CallBackLlamadaModificaBarraDeEstado callBackLlamadaModificaBarraDeEstado;
 
         //**********************************************************************************
         //*                               constructor de la clase
@@ -54,7 +54,7 @@ namespace SelbeFen.Modulos
             // the matching overload too, or this binding stops compiling.
             callBackLlamadaModificaDataGrid = new CallBackLlamadaModificaDataGrid(modificarControles);
             callBackLlamadaBuscaRecepcionPedidos = new CallBackLlamadaBuscaRecepcionPedidos(modificarControles);
-            callCallBackLlamadaModificaBarraDeEstado = new CallBackLlamadaModificaBarraDeEstado(modificarControles);
+            callBackLlamadaModificaBarraDeEstado = new CallBackLlamadaModificaBarraDeEstado(modificarControles);
         }
 
         //*********************************************************************************
@@ -102,7 +102,7 @@ namespace SelbeFen.Modulos
                         // elemento indexes StatusStrip.Items, so it counts every item on the
                         // strip, not only labels.
                         if (barraDeEstado.InvokeRequired)
-                            barraDeEstado.Invoke(callCallBackLlamadaModificaBarraDeEstado, opcion, barraDeEstado, color, elemento);
+                            barraDeEstado.Invoke(callBackLlamadaModificaBarraDeEstado, opcion, barraDeEstado, color, elemento);
                         else
                             barraDeEstado.Items[elemento].BackColor = color;
                         break;

@@ -526,11 +526,11 @@ namespace SelbeFen.Modulos
 
         public static bool autorizar(ref int idUsuarioAutorizacion, ref string motivoAutorizacion, int tipo)
         {
-            frmAuntenticar auntentica = new frmAuntenticar();
+            frmAuntenticar autenticacion = new frmAuntenticar();
 
             // A result of 0 from Inicializar means the authorization was granted. The ref
             // arguments carry back who approved it and the reason.
-            if (auntentica.Inicializar(ref idUsuarioAutorizacion, ref motivoAutorizacion, tipo) != 0) 
+            if (autenticacion.Inicializar(ref idUsuarioAutorizacion, ref motivoAutorizacion, tipo) != 0) 
                 return false;
 
             return true;
