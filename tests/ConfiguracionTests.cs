@@ -240,11 +240,11 @@ namespace SelbeFen.Tests
                     item.Selected = true;
                     Clic(v, "btnCambiar");
                     Assert.Equal("Sí", item.SubItems[2].Text);
-                    Assert.True(Globales.estatusParametro(4));
+                    Assert.True(Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_COLONIAS));
                     Clic(v, "btnCambiar");
                     Assert.Equal("No", item.SubItems[2].Text);
                 });
-                Assert.False(Globales.estatusParametro(4));
+                Assert.False(Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_COLONIAS));
             }
             finally { Parametro4(0); }
         }

@@ -83,7 +83,7 @@ namespace SelbeFen.Clases
         /// <summary>Globales.Accion 2 da de alta (idCliente recibe el nuevo), cualquier otro valor guarda cambios.</summary>
         public int GuardarCliente()
         {
-            string[] parametros = Parametros(Globales.Accion == 2 ? "2" : "3");
+            string[] parametros = Parametros(Globales.Accion == Globales.Nuevo ? "2" : "3");
             Globales.oQuery.Limpiar();
             try
             {

@@ -59,13 +59,13 @@ namespace SelbeFen.Clases
         }
 
         /// <summary>
-        /// Agrega (Globales.Accion == 2) o actualiza la colonia. Con el parámetro 4
+        /// Agrega (Globales.Accion == Globales.Nuevo) o actualiza la colonia. Con el parámetro 4
         /// (AFECTAR_INTERNET_COLONIAS) activo la copia en el servidor central y encola el cambio
         /// para las demás sucursales.
         /// </summary>
         public int GuardarColonia()
         {
-            string[] Parametros = this.Parametros(Globales.Accion == 2 ? "5" : "6");
+            string[] Parametros = this.Parametros(Globales.Accion == Globales.Nuevo ? "5" : "6");
             Globales.oQuery.Limpiar();
             if (Globales.oQuery.EjecutarAccion("accionesColonias", Parametros) == 0 && Globales.oQuery.Registros > 0)
             {

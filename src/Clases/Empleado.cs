@@ -110,7 +110,7 @@ namespace SelbeFen.Clases {
         public int GuardarEmpleado() {
             String[] valores = new String[9];
 
-            if(Modulos.Globales.Accion==2)
+            if(Modulos.Globales.Accion == Modulos.Globales.Nuevo)
                 valores[0] = "2";
             else
                 valores[0] = "3";
@@ -129,7 +129,7 @@ namespace SelbeFen.Clases {
                 if (Modulos.Globales.oQuery.EjecutarAccion("accionesEmpleados", valores) == 0 && Modulos.Globales.oQuery.Registros > 0) {
                     // The online copy is made only for new employees, and only when parameter 6 is
                     // enabled. The first result cell is taken as the new id.
-                    if (valores[0]=="2" && Modulos.Globales.estatusParametro(6))
+                    if (valores[0]=="2" && Modulos.Globales.estatusParametro((int)Modulos.Globales.Parametros.AFECTAR_INTERNET_EMPLEADOS))
                         try { GuardarEmpleadoInternet(valores, Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString()); }
                         catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message, "Empleados"); }
                     return 0;

@@ -309,7 +309,7 @@ namespace SelbeFen.Clases
         /// </summary>
         public bool validarFrenteoExistente(int idPedido)
         {
-            if (Globales.estatusParametro(16))
+            if (Globales.estatusParametro((int)Globales.Parametros.CONSULTAR_EXISTENCIA_DE_FRENTE))
             {
                 this.idPedido = idPedido;
                 idSucursalOrigen = int.Parse(ConfigurationManager.AppSettings["sucursal"].ToString().Trim());

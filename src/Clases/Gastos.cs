@@ -79,7 +79,7 @@ namespace SelbeFen.Clases
         {
             // When Globales.Accion is 2 this sends option 1, and any other Accion sends option 2.
             // The remote copy is written only for option 1.
-            string[] parametros = { (Globales.Accion == 2 ? 1 : 2).ToString(), this.idGasto.ToString(),this.descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
+            string[] parametros = { (Globales.Accion == Globales.Nuevo ? 1 : 2).ToString(), this.idGasto.ToString(),this.descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
             Globales.oQuery.Limpiar();
             try
             {
@@ -94,7 +94,7 @@ namespace SelbeFen.Clases
                     {
                         // The remote copy is written only after the local save returns "0" in its
                         // first column, and only while parameter 7 is on.
-                        if (parametros[0] == "1" && Globales.estatusParametro(7)) GuardarGastosInternet(parametros, Globales.oQuery.Resultado.Rows[0][1].ToString());
+                        if (parametros[0] == "1" && Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_GASTOS)) GuardarGastosInternet(parametros, Globales.oQuery.Resultado.Rows[0][1].ToString());
                         return 0;
                     }
                 }

@@ -69,7 +69,7 @@ namespace SelbeFen.Clases
         public int GuardarLineas()
         {
             // When Globales.Accion is 2 the operation code is "1"; any other value sends "2".
-            string[] Parametros = new string[4] { Globales.Accion == 2 ? "1" : "2", idLinea.ToString(), descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
+            string[] Parametros = new string[4] { Globales.Accion == Globales.Nuevo ? "1" : "2", idLinea.ToString(), descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
             Globales.oQuery.Limpiar();
             try
             {
@@ -83,7 +83,7 @@ namespace SelbeFen.Clases
                     }
                     // Only an operation "1" save is copied online, and only while setting 8 is on.
                     // The id sent comes from the second result column.
-                    if (Parametros[0] == "1" && Globales.estatusParametro(8))
+                    if (Parametros[0] == "1" && Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_LINEAS))
                         GuardarLineasInternet(Parametros, Globales.oQuery.Resultado.Rows[0][1].ToString());
                     return 0;
                 }

@@ -69,7 +69,7 @@ namespace SelbeFen.Clases
         public int GuardarMarca()
         {
             // Globales.Accion equal to 2 sends operation "1"; any other value sends "2".
-            string[] Parametros = new string[4] { Globales.Accion == 2 ? "1" : "2", idMarca.ToString(), descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
+            string[] Parametros = new string[4] { Globales.Accion == Globales.Nuevo ? "1" : "2", idMarca.ToString(), descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
             Globales.oQuery.Limpiar();
             try
             {
@@ -84,7 +84,7 @@ namespace SelbeFen.Clases
                     }
                     // The online copy runs only for operation "1" while setting 9 is on. The id
                     // argument is taken from the first result column.
-                    if (Parametros[0] == "1" && Globales.estatusParametro(9))
+                    if (Parametros[0] == "1" && Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_MARCAS))
                         GuardarMarcaInternet(Parametros, Globales.oQuery.Resultado.Rows[0][0].ToString());
                     return 0;
                 }

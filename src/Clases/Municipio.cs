@@ -86,7 +86,7 @@ namespace SelbeFen.Clases
         {
             // Slot 1 carries the state, slot 2 the name and slot 3 the municipality id.
             string[] Parametros = new string[9];
-            if (Globales.Accion == 2)
+            if (Globales.Accion == Globales.Nuevo)
                 Parametros[0] = "1";
             else
                 Parametros[0] = "2";
@@ -106,7 +106,7 @@ namespace SelbeFen.Clases
                     case "0":
                         // A new record (operation "1") is copied online only while setting 10 is
                         // on. The id comes from the second result column.
-                        if (Parametros[0] == "1" && Globales.estatusParametro(10))
+                        if (Parametros[0] == "1" && Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_MUNICIPIOS))
                             GuardarMunicipioInternet(Parametros, Globales.oQuery.Resultado.Rows[0][1].ToString());
                         return 0;
                     // Any code other than "0" shows a message and returns 1.

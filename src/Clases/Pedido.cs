@@ -173,7 +173,7 @@ namespace SelbeFen.Clases
             string[] parametros = new string[19];
             // TipoNota 2 uses action 15, 3 uses 17, and any other value uses 19. BuscarCredito
             // pairs these as 16, 18 and 20, so the two methods must stay in step.
-            parametros[0] = Globales.TipoNota == 2 ? "15" : Globales.TipoNota == 3 ? "17" : "19";
+            parametros[0] = Globales.TipoNota == (int)TipoEmision.CREDITO ? "15" : Globales.TipoNota == (int)TipoEmision.MAYOREO ? "17" : "19";
             parametros[1] = codigoBarra;
             parametros[2] = idPedido.ToString();
             parametros[3] = System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString().ToUpper();
@@ -409,7 +409,7 @@ namespace SelbeFen.Clases
             string[] parametros = new string[19];
             // TipoNota 2 maps to 16, 3 maps to 18, and anything else maps to 20. This mirrors the
             // codes used when saving.
-            parametros[0] = Globales.TipoNota == 2 ? "16" : Globales.TipoNota == 3 ? "18" : "20";
+            parametros[0] = Globales.TipoNota == (int)TipoEmision.CREDITO ? "16" : Globales.TipoNota == (int)TipoEmision.MAYOREO ? "18" : "20";
             parametros[1] = codigoBarra;
             parametros[2] = idPedido.ToString();
             parametros[3] = System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString().ToUpper();

@@ -168,13 +168,13 @@ namespace SelbeFen.Clases
         }
 
         /// <summary>
-        /// Inserts (Globales.Accion == 2) or updates the product. The result row is status (0 ok,
+        /// Inserts (Globales.Accion == Globales.Nuevo) or updates the product. The result row is status (0 ok,
         /// 1 refused: the internal code is already in use) and the idProducto. Under parameter 2
         /// the product is mirrored on the central server and queued for the other branches.
         /// </summary>
         public int GuardarProducto()
         {
-            string[] parametros = Parametros(Globales.Accion == 2 ? 2 : 3);
+            string[] parametros = Parametros(Globales.Accion == Globales.Nuevo ? 2 : 3);
             if (!Ejecutar(parametros)) return 1;
             if (Globales.oQuery.Resultado.Rows[0][0].ToString() != "0")
             {

@@ -161,7 +161,7 @@ namespace SelbeFen.Clases
             string[] parametros = new string[14];
             // Action 2 becomes an insert online and 3 an update, chosen by the global Accion, not
             // by idProveedor.
-            parametros[0] = Modulos.Globales.Accion == 2 ? "2" : "3";
+            parametros[0] = Modulos.Globales.Accion == Modulos.Globales.Nuevo ? "2" : "3";
             parametros[1] = idProveedor.ToString();
             parametros[2] = descripcion;
             parametros[3] = telefono;
@@ -192,7 +192,7 @@ namespace SelbeFen.Clases
                     // EjecutarAccion may have rewritten parametros, turning blank numeric entries
                     // into "-7" and blank dates into today's date. The online copy receives those
                     // rewritten values.
-                    if (Modulos.Globales.estatusParametro(11))
+                    if (Modulos.Globales.estatusParametro((int)Modulos.Globales.Parametros.AFECTAR_INTERNET_PROVEEDOR))
                         GuardarProveedorInternet(parametros,parametros[0]=="2"?Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString():"");
                 
                     return 0;

@@ -58,7 +58,7 @@ public class Query
                 for (int i = 0; i < Parametros.Length; i++)
                     cmd.Parameters.AddWithValue("@p" + i, Parametros[i] ?? "");
                 cmd.Connection = Configuracion.conexion ;
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = Modulos.Globales.TimeOut;
                 cmd.Connection.Open();
                 da.SelectCommand = cmd;
                 da.Fill(Resultado);
@@ -92,7 +92,7 @@ public class Query
                 cmd.Parameters.AddWithValue("@nombre", nombreProcedimiento);
                 cmd.Connection = Configuracion.conexion;
                 cmd.Connection.Open();
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = Modulos.Globales.TimeOut;
                 da.SelectCommand = cmd;
                 da.Fill(dt);
                
@@ -131,7 +131,7 @@ public class Query
                 cmd.CommandText = consulta.Trim();
                 cmd.Connection = Configuracion.conexion;
                 cmd.Connection.Open();
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = Modulos.Globales.TimeOut;
                 da.SelectCommand = cmd;
                 da.Fill(Resultado);
                 Registros = Resultado.Rows.Count;

@@ -36,7 +36,7 @@ namespace SelbeFen.Clases
             {
                 mComando.CommandText = formaConsulta;
                 mComando.Connection = Configuracion.conexionInternet;
-                mComando.CommandTimeout = 1000;
+                mComando.CommandTimeout = Globales.TimeOut;
                 // The shared connection from Configuracion is opened per call and closed in
                 // finally, so these calls must not overlap on it.
                 mComando.Connection.Open();
@@ -73,7 +73,7 @@ namespace SelbeFen.Clases
                 mComando.CommandText = consulta.Trim();
                 mComando.Connection = Configuracion.conexionInternet;
                 mComando.Connection.Open();
-                mComando.CommandTimeout = 1000;
+                mComando.CommandTimeout = Globales.TimeOut;
                 mAdaptador.SelectCommand = mComando;
                 mAdaptador.Fill(tabla);
                 Globales.cuantosInternet = tabla.Rows.Count;   
@@ -105,7 +105,7 @@ namespace SelbeFen.Clases
                 mComando.CommandText = consulta.Trim();
                 mComando.Connection = Configuracion.conexionInternet;
                 mComando.Connection.Open();
-                mComando.CommandTimeout = 1000;
+                mComando.CommandTimeout = Globales.TimeOut;
                 mAdaptador.SelectCommand = mComando;
                 mAdaptador.Fill(this.Resultado);
                 Globales.cuantosInternet = this.Resultado.Rows.Count;

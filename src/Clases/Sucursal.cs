@@ -72,7 +72,7 @@ namespace SelbeFen.Clases
         public int GuardarSucursales()
         {
             string[] Parametros = new string[8];
-            Parametros[Constantes.Operacion] = Globales.Accion == 2 ? "1" : "3";
+            Parametros[Constantes.Operacion] = Globales.Accion == Globales.Nuevo ? "1" : "3";
             Parametros[Constantes.CriterioBusqueda] = idSucursal.ToString();
             Parametros[Constantes.Criterio] = descripcion;
             Parametros[Constantes.Parametros] = propietario;
@@ -87,7 +87,7 @@ namespace SelbeFen.Clases
                 {
                     //Aqui se guardaran las sucursales en internet
                     if(Parametros[Constantes.Operacion] == "1")                        
-                        if(Globales.estatusParametro(12))
+                        if(Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_SUCURSALES))
                             GuardarSucursalesInternet(Parametros,Globales.oQuery.Resultado.Rows[0][1].ToString());                            
                     return 0; //Cambios guardados
                 }

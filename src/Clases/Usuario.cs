@@ -112,7 +112,7 @@ namespace SelbeFen.Clases
         public int GuardarUsuarios()
         {
             string[] Parametros = new string[8];
-            Parametros[Constantes.Operacion] = Globales.Accion == 2 ? "0" : "2";
+            Parametros[Constantes.Operacion] = Globales.Accion == Globales.Nuevo ? "0" : "2";
             Parametros[Constantes.CriterioBusqueda] = idUsuario.ToString();
             Parametros[Constantes.Criterio] = usuario;
             Parametros[Constantes.Parametros] = password;
@@ -128,12 +128,12 @@ namespace SelbeFen.Clases
                 {
                     case "0":   //Registro Guardado
                         //Aqui se guardaran los usuarios de internet
-                        if (Parametros[Constantes.Operacion] == "0" && Globales.estatusParametro(13))
+                        if (Parametros[Constantes.Operacion] == "0" && Globales.estatusParametro((int)Globales.Parametros.AFECTAR_INTERNET_USUARIOS))
                             GuardarUsuariosInternet(Parametros, Globales.oQuery.Resultado.Rows[0][1].ToString());
                         return 0; //Registro Guardado
 
                     case "1":   //Registro Duplicado
-                        if (Globales.Accion == 2)
+                        if (Globales.Accion == Globales.Nuevo)
                         {
                             MessageBox.Show("El nombre de usuario especificado ya existe", "Usuarios");
                             return 1; //Registro Duplicado
