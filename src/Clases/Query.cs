@@ -69,7 +69,7 @@ public class Query
             {
                 // Substring(5) drops "Call ", so "Call accionesReporte(@p0,..." shows as
                 // "accionesReporte".
-                MessageBox.Show("Error: " + ex.Message + "\nProcedure: " + comando.Split('(').First<string>().Substring(5) + "\nNo se pudo realizar la Operación.\nFavor de verificar la información proporcionada", "Información");
+                MessageBox.Show("Error: " + ex.Message + "\nProcedure: " + comando.Split('(').First().Substring(5) + "\nNo se pudo realizar la Operación.\nFavor de verificar la información proporcionada", "Información");
                 return 1;
             }
             finally
@@ -125,7 +125,6 @@ public class Query
         {
             MySqlCommand cmd = new MySqlCommand();
             MySqlDataAdapter da = new MySqlDataAdapter();
-            DataTable dt = new DataTable();
             try
             {
                 cmd.CommandText = consulta.Trim();

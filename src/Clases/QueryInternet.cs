@@ -99,7 +99,6 @@ namespace SelbeFen.Clases
             Globales.cuantosInternet = 0;
             MySqlCommand mComando = new MySqlCommand();
             MySqlDataAdapter mAdaptador = new MySqlDataAdapter();
-            DataTable tabla = new DataTable();
             try
             {
                 mComando.CommandText = consulta.Trim();

@@ -860,7 +860,7 @@ namespace SelbeFen.Modulos
                 return;
             // Colors are stored as "R,G,B" under the enum's integer as a string, so PANEL_BANNER
             // looks up key "2". A missing key leaves the controls unchanged.
-            string[] rgbString = colorElementos[((int)elemento).ToString()].Split(new char[] { ',' });
+            string[] rgbString = colorElementos[((int)elemento).ToString()].Split(',');
             Color color = Color.FromArgb(int.Parse(rgbString[0]), int.Parse(rgbString[1]), int.Parse(rgbString[2]));
             foreach (Control c in controles)
             {
@@ -969,7 +969,6 @@ namespace SelbeFen.Modulos
             }
             else
             {//error, no se puede convertir
-                literal = null;
                 return null;
             }
         }
@@ -1033,7 +1032,7 @@ namespace SelbeFen.Modulos
             else
             {//por Ej. 099
                 //se quitan los ceros antes de convertir a decenas
-                return getDecenas(int.Parse( num).ToString() + "");
+                return getDecenas(int.Parse(num).ToString());
             }
         }
 
@@ -1047,16 +1046,14 @@ namespace SelbeFen.Modulos
             string c = numero.Substring(numero.Length - 3);
             //obtiene los miles
             string m = numero.Substring(0, numero.Length - 3);
-            string n = "";
             //se comprueba que miles tenga valor entero
             if (int.Parse(m) > 0)
             {
-                n = getCentenas(m);
-                return n + "mil " + getCentenas(c);
+                return getCentenas(m) + "mil " + getCentenas(c);
             }
             else
             {
-                return "" + getCentenas(c);
+                return getCentenas(c);
             }
             
         }
@@ -1071,7 +1068,7 @@ namespace SelbeFen.Modulos
             String miles = numero.Substring(numero.Length - 6);
             //se obtiene los millones
             String millon = numero.Substring(0, numero.Length - 6);
-            String n = "";
+            String n;
             // Two or three leading digits always read "millones" and are spelled through
             // getCentenas.
             if (millon.Length > 1)
