@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using SelbeFen.Modulos;
-using SelbeFen.Clases;
 using System.Configuration;
 using MySql.Data.MySqlClient;
 
@@ -79,7 +78,7 @@ namespace SelbeFen.Clases
         {
             // When Globales.Accion is 2 this sends option 1, and any other Accion sends option 2.
             // The remote copy is written only for option 1.
-            string[] parametros = { (Globales.Accion == Globales.Nuevo ? 1 : 2).ToString(), this.idGasto.ToString(),this.descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
+            string[] parametros = { Globales.Accion == Globales.Nuevo ? "1" : "2", this.idGasto.ToString(),this.descripcion, ConfigurationManager.AppSettings["sucursal"].ToString() };
             Globales.oQuery.Limpiar();
             try
             {

@@ -47,8 +47,8 @@ namespace SelbeFen.Clases
 
         public int TodosLosMovimientos()
         {
-            // Operation "1" lists movements. The rows are left in Globales.oQuery.Resultado, and
-            // presumably `fecha` and `fechaFin` bound the range.
+            // Operation "1" lists the movements from `fecha` to `fechaFin`. The rows are left in
+            // Globales.oQuery.Resultado.
             string[] Parametros = new string[12] { "1", idMovimiento.ToString(), idProducto.ToString(), cantidad.ToString(), 
                 descripcion.ToString(), ConfigurationManager.AppSettings["sucursal"].ToString(), tipo.ToString(), 
                 fecha, origen.ToString(), Globales.Usuario.ToString(), fechaFin, idCatalogoMovimiento.ToString() };
