@@ -200,7 +200,7 @@ CREATE TABLE IF NOT EXISTS clientes (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Cola de cambios entre sucursales. accion guarda fragmentos SQL con ´ en lugar de comillas
--- (formato que lee frmCambiosSucursales, spec/db.md 2.3).
+-- (formato que lee frmCambiosSucursales).
 CREATE TABLE IF NOT EXISTS accionesejecutar (
   idAccion   INT         NOT NULL AUTO_INCREMENT,
   tipoAccion INT         NOT NULL DEFAULT 0,           -- 1-8

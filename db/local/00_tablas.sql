@@ -1,7 +1,7 @@
 -- Tablas de la base de datos de sucursal (ferreteria3).
 -- Idempotente: CREATE TABLE IF NOT EXISTS (un cambio de columnas en una tabla ya creada necesita
 -- ALTER TABLE ... ADD COLUMN IF NOT EXISTS en un archivo posterior, o borrar .db/).
--- Tipos (spec/db.md 0.3): INT para todo lo que la aplicación lee con int.Parse, TINYINT(1) solo para
+-- Tipos: INT para todo lo que la aplicación lee con int.Parse, TINYINT(1) solo para
 -- parametros.activo y pedidos.esFrente, DECIMAL para importes y cantidades.
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
 

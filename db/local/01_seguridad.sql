@@ -1,5 +1,5 @@
 -- Procedimientos de seguridad: inicio de sesión y autorizaciones, permisos y parámetros, colores.
--- (spec/db.md 1.16, 1.17, 1.6). Cada operación termina con un SELECT que devuelve al menos un renglón.
+-- Cada operación termina con un SELECT que devuelve al menos un renglón.
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
 
 DELIMITER $$

@@ -186,7 +186,7 @@ BEGIN
 END$$
 
 -- Marcas: mismos slots. Marcas.cs lee row[0][0] de alta como el id nuevo y "1" como falla
--- (spec/db.md §6.1): el alta devuelve el id en la columna 0 y los ids empiezan en 2.
+-- el alta devuelve el id en la columna 0 y los ids empiezan en 2.
 CREATE OR REPLACE PROCEDURE accionesMarcas(IN p_op INT, IN p_idMarca INT, IN p_descripcion VARCHAR(100), IN p_idSucursal INT)
 BEGIN
   DECLARE v_id INT;

@@ -1,7 +1,7 @@
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
--- Inventario, compras y calendarios de conteo (spec/db.md 1.1, 1.2, 1.18, 1.19, 1.22, 1.23 ops 7, 9, 29, 30).
+-- Inventario, compras y calendarios de conteo.
 -- Las líneas de facturas y traspasos llegan como datos: "idProducto,cantidad,precio;idProducto,cantidad,precio"
--- (punto decimal); separarLineas (04_lineas.sql) las separa.
+-- (punto decimal); separarLineas (04_separarLineas.sql) las separa.
 
 CREATE TABLE IF NOT EXISTS catalogoMovimientos (
   idCatalogoMovimiento INT          NOT NULL,

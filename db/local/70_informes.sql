@@ -1,4 +1,4 @@
--- Reportes de ventas (issue 8): los procedimientos que accionesReporte (03_reporte.sql) llama para las
+-- Reportes de ventas: los procedimientos que accionesReporte (03_reporte.sql) llama para las
 -- operaciones 1-6. Cada uno recibe los once filtros de Reporte.ReporteTickets; los enteros en 0 (o -7,
 -- vacío) no filtran. Sin filas, Reporte.ReporteTickets regresa 1 y la ventana avisa que no hay información.
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';

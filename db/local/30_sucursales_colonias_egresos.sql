@@ -1,5 +1,5 @@
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
--- Sucursales, estados, municipios y colonias, egresos y datos de la empresa (spec/db.md 1.5, 1.7, 1.8).
+-- Sucursales, estados, municipios y colonias, egresos y datos de la empresa.
 -- Cada operación termina con un SELECT que devuelve al menos un renglón (las listas pueden venir vacías).
 
 CREATE TABLE IF NOT EXISTS estados (

@@ -1,5 +1,5 @@
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
--- operacionesUsuarios del servidor central (spec/db.md 1.21). QueryInternet manda cada valor entre comillas:
+-- operacionesUsuarios del servidor central. QueryInternet manda cada valor entre comillas:
 -- todos los parámetros son texto. Las altas centrales de usuarios las hace Usuario.GuardarUsuariosInternet
 -- con su propio INSERT; aquí sólo queda la consulta '6': usuarios activos de la sucursal del lugar 7
 -- (destinatarios de un envío).

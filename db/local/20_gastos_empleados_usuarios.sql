@@ -1,5 +1,5 @@
 SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
--- Catálogos de gastos, empleados y usuarios de la sucursal (spec/db.md 1.9, 1.14, 1.21).
+-- Catálogos de gastos, empleados y usuarios de la sucursal.
 -- Cada operación termina con un SELECT; las búsquedas de un registro inexistente no devuelven renglones.
 
 DELIMITER $$
