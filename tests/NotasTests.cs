@@ -365,7 +365,7 @@ namespace SelbeFen.Tests
                 ticket.Rows.Add("MART-1", "2", "MARTILLO", "116.00", "0", "232.00", "77");
                 ticket.Rows[0].Cells[0].Tag = "7501234";
                 var ventana = new frmNotaSinEnvio();
-                ventana.inicializarTranformacion(ticket, null);
+                ventana.inicializarTransformacion(ticket, null);
                 Assert.True(ventana.Visible);
                 var fila = Ayuda.Control<DataGridView>(ventana, "productos").Rows[0];
                 Assert.Equal(new object[] { "MART-1", "2", "MARTILLO", "100.00", "0", "200.00", "77", "-1" }, fila.Cells.Cast<DataGridViewCell>().Select(c => c.Value));

@@ -44,14 +44,14 @@ namespace SelbeFen.Tests
             Ayuda.Sesion();
             int resultado = -1, idUsuario = 0;
             string motivo = "";
-            Ayuda.EnSta(() => resultado = new frmAuntenticar().Inicializar(ref idUsuario, ref motivo, 2),
+            Ayuda.EnSta(() => resultado = new frmAutenticar().Inicializar(ref idUsuario, ref motivo, 2),
                 f => Autorizar(f, "admin", "admin", "cliente devolvió"));
             Assert.Equal(0, resultado);
             Assert.Equal(Globales.Usuario, idUsuario);
             Assert.Equal("cliente devolvió", motivo);
 
             resultado = -1; idUsuario = 0;
-            Ayuda.EnSta(() => resultado = new frmAuntenticar().Inicializar(ref idUsuario, ref motivo, 1),
+            Ayuda.EnSta(() => resultado = new frmAutenticar().Inicializar(ref idUsuario, ref motivo, 1),
                 f => Autorizar(f, "admin", "otra", ""));
             Assert.NotEqual(0, resultado);
             Assert.Equal(0, idUsuario);

@@ -207,8 +207,8 @@ namespace SelbeFen.Formularios
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Calendario de Compras";
-            this.Load += new System.EventHandler(this.frmCalendarioConteo_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCalendarioConteo_KeyDown);
+            this.Load += new System.EventHandler(this.frmCalendarioCompras_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCalendarioCompras_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.calendario)).EndInit();
             this.subMenuConteo.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -29,7 +29,7 @@ namespace SelbeFen.Formularios
             Globales.cambiarColor(c, Globales.ColorElemento.PANEL_TICKETS);
         }
 
-        private void frmCalendarioConteo_KeyDown(object sender, KeyEventArgs e)
+        private void frmCalendarioCompras_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Escape closes the form even while the grid has focus.
             if (e.KeyData == Keys.Escape) Close();
@@ -100,7 +100,7 @@ namespace SelbeFen.Formularios
             DateTime fechaConteo;
             int indexColumna=-1;
             oCalendarioConteo.opcion = 2;
-            int diasParanetro = 0;
+            int diasParametro = 0;
             foreach (DataGridViewRow f in calendario.Rows)
             {
                 oCalendarioConteo.clave = f.HeaderCell.Tag.ToString();
@@ -110,11 +110,11 @@ namespace SelbeFen.Formularios
                     // The query returns the date as dd/MM/yyyy; the row Tag holds it as yyyy-MM-dd
                     // so it matches the column Tags.
                     f.Tag = (string.Format("{0}-{1}-{2}", fechaTemporal.Substring(6, 4), fechaTemporal.Substring(3, 2), fechaTemporal.Substring(0, 2)));
-                    diasParanetro = int.Parse(Globales.oQuery.Resultado.Rows[0]["parametro"].ToString());
+                    diasParametro = int.Parse(Globales.oQuery.Resultado.Rows[0]["parametro"].ToString());
                     fechaEncontrada = string.Format("{0}-{1}-{2}", fechaTemporal.Substring(6, 4), fechaTemporal.Substring(3, 2), fechaTemporal.Substring(0, 2));
                     // Only at first load is an older stored date rolled forward into the current
                     // week. Navigation works from fechaActualConteo instead.
-                    if(cargaInicial) fechaEncontrada = validaFechaMenor(fechaEncontrada,diasParanetro);
+                    if(cargaInicial) fechaEncontrada = validaFechaMenor(fechaEncontrada,diasParametro);
 
                     if (nombreColumnas.Contains(fechaEncontrada))//Preguntar si esta en la vista
                     {
@@ -140,7 +140,7 @@ namespace SelbeFen.Formularios
                             if(!cargaInicial) fechaEncontrada = fechaActual; 
                             // A date rolled past the first week is kept as the count one interval
                             // before it, so moving forward lands on it.
-                            else fechaActualConteo[f.Index] = new DateTime(int.Parse(fechaEncontrada.Substring(0, 4)), int.Parse(fechaEncontrada.Substring(5, 2)), int.Parse(fechaEncontrada.Substring(8, 2))).AddDays(-diasParanetro).ToString("yyyy-MM-dd");
+                            else fechaActualConteo[f.Index] = new DateTime(int.Parse(fechaEncontrada.Substring(0, 4)), int.Parse(fechaEncontrada.Substring(5, 2)), int.Parse(fechaEncontrada.Substring(8, 2))).AddDays(-diasParametro).ToString("yyyy-MM-dd");
                         }
 
                         // Entries in fechaActualConteo start null. A row that has not been marked
@@ -153,8 +153,8 @@ namespace SelbeFen.Formularios
                         // days leave some weeks empty.
                         if (!cargaInicial ) 
                         {
-                            if (!subiendoSemanas ) fechaConteo = fechaConteo.AddDays(-diasParanetro);
-                            else fechaConteo = fechaConteo.AddDays(diasParanetro);
+                            if (!subiendoSemanas ) fechaConteo = fechaConteo.AddDays(-diasParametro);
+                            else fechaConteo = fechaConteo.AddDays(diasParametro);
                         }
                         indexColumna = nombreColumnas.IndexOf(fechaConteo.ToString("yyyy-MM-dd"));
                         if (indexColumna >= 0) {
@@ -239,7 +239,7 @@ namespace SelbeFen.Formularios
             return -1;
         }
 
-        private void frmCalendarioConteo_Load(object sender, EventArgs e)
+        private void frmCalendarioCompras_Load(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
 

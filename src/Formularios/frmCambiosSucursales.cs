@@ -59,7 +59,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.WaitCursor;
             Acciones acciones = new Acciones();
             string cadenaExec = "";
-            string inserccionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
+            string insercionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
             string idSucursalcomplemento = "";
             string stringQueryUnicoSucursal = "";
             int idProductoNuevo = 0;
@@ -70,7 +70,7 @@ namespace SelbeFen.Formularios
             string codigoInternoProductoReferenciado = "";
             string codigoInternoReferenciado = "";
             string falla = "";
-            int idProductoRero = 0;
+            int idProductoReferenciado = 0;
             int cantidadInserciones = 0;
             int cantidadActualizaciones = 0;
             int totalCuenta = 0;
@@ -112,7 +112,7 @@ namespace SelbeFen.Formularios
                                         accionesR.mensaje = "El producto que se pretende dar de alta en esta sucursal ya existe.";
                                         listaAcciones.Add(accionesR);
                                         Globales.oQueryInternetAccionesSucursales.Limpiar();
-                                        Globales.oQueryInternetAccionesSucursales.EjecutarSelect(inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");");
+                                        Globales.oQueryInternetAccionesSucursales.EjecutarSelect(insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");");
                                         continue;
                                     }
                                 }
@@ -129,8 +129,8 @@ namespace SelbeFen.Formularios
                                     Globales.oQuery.Limpiar();
                                     if (Globales.oQuery.EjecutarSelect(string.Format("select idProducto,codigoInterno from productos where codigoInterno='{0}'", codigoInterno)) == 0 && Globales.oQuery.Registros > 0)
                                     {
-                                        idProductoRero = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProducto"].ToString());
-                                        cadenaExec = cadenaExec.Replace(codigoInternoProductoReferenciado, idProductoRero.ToString());
+                                        idProductoReferenciado = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProducto"].ToString());
+                                        cadenaExec = cadenaExec.Replace(codigoInternoProductoReferenciado, idProductoReferenciado.ToString());
                                     }
                                     else
                                     {
@@ -147,7 +147,7 @@ namespace SelbeFen.Formularios
                                 if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec) != 0) throw new Exception(falla);
                                 falla = "Ocurrio un error al ejecutar registrar el movimiento de la Sucursal de la inserción del producto";
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
-                                Globales.oQueryInternetAccionesSucursales.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec + inserccionAccionSucursal + idSucursalcomplemento);
+                                Globales.oQueryInternetAccionesSucursales.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec + insercionAccionSucursal + idSucursalcomplemento);
                                 accionesR.estatus = "Completo";
                                 accionesR.mensaje = "El Producto se insertó correctamente";
                                 listaAcciones.Add(accionesR);
@@ -190,8 +190,8 @@ namespace SelbeFen.Formularios
                                     Globales.oQuery.Limpiar();
                                     if (Globales.oQuery.EjecutarSelect(string.Format("select idProducto,codigoInterno from productos where codigoInterno='{0}'", codigoInternoReferenciado)) == 0 && Globales.oQuery.Registros > 0)
                                     {
-                                        idProductoRero = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProducto"].ToString());
-                                        cadenaExec = cadenaExec.Replace(codigoInternoProductoReferenciado, string.Format("productoReferencia='{0}'", idProductoRero));
+                                        idProductoReferenciado = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProducto"].ToString());
+                                        cadenaExec = cadenaExec.Replace(codigoInternoProductoReferenciado, string.Format("productoReferencia='{0}'", idProductoReferenciado));
                                     }
                                     else
                                     {
@@ -213,7 +213,7 @@ namespace SelbeFen.Formularios
                                 Globales.oQuery.Limpiar();
                                 if (Globales.oQuery.EjecutarSelect(cadenaExec) != 0) throw new Exception(falla);
                                 falla = "Ocurrio un error al ejecutar registrar el movimiento de la Sucursal de la actualizacion del producto " + relato;
-                                idSucursalcomplemento = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
+                                idSucursalcomplemento = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
                                 Globales.oQueryInternetAccionesSucursales.EjecutarSelect(idSucursalcomplemento);
                                 accionesR.mensaje = "El cambio de realizó correctamente";
@@ -251,7 +251,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.WaitCursor;
             Acciones acciones = new Acciones();
             string cadenaExec = "";
-            string inserccionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
+            string insercionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
             string stringQueryUnicoSucursal = "";
             int idProveedorNuevo = 0;
             bool hayError = false;
@@ -274,7 +274,7 @@ namespace SelbeFen.Formularios
                                 idProveedorNuevo = int.Parse(acciones.ObtenerFolio("Foliador para Proveedores"));
                                 cadenaExec = dato["accion"].ToString().Replace("´", "'").Replace("sucursalProveedorNuevo", sucursal);
                                 cadenaExec = cadenaExec.Replace("idProveedorNuevo", idProveedorNuevo.ToString()) + (iter == aux1.Count() ? ";" : ",");
-                                inserccionAccionSucursal = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux1.Count() ? ";" : ",");
+                                insercionAccionSucursal = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux1.Count() ? ";" : ",");
                                 stringQueryUnicoSucursal += cadenaExec;
                             }
                             catch
@@ -290,14 +290,14 @@ namespace SelbeFen.Formularios
                     if (aux2.Count() > 0)
                     {
                         if (aux1.Count() > 0)
-                            inserccionAccionSucursal = inserccionAccionSucursal.Substring(0, inserccionAccionSucursal.Length - 1) + ",";
+                            insercionAccionSucursal = insercionAccionSucursal.Substring(0, insercionAccionSucursal.Length - 1) + ",";
                         foreach (DataRow dato in aux2)
                         {
                             iter++;
                             try
                             {
                                 cadenaActualizacion = cadenaActualizacion + dato["accion"].ToString().Replace("´", "'") + " ";
-                                inserccionAccionSucursal = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux2.Count() ? ";" : ",");
+                                insercionAccionSucursal = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux2.Count() ? ";" : ",");
                             }
                             catch
                             {
@@ -314,7 +314,7 @@ namespace SelbeFen.Formularios
                             Globales.oQuery.Limpiar();
                             if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + " " + cadenaActualizacion) != 0) throw new Exception();
                             Globales.oQueryInternet.Limpiar();
-                            Globales.oQueryInternet.EjecutarSelect(stringQueryUnicoSucursal + " " + inserccionAccionSucursal);
+                            Globales.oQueryInternet.EjecutarSelect(stringQueryUnicoSucursal + " " + insercionAccionSucursal);
                         }
                         catch
                         {
@@ -338,7 +338,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.WaitCursor;
             Acciones acciones = new Acciones();
             string cadenaExec = "";
-            string inserccionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
+            string insercionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
             string stringQueryUnicoSucursal = "";
             int idColoniaNuevo = 0;
             bool hayError = false;
@@ -362,7 +362,7 @@ namespace SelbeFen.Formularios
                                 idColoniaNuevo = int.Parse(acciones.ObtenerFolio("Foliador para Colonias"));
                                 cadenaExec = dato["accion"].ToString().Replace("´", "'").Replace("sucursalColoniaNueva", sucursal);
                                 cadenaExec = cadenaExec.Replace("idColoniaNueva", idColoniaNuevo.ToString()) + ";";
-                                idSucursalcomplemento1 = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
+                                idSucursalcomplemento1 = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 Globales.oQuery.Limpiar();
                                 if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + cadenaExec) != 0) throw new Exception();
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
@@ -386,7 +386,7 @@ namespace SelbeFen.Formularios
                             try
                             {
                                 cadenaExec = dato["accion"].ToString().Replace("´", "'") + " ";
-                                idSucursalcomplemento1 = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
+                                idSucursalcomplemento1 = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
                                 Globales.oQuery.Limpiar();
                                 if (Globales.oQuery.EjecutarSelect(cadenaExec) != 0) throw new Exception();
                                 Globales.oQueryInternetAccionesSucursales.Limpiar();
@@ -419,7 +419,7 @@ namespace SelbeFen.Formularios
             Cursor.Current = Cursors.WaitCursor;
             Acciones acciones = new Acciones();
             string cadenaExec = "";
-            string inserccionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
+            string insercionAccionSucursal = "insert into accionesSucursal (idSucursal,idAccion,fecha,maquina)values";
             string stringQueryUnicoSucursal = "";
             int idClienteNuevo = 0;
             bool hayError = false;
@@ -442,7 +442,7 @@ namespace SelbeFen.Formularios
                                 idClienteNuevo = int.Parse(acciones.ObtenerFolio("Foliador para Clientes"));
                                 cadenaExec = dato["accion"].ToString().Replace("´", "'").Replace("sucursalClienteNuevo", sucursal);
                                 cadenaExec = cadenaExec.Replace("idClienteNuevo", idClienteNuevo.ToString()) + (iter == aux1.Count() ? ";" : ",");
-                                inserccionAccionSucursal = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux1.Count() ? ";" : ",");
+                                insercionAccionSucursal = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux1.Count() ? ";" : ",");
                                 stringQueryUnicoSucursal += cadenaExec;
                             }
                             catch
@@ -458,14 +458,14 @@ namespace SelbeFen.Formularios
                     if (aux2.Count() > 0)
                     {
                         if (aux1.Count() > 0)
-                            inserccionAccionSucursal = inserccionAccionSucursal.Substring(0, inserccionAccionSucursal.Length - 1) + ",";
+                            insercionAccionSucursal = insercionAccionSucursal.Substring(0, insercionAccionSucursal.Length - 1) + ",";
                         foreach (DataRow dato in aux2)
                         {
                             iter++;
                             try
                             {
                                 cadenaActualizacion = cadenaActualizacion + dato["accion"].ToString().Replace("´", "'") + " ";
-                                inserccionAccionSucursal = inserccionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux2.Count() ? ";" : ",");
+                                insercionAccionSucursal = insercionAccionSucursal + String.Format("('{0}','{1}',{2},'{3}'", sucursal, dato["idAccion"].ToString(), "now()", Environment.MachineName) + ")" + (iter == aux2.Count() ? ";" : ",");
                             }
                             catch
                             {
@@ -482,7 +482,7 @@ namespace SelbeFen.Formularios
                             Globales.oQuery.Limpiar();
                             if (Globales.oQuery.EjecutarSelect(stringQueryUnicoSucursal + " " + cadenaActualizacion) != 0) throw new Exception();
                             Globales.oQueryInternet.Limpiar();
-                            Globales.oQueryInternet.EjecutarSelect(stringQueryUnicoSucursal + " " + inserccionAccionSucursal);
+                            Globales.oQueryInternet.EjecutarSelect(stringQueryUnicoSucursal + " " + insercionAccionSucursal);
                         }
                         catch
                         {

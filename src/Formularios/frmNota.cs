@@ -58,7 +58,7 @@ namespace SelbeFen.Formularios
         /// Copia los renglones de un ticket (precios con IVA) y se muestra como ventana de owner. Los precios
         /// quedan sin IVA como en toda nota; falta el cliente para poder guardarla.
         /// </summary>
-        public void inicializarTranformacion(DataGridView productosTicket, frmPuntoDeVenta owner)
+        public void inicializarTransformacion(DataGridView productosTicket, frmPuntoDeVenta owner)
         {
             foreach (DataGridViewRow fila in productosTicket.Rows)
             {

@@ -103,7 +103,7 @@ namespace SelbeFen.Formularios
             SendKeys.Send("{ENTER}");
         }
 
-        private void frmPedido_Load(object sender, EventArgs e)
+        private void frmPresupuesto_Load(object sender, EventArgs e)
         {
             Size = new Size(967, 693);
             cargarImpresoras();
@@ -127,7 +127,7 @@ namespace SelbeFen.Formularios
         /// KeyPreview is on, so these keys work from any control: Esc closes, F7 opens customers
         /// and F9 opens the product catalog.
         /// </summary>
-        private void frmPedido_KeyDown(object sender, KeyEventArgs e)
+        private void frmPresupuesto_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape) Close();
             if (e.KeyData == Keys.F7) obtenerClientes();
@@ -2261,8 +2261,8 @@ namespace SelbeFen.Formularios
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Presupuestos";
-            this.Load += new EventHandler(this.frmPedido_Load);
-            this.KeyDown += new KeyEventHandler(this.frmPedido_KeyDown);
+            this.Load += new EventHandler(this.frmPresupuesto_Load);
+            this.KeyDown += new KeyEventHandler(this.frmPresupuesto_KeyDown);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox1.ResumeLayout(false);

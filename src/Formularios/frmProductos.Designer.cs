@@ -387,7 +387,7 @@ namespace SelbeFen.Formularios
             this.txtMinimo.TabStop = false;
             this.txtMinimo.Text = "0.00";
             this.txtMinimo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtMinimo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtReorden_KeyPress);
+            this.txtMinimo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMinimo_KeyPress);
             // 
             // txtDescripcion2
             // 
@@ -589,7 +589,7 @@ namespace SelbeFen.Formularios
             this.txtCantidad.TabIndex = 12;
             this.txtCantidad.Text = "0.00";
             this.txtCantidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCantidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txtCantidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCantidad_KeyPress);
             this.txtCantidad.Leave += new System.EventHandler(this.txtCantidad_Leave);
             // 
             // label13
@@ -688,7 +688,7 @@ namespace SelbeFen.Formularios
             this.txtCantidadVenta.TabIndex = 13;
             this.txtCantidadVenta.Text = "0.00";
             this.txtCantidadVenta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCantidadVenta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress_1);
+            this.txtCantidadVenta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCantidadVenta_KeyPress);
             this.txtCantidadVenta.Leave += new System.EventHandler(this.txtCantidadVenta_Leave);
             // 
             // chkDisponible

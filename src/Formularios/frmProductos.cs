@@ -758,11 +758,11 @@ namespace SelbeFen.Formularios {
             Close();
         }
 
-        private void txtReorden_KeyPress(object sender, KeyPressEventArgs e) {
+        private void txtMinimo_KeyPress(object sender, KeyPressEventArgs e) {
             Globales.soloNumeros(e, txtMinimo);
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e) {
+        private void txtCantidad_KeyPress(object sender, KeyPressEventArgs e) {
             Globales.soloNumeros(e, txtCantidad);
         }
 
@@ -770,7 +770,7 @@ namespace SelbeFen.Formularios {
             Globales.resetValor(txtCantidad);
         }
 
-        private void textBox1_KeyPress_1(object sender, KeyPressEventArgs e) {
+        private void txtCantidadVenta_KeyPress(object sender, KeyPressEventArgs e) {
             Globales.soloNumeros(e, txtCantidadVenta);
         }
 

@@ -566,7 +566,7 @@ namespace SelbeFen.Formularios
 
         private void marcarVentaAtipicaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            autenticar = new frmAuntenticar();
+            autenticar = new frmAutenticar();
             string observ = "";
             // Marking a sale as atypical needs a successful authentication first. It fills
             // idUsuarioAutoriza and the observation that are saved with the mark.

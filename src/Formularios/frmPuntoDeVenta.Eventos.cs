@@ -284,12 +284,12 @@ namespace SelbeFen.Formularios
                 sinEnvio = new frmNotaSinEnvio();
                 sinEnvio.Text = "Nueva Nota sin Envío";
                 // In transformation mode the new window is not shown here.
-                // inicializarTranformacion gets the ticket products and this form instead.
+                // inicializarTransformacion gets the ticket products and this form instead.
                 if (!esTransformacion)
                     sinEnvio.Show(this);
                 else
                 {
-                    sinEnvio.inicializarTranformacion(productos, this);
+                    sinEnvio.inicializarTransformacion(productos, this);
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -326,7 +326,7 @@ namespace SelbeFen.Formularios
                     creditos.Show(this);
                 else
                 {
-                    creditos.inicializarTranformacion(productos, this);
+                    creditos.inicializarTransformacion(productos, this);
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -364,7 +364,7 @@ namespace SelbeFen.Formularios
                 else
                 {
 
-                    pedidos.inicializarTranformacion(productos, this);
+                    pedidos.inicializarTransformacion(productos, this);
                 }
             }
             Cursor.Current = Cursors.Default;

@@ -486,7 +486,7 @@ namespace SelbeFen.Formularios
             else
                 oVenta.Operacion = 12;
 
-            autenticar = new frmAuntenticar();
+            autenticar = new frmAutenticar();
             // Any non-zero result from the authorisation window aborts the cancellation; on
             // success idUsuarioAutoriza holds the user who authorised it and is recorded as the
             // user of the cancellation.

@@ -27,7 +27,7 @@ namespace SelbeFen.Formularios
         Query oQueryColores = new Query();
         Notificacion oNotificacion = new Notificacion();
 
-        frmAuntenticar autenticar;
+        frmAutenticar autenticar;
         Venta oVenta = new Venta();
         double totalVenta = 0;
 
@@ -564,7 +564,7 @@ namespace SelbeFen.Formularios
                 // cancelled, the code stays in the box and nothing is added.
                 if (txtCodigo.Text.Trim() == "001" || txtCodigo.Text.Trim()=="002")
                 {
-                    autenticar = new frmAuntenticar();
+                    autenticar = new frmAutenticar();
                     autenticar.Text = autenticar.Text + "[Autorizar venta de Código " + txtCodigo.Text.Trim() + "]";
                     if (autenticar.Inicializar(ref idUsuarioAutoriza,ref  oVenta.cadenaInsert, 1) != 0)
                     {
@@ -686,7 +686,7 @@ namespace SelbeFen.Formularios
             if (int.Parse(lblTicket.Text) > 0 && productos.Rows.Count > 0)
             {
 
-                autenticar = new frmAuntenticar();
+                autenticar = new frmAutenticar();
                 if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 1) == 0)
                 {
                     // The print format is chosen by the "sucursal" app setting. Branches 1, 4, 6
@@ -730,7 +730,7 @@ namespace SelbeFen.Formularios
                 if (productos.Rows.Cast<DataGridViewRow>().Any(x => x.Cells[0].Value.ToString() == "987654"))
                 {
 
-                autenticar = new frmAuntenticar();
+                autenticar = new frmAutenticar();
                     if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 1) != 0)
                     {
                         autenticar = null;
@@ -743,7 +743,7 @@ namespace SelbeFen.Formularios
                 // aborts the save before any ticket number is requested.
                 if (devolver.Checked)
                 {
-                    autenticar = new frmAuntenticar();
+                    autenticar = new frmAutenticar();
                     if (autenticar.Inicializar(ref idUsuarioAutoriza, ref oVenta.cadenaInsert, 2) == 0)
                     {
                         autenticar = null;

@@ -526,7 +526,7 @@ namespace SelbeFen.Modulos
 
         public static bool autorizar(ref int idUsuarioAutorizacion, ref string motivoAutorizacion, int tipo)
         {
-            frmAuntenticar autenticacion = new frmAuntenticar();
+            frmAutenticar autenticacion = new frmAutenticar();
 
             // A result of 0 from Inicializar means the authorization was granted. The ref
             // arguments carry back who approved it and the reason.

@@ -10,12 +10,12 @@ namespace SelbeFen.Formularios
     /// Solicita usuario y contraseña de quien autoriza un movimiento y, según el tipo, el motivo.
     /// tipo 0: observación de venta atípica, 1: solo autorización, 2: motivo de cancelación o devolución.
     /// </summary>
-    public partial class frmAuntenticar : Form
+    public partial class frmAutenticar : Form
     {
         Seguridad oSeguridad = new Seguridad();
         int idUsuarioAutoriza = 0;
 
-        public frmAuntenticar()
+        public frmAutenticar()
         {
             InitializeComponent();
             List<Control> c = new List<Control>() { this };
@@ -59,7 +59,7 @@ namespace SelbeFen.Formularios
             this.Close();
         }
 
-        private void frmAuntenticar_KeyDown(object sender, KeyEventArgs e)
+        private void frmAutenticar_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
                 btnCancelar_Click(sender, e);
