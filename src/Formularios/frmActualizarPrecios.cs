@@ -63,7 +63,7 @@ namespace SelbeFen.Formularios
                         if (producto.BuscarProducto() != 0) { fallidos++; continue; }
                         if (compra) producto.precioCompra = hoja.Cells[fila, 4].GetValue<double>();
                         if (venta) producto.precioVenta = hoja.Cells[fila, 5].GetValue<double>();
-                        Globales.Accion = 3;
+                        Globales.Accion = Globales.Editar;
                         if (producto.GuardarProducto() == 0) cambiados++; else fallidos++;
                     }
                 }

@@ -10,7 +10,7 @@ namespace SelbeFen.Formularios
 {
     /// <summary>
     /// Comportamiento común de las ventanas de catálogo, como en frmProductos: lista con filtro, detalle del
-    /// registro elegido y Nuevo (Globales.Accion = 2) / Editar (3) / Grabar / Borrar (5) / Cancelar (-1) en el
+    /// registro elegido y Nuevo / Editar / Grabar / Borrar / Cancelar (Globales.Accion: Nuevo, Editar, Borrar, Ninguno) en el
     /// menú Registro y en la barra. Cada catálogo sólo dice cómo listar, mostrar, guardar y borrar con
     /// su clase. La lista usa la columna 0 (id) y la 1 (descripción) del resultado de Listar. Los filtros
     /// propios de un catálogo (combos) van en pnlFiltro, debajo de Buscar; el primer campo del detalle es
@@ -19,7 +19,7 @@ namespace SelbeFen.Formularios
     public abstract partial class frmCatalogo : Form
     {
         protected int idSeleccionado = 0;
-        private int accion = -1;
+        private int accion = Globales.Ninguno;
         private DataTable registros = new DataTable();
         private bool permiteNuevo, permiteEditar, permiteBorrar;
 
@@ -164,7 +164,7 @@ namespace SelbeFen.Formularios
 
         private void Nuevo_Click(object sender, EventArgs e)
         {
-            Globales.Accion = accion = 2;
+            Globales.Accion = accion = Globales.Nuevo;
             Seleccionar(0);
             Estado(true);
         }
@@ -176,7 +176,7 @@ namespace SelbeFen.Formularios
                 MessageBox.Show("Favor de seleccionar un registro", this.Text);
                 return;
             }
-            Globales.Accion = accion = 3;
+            Globales.Accion = accion = Globales.Editar;
             Estado(true);
         }
 
@@ -191,10 +191,10 @@ namespace SelbeFen.Formularios
             // Otra ventana de catálogo pudo cambiar Globales.Accion; las clases la leen al guardar.
             Globales.Accion = accion;
             Cursor.Current = Cursors.WaitCursor;
-            int resultado = Guardar(accion == 2 ? 0 : idSeleccionado);
+            int resultado = Guardar(accion == Globales.Nuevo ? 0 : idSeleccionado);
             Cursor.Current = Cursors.Default;
             if (resultado != 0) return;
-            Globales.Accion = accion = -1;
+            Globales.Accion = accion = Globales.Ninguno;
             Estado(false);
             Cargar();
             Seleccionar(idSeleccionado);
@@ -202,7 +202,7 @@ namespace SelbeFen.Formularios
 
         private void Cancelar_Click(object sender, EventArgs e)
         {
-            Globales.Accion = accion = -1;
+            Globales.Accion = accion = Globales.Ninguno;
             Estado(false);
             Seleccionar(idSeleccionado);
         }
@@ -217,13 +217,13 @@ namespace SelbeFen.Formularios
             string nombre = lstRegistros.SelectedItems.Count > 0 ? lstRegistros.SelectedItems[0].SubItems[1].Text : idSeleccionado.ToString();
             if (MessageBox.Show("¿Confirma que desea eliminar " + nombre + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
-            Globales.Accion = 5;
+            Globales.Accion = Globales.Borrar;
             if (Eliminar(idSeleccionado) == 0)
             {
                 Seleccionar(0);
                 Cargar();
             }
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
         }
 
         private void Salir_Click(object sender, EventArgs e)

@@ -11,7 +11,7 @@ namespace SelbeFen.Formularios
 {
     /// <summary>
     /// Catálogo de clientes con sus direcciones de entrega. Como frmProductos: lista filtrada en memoria,
-    /// Nuevo (Globales.Accion 2), Editar (3), Grabar, Cancelar (-1). Quien la abre para elegir un cliente
+    /// Nuevo, Editar, Grabar y Cancelar (Globales.Accion: Nuevo, Editar, Ninguno). Quien la abre para elegir un cliente
     /// pone Opener y permiteRegreso (Regresar le entrega el teléfono); con esRegistro abre un cliente nuevo
     /// con Globales.numeroTelefonico. Las direcciones de entrega toman el municipio y la colonia elegidos en
     /// los combos del cliente.
@@ -36,7 +36,7 @@ namespace SelbeFen.Formularios
 
         private void frmClientes_Load(object sender, EventArgs e)
         {
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             cargarClientes();
             llenarCombo(new Municipio().ObtenerEstados(), cboEstado, idEstados, null);
             desHabilitar();
@@ -81,7 +81,7 @@ namespace SelbeFen.Formularios
 
         private void clientesList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (clientesList.SelectedItems.Count == 0 || Globales.Accion != -1) return;
+            if (clientesList.SelectedItems.Count == 0 || Globales.Accion != Globales.Ninguno) return;
             oClientes.idCliente = int.Parse(clientesList.SelectedItems[0].Tag.ToString());
             if (oClientes.BuscarCliente() != 0) return;
             txtTelefono.Tag = oClientes.idCliente;
@@ -160,7 +160,7 @@ namespace SelbeFen.Formularios
 
         private void nuevoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Globales.Accion = 2;
+            Globales.Accion = Globales.Nuevo;
             foreach (Control c in datosGroupBox.Controls) if (c is TextBox) c.Text = "";
             txtTelefono.Tag = null;
             txtLimiteCredito.Text = "0.00";
@@ -178,7 +178,7 @@ namespace SelbeFen.Formularios
                 MessageBox.Show("Favor de seleccionar un cliente", Text);
                 return;
             }
-            Globales.Accion = 3;
+            Globales.Accion = Globales.Editar;
             habilitar(true);
         }
 
@@ -207,7 +207,7 @@ namespace SelbeFen.Formularios
             oClientes.idMunicipio = idSeleccionado(cboMunicipio, idMunicipios);
             oClientes.idColonia = idSeleccionado(cboColonia, idColonias);
             oClientes.idCp = int.TryParse(txtCp.Text.Trim(), out cp) ? cp : 0;
-            if (Globales.Accion == 2) oClientes.telefonoAnterior = oClientes.telefono;
+            if (Globales.Accion == Globales.Nuevo) oClientes.telefonoAnterior = oClientes.telefono;
             if (oClientes.GuardarCliente() != 0)
             {
                 MessageBox.Show("No se pudo guardar el cliente.", Text);
@@ -215,7 +215,7 @@ namespace SelbeFen.Formularios
             }
             txtTelefono.Tag = oClientes.idCliente;
             txtNombre.Text = oClientes.descripcion;
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             cargarClientes();
             desHabilitar();
             MessageBox.Show("El cliente se guardó correctamente.", Text);
@@ -223,7 +223,7 @@ namespace SelbeFen.Formularios
 
         private void cancelarToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             desHabilitar();
         }
 

@@ -66,7 +66,7 @@ namespace SelbeFen.Formularios
 
         private void btnNuevo_Click(object sender, EventArgs e)
         {
-            Globales.Accion = 2;
+            Globales.Accion = Globales.Nuevo;
             txtCodigo.Clear();
             txtCantidad.Clear();
             txtDescripcion.Clear();
@@ -94,7 +94,7 @@ namespace SelbeFen.Formularios
                 MessageBox.Show("No se pudo registrar el movimiento.\nVerifique la cantidad.", this.Text);
                 return;
             }
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             modo(false);
             MessageBox.Show("Movimiento registrado.", this.Text);
             buscar();
@@ -102,7 +102,7 @@ namespace SelbeFen.Formularios
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             modo(false);
         }
 

@@ -53,7 +53,7 @@ namespace SelbeFen.Formularios
 
         private void mostrarFactura(int idFactura)
         {
-            oFactura.operacion = 4;
+            oFactura.operacion = Globales.Consultar;
             oFactura.idFactura = idFactura;
             if (oFactura.BuscarFactura() != 0) return;
             cboProveedor.SelectedIndex = idProveedores.IndexOf(oFactura.idProveedor);
@@ -81,7 +81,7 @@ namespace SelbeFen.Formularios
 
         private void btnNuevo_Click(object sender, EventArgs e)
         {
-            Globales.Accion = 2;
+            Globales.Accion = Globales.Nuevo;
             oFactura.idFactura = 0;
             cboProveedor.SelectedIndex = -1;
             foreach (TextBox t in new[] { txtFactura, txtImporte, txtCondiciones, txtObservaciones }) t.Clear();
@@ -94,7 +94,7 @@ namespace SelbeFen.Formularios
         private void btnEditar_Click(object sender, EventArgs e)
         {
             if (oFactura.idFactura == 0) return;
-            Globales.Accion = 3;
+            Globales.Accion = Globales.Editar;
             modo(true);
         }
 
@@ -121,7 +121,7 @@ namespace SelbeFen.Formularios
             oFactura.Observaciones = txtObservaciones.Text.Trim();
             // Un número repetido para el proveedor lo avisa la propia Factura.
             if (oFactura.GuardarFactura() != 0) return;
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             modo(false);
             consultarFacturas();
             MessageBox.Show("Factura guardada.", this.Text);
@@ -129,7 +129,7 @@ namespace SelbeFen.Formularios
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             modo(false);
             if (oFactura.idFactura > 0) mostrarFactura(oFactura.idFactura);
         }

@@ -207,7 +207,7 @@ namespace SelbeFen.Formularios {
 
             // The previous selection is restored only while editing and only if the list has rows.
             // FindItemWithText with false searches only column 0, the idProducto.
-            if (idProductoSeleccionado != null && Globales.Accion == 3 && productosList.Items.Count > 0) {
+            if (idProductoSeleccionado != null && Globales.Accion == Globales.Editar && productosList.Items.Count > 0) {
                 productosList.Select();
                 ListViewItem itemSeleccionado = productosList.FindItemWithText(idProductoSeleccionado, false, 0);
                 if (itemSeleccionado != null) itemSeleccionado.Selected = true;
@@ -382,8 +382,7 @@ namespace SelbeFen.Formularios {
                 MessageBox.Show("Favor de seleccionar producto", this.Text);
                 return;
             }
-            // In this form Accion is 2 for new, 3 for edit, 5 for delete and -1 for idle.
-            Globales.Accion = 3;
+            Globales.Accion = Globales.Editar;
             this.nuevoToolStripMenuItem.Enabled = false;
             this.editarToolStripMenuItem.Enabled = false;
             this.grabarToolStripMenuItem.Enabled = true;
@@ -399,7 +398,7 @@ namespace SelbeFen.Formularios {
             // Unlike the toolbar button, this path leaves txtCantidadVenta at "0.00", which
             // validarcampos rejects until a quantity is typed.
             this.productosList.Enabled = false;
-            Globales.Accion = 2;
+            Globales.Accion = Globales.Nuevo;
             this.nuevoToolStripMenuItem.Enabled = false;
             this.editarToolStripMenuItem.Enabled = false;
             this.cancelarToolStripMenuItem.Enabled = true;
@@ -519,7 +518,7 @@ namespace SelbeFen.Formularios {
             if (double.Parse(txtCicloRevision.Text.Trim()) == 0) msg += "-->El ciclo de Revisión\n";
             if (cboFlujoProducto.SelectedIndex < 0) msg += "-->Un flujo para el producto\n";
             //Agregamos una porción de código que nos sirve en validar que al momento de modificar siempre se pida la info. del producto de referencia
-            if (cboReferencia.SelectedIndex == -1 && Globales.Accion == 3) msg += "-->Producto referenciado (Al modificar).\n";
+            if (cboReferencia.SelectedIndex == -1 && Globales.Accion == Globales.Editar) msg += "-->Producto referenciado (Al modificar).\n";
 
             if (msg.Trim().Length > 0) {
                 MessageBox.Show("Favor de especificar:\n" + msg, this.Text);
@@ -531,12 +530,12 @@ namespace SelbeFen.Formularios {
 
         private void borrarToolStripMenuItem_Click(object sender, EventArgs e) {
             // Accion must be set before eliminar runs.
-            Globales.Accion = 5;
+            Globales.Accion = Globales.Borrar;
             eliminar();
         }
 
         private void cancelarToolStripMenuItem_Click(object sender, EventArgs e) {
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             this.nuevoToolStripMenuItem.Enabled = true;
             this.editarToolStripMenuItem.Enabled = true;
             this.grabarToolStripMenuItem.Enabled = false;
@@ -556,7 +555,7 @@ namespace SelbeFen.Formularios {
 
         private void toolStripButton1_Click(object sender, EventArgs e) {
             this.productosList.Enabled = false;
-            Globales.Accion = 2;
+            Globales.Accion = Globales.Nuevo;
             this.nuevoToolStripMenuItem.Enabled = false;
             this.editarToolStripMenuItem.Enabled = false;
             this.cancelarToolStripMenuItem.Enabled = true;
@@ -580,7 +579,7 @@ namespace SelbeFen.Formularios {
                 MessageBox.Show("Favor de seleccionar producto", this.Text);
                 return;
             }
-            Globales.Accion = 3;
+            Globales.Accion = Globales.Editar;
             this.nuevoToolStripMenuItem.Enabled = false;
             this.editarToolStripMenuItem.Enabled = false;
             this.grabarToolStripMenuItem.Enabled = true;
@@ -651,19 +650,19 @@ namespace SelbeFen.Formularios {
                 desHabilitar();
                 //Regresamos a las descripciones del listview, para no perder la carga de los combos
                 obtenerProductos();
-                // filtrarTabla still sees Globales.Accion == 3 here, so an edited product is
+                // filtrarTabla still sees Globales.Accion == Globales.Editar here, so an edited product is
                 // selected again through idProductoSeleccionado. Accion is cleared only
                 // afterwards, so keep this order.
                 filtrarTabla();
                 txtBuscar.Enabled = true;
                 // After a new product, focus returns to the search box.
-                if (Globales.Accion == 2) txtBuscar.Select();
-                Globales.Accion = -1;
+                if (Globales.Accion == Globales.Nuevo) txtBuscar.Select();
+                Globales.Accion = Globales.Ninguno;
             }
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e) {
-            Globales.Accion = 5;
+            Globales.Accion = Globales.Borrar;
             eliminar();
         }
 
@@ -703,7 +702,7 @@ namespace SelbeFen.Formularios {
         }
 
         private void toolStripButton5_Click(object sender, EventArgs e) {
-            Globales.Accion = -1;
+            Globales.Accion = Globales.Ninguno;
             this.nuevoToolStripMenuItem.Enabled = true;
             this.editarToolStripMenuItem.Enabled = true;
             this.grabarToolStripMenuItem.Enabled = false;

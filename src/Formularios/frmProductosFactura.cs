@@ -50,7 +50,7 @@ namespace SelbeFen.Formularios
         {
             dgvProductos.Rows.Clear();
             lblDatos.Text = "";
-            oFactura.operacion = 4;
+            oFactura.operacion = Globales.Consultar;
             oFactura.idFactura = 0;
             oFactura.idProveedor = 0;
             oFactura.factura = txtFactura.Text.Trim();

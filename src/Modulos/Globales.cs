@@ -33,6 +33,7 @@ namespace SelbeFen.Modulos
 
         //Tipo de Orden
         public static int TipoOrden;
+        //Valores de Accion
         public const int Nuevo = 2;
         public const int Editar = 3;
         public const int Consultar = 4;
