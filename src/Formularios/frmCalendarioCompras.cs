@@ -159,8 +159,7 @@ namespace SelbeFen.Formularios
                         indexColumna = nombreColumnas.IndexOf(fechaConteo.ToString("yyyy-MM-dd"));
                         if (indexColumna >= 0) {
                             f.Cells[indexColumna].Value = "a";
-                            if (!cargaInicial) fechaActualConteo[f.Index] = fechaConteo.AddDays(subiendoSemanas ? 0 : 0).ToString("yyyy-MM-dd");
-                            else fechaActualConteo[f.Index] = fechaConteo.ToString("yyyy-MM-dd");
+                            fechaActualConteo[f.Index] = fechaConteo.ToString("yyyy-MM-dd");
                             pintarFecha(fechaActualConteo[f.Index], f.Index, indexColumna); 
                         }
                     } 
@@ -350,7 +349,7 @@ namespace SelbeFen.Formularios
                     // handler reads to check for a scheduled count.
                     calendario.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
                     zonaSeleccionada = calendario.Rows[e.RowIndex].HeaderCell.Tag.ToString().Trim();
-                    subMenuConteo.Show(new Point(Cursor.Position.X, Cursor.Position.Y));
+                    subMenuConteo.Show(Cursor.Position);
                 }
             }
         }

@@ -168,10 +168,7 @@ namespace SelbeFen.Formularios
                         if (indexDia >= 0)
                         {
                             row.Cells[indexDia].Value = "a";
-                            if (!cargaInicial)
-                                fechaActualConteo[row.Index] = fechaCalendario.AddDays(subiendoSemanas ? 0 : 0).ToString("yyyy-MM-dd");
-                            else
-                                fechaActualConteo[row.Index] = fechaCalendario.ToString("yyyy-MM-dd");
+                            fechaActualConteo[row.Index] = fechaCalendario.ToString("yyyy-MM-dd");
                             pintarFecha(fechaActualConteo[row.Index], row.Index, indexDia);
                         }
                     }
@@ -393,7 +390,7 @@ namespace SelbeFen.Formularios
                 {
                     calendario.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
                     zonaSeleccionada = calendario.Rows[e.RowIndex].HeaderCell.Tag.ToString().Trim(); 
-                    subMenuConteo.Show(new Point(Cursor.Position.X, Cursor.Position.Y));
+                    subMenuConteo.Show(Cursor.Position);
                 }
             }
         }

@@ -162,7 +162,7 @@ namespace SelbeFen.Formularios
             {
                 catalogoProductos = new frmProductos();
                 catalogoProductos.Opener = this;
-                catalogoProductos.cmdSalir.Visible = txtCodigo.Enabled == true ? true : false;
+                catalogoProductos.cmdSalir.Visible = txtCodigo.Enabled;
                 catalogoProductos.Show(this);
             }
 
@@ -743,7 +743,7 @@ namespace SelbeFen.Formularios
                                                 , productos.Rows[iProductos].Cells[2].Value.ToString()
                                                 , double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N")
                                                 , double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N")
-                                                , double.Parse(importeTotal.ToString()).ToString("N")
+                                                , importeTotal.ToString("N")
                                                 , DateTime.Now.ToShortDateString()
                                                 , DateTime.Now.TimeOfDay.ToString().Substring(0,8) });
                 iProductos++;
@@ -754,7 +754,7 @@ namespace SelbeFen.Formularios
 
             while (cuantosRenglones <= 14)
             {
-                dt.Rows.Add(new object[] { "", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(importeTotal.ToString()).ToString("N"), "", "" });
+                dt.Rows.Add(new object[] { "", "", "", "", "", "", "", "", "", "", "", "", "", importeTotal.ToString("N"), "", "" });
                 cuantosRenglones++;
             }
 
@@ -764,13 +764,10 @@ namespace SelbeFen.Formularios
             // The mobile number goes in as a quoted string literal.
             impresion.DataDefinition.FormulaFields["celular"].Text = "'"+formulaCelular+"'";
 
-            PrintLayoutSettings papel = new PrintLayoutSettings();
-
             PrinterSettings settings = new PrinterSettings();
             // This printer name comes from listaImpresoras["impresoraRemision"].
             settings.PrinterName = Modulos.Globales.listaImpresoras["impresoraRemision"];
 
-            PageSettings page = new PageSettings(settings);
             PageSettings page2 = new PageSettings(settings);
 
             page2.Margins.Left = 1;
@@ -916,7 +913,7 @@ namespace SelbeFen.Formularios
                                                 , productos.Rows[iProductos].Cells[2].Value.ToString()
                                                 , double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N")
                                                 , double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N")
-                                                , double.Parse(subTotal.ToString()).ToString("N")
+                                                , subTotal.ToString("N")
                                                 , txtFecha.Text
                                                 , txtFecha.Tag != null ? txtFecha.Tag.ToString() : DateTime.Now.TimeOfDay.ToString().Substring(0,8)
                                                 , ""
@@ -946,7 +943,7 @@ namespace SelbeFen.Formularios
             // rows get 11 blank ones.
             while (cuantosRenglones <= 16)
             {
-                dt.Rows.Add(new object[] { "", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(subTotal.ToString()).ToString("N"), "", "" });
+                dt.Rows.Add(new object[] { "", "", "", "", "", "", "", "", "", "", "", "", "", subTotal.ToString("N"), "", "" });
                 cuantosRenglones++;
             }
 
@@ -962,7 +959,6 @@ namespace SelbeFen.Formularios
 
             if (opcion == 0)
             {
-                PrintLayoutSettings papel = new PrintLayoutSettings();
 
                 PrinterSettings settings = new PrinterSettings();
                 // The printer name comes from listaImpresoras["impresoraPresupuesto"]; the
@@ -1083,7 +1079,7 @@ namespace SelbeFen.Formularios
                                                 , productos.Rows[iProductos].Cells[2].Value.ToString()
                                                 , double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N")
                                                 , double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N")
-                                                , double.Parse(subTotal.ToString()).ToString("N")
+                                                , subTotal.ToString("N")
                                                 , txtFecha.Text
                                                 , txtFecha.Tag != null ? txtFecha.Tag.ToString() : DateTime.Now.TimeOfDay.ToString().Substring(0,8)
                                                 , ""
@@ -1111,7 +1107,7 @@ namespace SelbeFen.Formularios
 
             while (cuantosRenglones <= 16)
             {
-                dt.Rows.Add(new object[] { "", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(subTotal.ToString()).ToString("N"), "", "" });
+                dt.Rows.Add(new object[] { "", "", "", "", "", "", "", "", "", "", "", "", "", subTotal.ToString("N"), "", "" });
                 cuantosRenglones++;
             }
 
@@ -1124,7 +1120,6 @@ namespace SelbeFen.Formularios
 
             if (opcion == 0)
             {
-                PrintLayoutSettings papel = new PrintLayoutSettings();
 
                 PrinterSettings settings = new PrinterSettings();
                 settings.PrinterName = Modulos.Globales.listaImpresoras["impresoraPresupuesto"];

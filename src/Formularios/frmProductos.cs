@@ -89,8 +89,7 @@ namespace SelbeFen.Formularios {
             this.cargaInicial();
             // This runs after all the enabling above, so its settings on the controls are the ones
             // that remain.
-            Clases.Seguridad p = new Clases.Seguridad();
-            p.ActivarControles(this);
+            new Clases.Seguridad().ActivarControles(this);
         }
 
         /*Carga inicial del formulario*/
@@ -927,9 +926,7 @@ namespace SelbeFen.Formularios {
             }
             if (!procedeAbrirImagen) return;
 
-            var Frm = new frmImagenProducto();
-            Frm.inicializar(imgPath + ext, txtCodigo.Text.Trim(), txtDescripcion.Text.Trim(), txtDescripcion2.Text.Trim(), this);
-            Frm = null;
+            new frmImagenProducto().inicializar(imgPath + ext, txtCodigo.Text.Trim(), txtDescripcion.Text.Trim(), txtDescripcion2.Text.Trim(), this);
         }
 
         private void productosList_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e) {
