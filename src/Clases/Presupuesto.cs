@@ -145,7 +145,7 @@ namespace SelbeFen.Clases {
         /// <summary>
         /// Operation "11". Only a first cell of 0 counts as a successful save.
         /// </summary>
-        public int GuardarPedido() {
+        public int GuardarPresupuesto() {
             String[] valores = new String[18];
             valores[0] = "11";
             valores[1] = codigoBarra;
@@ -188,7 +188,7 @@ namespace SelbeFen.Clases {
         /// <summary>
         /// Operation "2". Any returned row counts as found; the row contents are not loaded.
         /// </summary>
-        public int BuscarPedido() {
+        public int BuscarPresupuesto() {
             String[] valores = new String[18];
             valores[0] = "2";
             valores[1] = codigoBarra;
@@ -229,7 +229,7 @@ namespace SelbeFen.Clases {
         /// <summary>
         /// Operation "12". Success requires the first cell to be exactly the text "0".
         /// </summary>
-        public int CancelarPedido() {
+        public int CancelarPresupuesto() {
             String[] valores = new String[18];
             valores[0] = "12";
             valores[1] = codigoBarra;

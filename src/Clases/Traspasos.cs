@@ -151,7 +151,7 @@ namespace SelbeFen.Clases {
         /// Operation "11". Returns 0 only when the first cell of the result is "0"; every other
         /// value means failure.
         /// </summary>
-        public int GuardarPedido() {
+        public int GuardarTraspaso() {
             String[] valores = new String[19];
             valores[0] = "11";
             valores[1] = codigoBarra;
@@ -196,7 +196,7 @@ namespace SelbeFen.Clases {
         /// Operation "2". Success means only that the action returned at least one row; no column
         /// is read.
         /// </summary>
-        public int BuscarPedido() {
+        public int BuscarTraspaso() {
             String[] valores = new String[19];
             valores[0] = "2";
             valores[1] = codigoBarra;
@@ -238,7 +238,7 @@ namespace SelbeFen.Clases {
         /// Operation "12". Like the following status and edit operations, it succeeds only when the
         /// first cell of the result is the text "0".
         /// </summary>
-        public int CancelarPedido() {
+        public int CancelarTraspaso() {
             String[] valores = new String[19];
             valores[0] = "12";
             valores[1] = codigoBarra;

@@ -95,7 +95,7 @@ namespace SelbeFen.Formularios
             {
                 txtFolio.Text = oTraspaso.idTraspaso.ToString();
                 oTraspaso.cadenaInsert = lineas;
-                if (oTraspaso.GuardarPedido() == 0)
+                if (oTraspaso.GuardarTraspaso() == 0)
                 {
                     MessageBox.Show("Traspaso guardado con el folio " + txtFolio.Text + ".", this.Text);
                     buscarTraspaso();
@@ -112,7 +112,7 @@ namespace SelbeFen.Formularios
             oTraspaso.idTraspaso = folio;
             btnGuardar.Enabled = false;
             lblEstatus.Text = "";
-            if (oTraspaso.BuscarPedido() != 0)
+            if (oTraspaso.BuscarTraspaso() != 0)
             {
                 dgvProductos.DataSource = null;
                 MessageBox.Show("No se encontró el traspaso " + txtFolio.Text + ".", this.Text);
@@ -131,7 +131,7 @@ namespace SelbeFen.Formularios
         private void btnCancelarTraspaso_Click(object sender, EventArgs e)
         {
             int.TryParse(txtFolio.Text, out oTraspaso.idTraspaso);
-            if (oTraspaso.CancelarPedido() == 0)
+            if (oTraspaso.CancelarTraspaso() == 0)
             {
                 MessageBox.Show("Traspaso cancelado.", this.Text);
                 buscarTraspaso();

@@ -532,11 +532,11 @@ namespace SelbeFen.Formularios
             }
             else
             {
-                // "0" in txtTicket means the quote has no number yet, so guardarPedido requests a
+                // "0" in txtTicket means the quote has no number yet, so guardarPresupuesto requests a
                 // folio first.
                 if (txtTicket.Text == "0") 
                 {
-                    guardarPedido();
+                    guardarPresupuesto();
                     return;
                 }
 
@@ -551,7 +551,7 @@ namespace SelbeFen.Formularios
                 if(cadena == "insert into productospresupuesto values")
                 {
                     MessageBox.Show("No se detectaron cambios para guardar", this.Text);
-                }else if (oPresupuesto.GuardarPedido() == 0)
+                }else if (oPresupuesto.GuardarPresupuesto() == 0)
                 {
                     foreach (DataGridViewRow fila in productos.Rows) fila.Cells[7].Value = "1";
                     txtTicket.Text = oPresupuesto.idPresupuesto.ToString();
@@ -569,7 +569,7 @@ namespace SelbeFen.Formularios
         /// Fills the quote header from the form and saves a new quote; monto is the VAT-inclusive
         /// txtTotal.
         /// </summary>
-        private void guardarPedido()
+        private void guardarPresupuesto()
         {
             oPresupuesto.codigoBarra = "";
             oPresupuesto.idPresupuesto = int.Parse(txtTicket.Text);
@@ -595,7 +595,7 @@ namespace SelbeFen.Formularios
                 string cadena = obtenerCadena(oPresupuesto.idPresupuesto.ToString());
                 oPresupuesto.cadenaInsert = cadena;
 
-                if (oPresupuesto.GuardarPedido() == 0)
+                if (oPresupuesto.GuardarPresupuesto() == 0)
                 {
                     foreach (DataGridViewRow fila in productos.Rows) fila.Cells[7].Value = "1";
                     txtTicket.Text = oPresupuesto.idPresupuesto.ToString();
@@ -656,7 +656,7 @@ namespace SelbeFen.Formularios
 
         private void button4_Click(object sender, EventArgs e)
         {
-            buscarPedido();
+            buscarPresupuesto();
         }
 
         /// <summary>
@@ -1171,19 +1171,19 @@ namespace SelbeFen.Formularios
             }
 
             if (MessageBox.Show("El presupuesto será cancelado.\n¿Desea Continuar?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No) return;
-            cancelarPedido();
+            cancelarPresupuesto();
         }
 
         /// <summary>
         /// On success Cancelar is disabled and quantities are locked; on failure the form is left
         /// as it was.
         /// </summary>
-        private void cancelarPedido()
+        private void cancelarPresupuesto()
         {
             oPresupuesto.idPresupuesto = int.Parse(txtTicket.Text);
             oPresupuesto.idSucursal = Globales.Sucursal;
 
-            if (oPresupuesto.CancelarPedido() == 0)
+            if (oPresupuesto.CancelarPresupuesto() == 0)
             {
                 MessageBox.Show("El presupuesto se Canceló correctamente.", this.Text);
                 button1.Enabled = false;
@@ -1199,7 +1199,7 @@ namespace SelbeFen.Formularios
             Globales.Numeros(e);
         }
 
-        private void buscarPedido()
+        private void buscarPresupuesto()
         {
             // Clears the form first so rows of the previous quote never mix with the loaded ones,
             // and a failed search leaves an empty form.
@@ -1216,7 +1216,7 @@ namespace SelbeFen.Formularios
             oPresupuesto.idPresupuesto = int.Parse(txtBuscarTicket.Text.Trim());
             oPresupuesto.idSucursal = Modulos.Globales.Sucursal;
 
-            if (oPresupuesto.BuscarPedido() == 0)
+            if (oPresupuesto.BuscarPresupuesto() == 0)
             {
                 // The customer's id is kept in txtCliente.Tag.
                 txtCliente.Tag = Modulos.Globales.oQuery.Resultado.Rows[0]["idcliente"].ToString();
@@ -1319,7 +1319,7 @@ namespace SelbeFen.Formularios
 
         private void txtBuscarTicket_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return) buscarPedido();
+            if (e.KeyData == Keys.Return) buscarPresupuesto();
         }
 
         /// <summary>
